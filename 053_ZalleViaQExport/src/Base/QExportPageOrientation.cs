@@ -1,0 +1,7 @@
+namespace ZalleVia.QExport.Base
+{
+ /// <summary>
+ /// Page orientation for paged output formats.
+ /// </summary>
+ public enum QExportPageOrientation{poPortrait, poLandscape}
+}

@@ -1,0 +1,9 @@
+using ZalleVia.QExport.EventArgs;
+
+namespace ZalleVia.QExport.Delegates
+{
+ /// <summary>
+ /// Lets the caller adjust aggregate parameters.
+ /// </summary>
+ public delegate void GetAggregateParamsEvent(object Sender, GetAggregateParamsEventArgs e);
+}

@@ -1,0 +1,21 @@
+using System.Windows.Forms.Design;
+using System.Windows.Forms;
+using System.Drawing.Design;
+using System.ComponentModel.Design;
+
+namespace ZalleVia.QExport.PropEditors
+{
+    internal class XmlFileNameEditor : FileNameEditor
+    {
+        protected override void InitializeDialog(OpenFileDialog openFileDialog)
+        {
+            base.InitializeDialog(openFileDialog);
+
+            // Off so that a name for a file not yet written can be chosen.
+            openFileDialog.CheckFileExists = false;
+            // Appended when the typed name has no extension.
+            openFileDialog.DefaultExt = "xml";
+            openFileDialog.Filter = "XML files (*.xml)|*.xml";
+        }
+    }
+}
