@@ -21,10 +21,10 @@ namespace Brilator.FaceID
             get { return true; }
         }
 
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
             // Employee codes above 65535 fall outside this model's range.
-            get { return 65535; }
+            get { return "n5"; }
         }
 
         public bool CanReceivePic

@@ -7,7 +7,7 @@ namespace Brilator.FaceID
 	{
 		public short HWDevType { get { return 67; } }
 		public bool IsBase64SlashReplacedWithAngle { get { return false; } }
-		public int MaxValueInEmployeeCode { get { return 99999999; } }
+		public string MaxValueInEmployeeCode { get { return "n8"; } }
 		public bool CanReceivePic { get { return false; } }
 		public bool CanSetPassword { get { return true; } }
 		public bool CanSupportAdvancedCmd { get { return true; } }

@@ -13,7 +13,7 @@ namespace Brilator.FaceID
 
         public bool IsBase64SlashReplacedWithAngle => true;
 
-        public int MaxValueInEmployeeCode => 99999999;
+        public string MaxValueInEmployeeCode => "n8";
 
         public bool CanReceivePic => false;
 

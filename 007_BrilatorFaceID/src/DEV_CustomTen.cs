@@ -1,5 +1,3 @@
-using Brilator.HWData;
-using Brilator.HWStdDev;
 using System;
 using System.Collections.Generic;
 

@@ -26,11 +26,11 @@ namespace Brilator.FaceID
         /// <summary>
         /// Employee codes above 65535 are outside this model's limit.
         /// </summary>
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
             get
             {
-                return 65535;
+                return "n5";
             }
         }
         public bool CanReceivePic

@@ -22,9 +22,9 @@ namespace Brilator.FaceID
         /// <summary>
         /// Largest employee code the model accepts; eight digits at most.
         /// </summary>
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
-            get { return 99999999; }
+            get { return "n8"; }
         }
 
         public bool CanReceivePic

@@ -31,11 +31,11 @@ namespace Brilator.FaceID
         /// <summary>
         /// 魹ｽ魹ｽ魹ｽ魹ｽ魹ｽ魹ｽ魹ｽ魹ｽﾐｿ魹ｽﾓｵ魹ｽﾗ魹ｽ魹ｽ魹ｽ魹ｽﾖｵ
         /// </summary>
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
             // Eight decimal digits at most; employee numbers above 99999999 are out of range for
             // this model.
-            get { return 99999999; }
+            get { return "n8"; }
         }
 
         /// <summary>

@@ -102,12 +102,12 @@ namespace Brilator.FaceID
             }
         }
 
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
             get
             {
                 // Employee codes run up to eight decimal digits, so the largest is 99999999.
-                return 99999999;
+                return "n8";
             }
         }
 

@@ -26,7 +26,7 @@ namespace Brilator.FaceID
         /// <summary>
         /// The largest employee code accepted, eight decimal digits.
         /// </summary>
-        public int MaxValueInEmployeeCode { get { return 99999999; } }
+        public string MaxValueInEmployeeCode { get { return "n8"; } }
 
         public bool CanReceivePic { get { return false; } }
         public bool CanSetPassword { get { return true; } }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 using System.Threading ;
 using Microsoft.Win32;
 namespace Brilator.FaceID
@@ -20,10 +19,10 @@ namespace Brilator.FaceID
             get { return false; }
         }
 
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
             // Largest employee code accepted: eight decimal digits.
-            get { return 99999999; }
+            get { return "n8"; }
         }
 
         public bool CanReceivePic

@@ -23,12 +23,12 @@ namespace Brilator.FaceID
 				return true;
 			}
 		}
-		public int MaxValueInEmployeeCode
+		public string MaxValueInEmployeeCode
 		{
 			get
 			{
 				// Employee codes above eight digits are out of range for this model.
-				return 99999999;
+				return "n8";
 			}
 		}
 		public bool CanReceivePic

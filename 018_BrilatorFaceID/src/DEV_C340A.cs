@@ -20,10 +20,10 @@ namespace Brilator.FaceID
             get { return false; }
         }
 
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
             // Employee codes for this model may go up to eight digits.
-            get { return 99999999; }
+            get { return "n8"; }
         }
 
         public bool CanReceivePic

@@ -22,13 +22,13 @@ namespace Brilator.FaceID
                 return false;
             }
         }
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
             get
             {
                 // Largest employee code the terminal accepts: eight decimal digits, so 99999999 is
                 // allowed and 100000000 is not.
-                return 99999999;
+                return "n8";
             }
         }
         public bool CanReceivePic

@@ -93,10 +93,10 @@ namespace Brilator.FaceID
         /// <summary>
         /// 工号上限值为99,999,999(含)
         /// </summary>
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
             // The bound is inclusive: 99999999 is accepted, 100000000 is not.
-            get { return 99999999; }
+            get { return "n8"; }
         }
 
         /// <summary>

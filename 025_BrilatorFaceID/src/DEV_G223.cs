@@ -16,12 +16,12 @@ namespace Brilator.FaceID
 				return false;
 			}
 		}
-		public int MaxValueInEmployeeCode
+		public string MaxValueInEmployeeCode
 		{
 			get
 			{
 				// Employee codes above eight digits are rejected for this model.
-				return 99999999;
+				return "n8";
 			}
 		}
 		public bool CanReceivePic

@@ -20,9 +20,9 @@ namespace Brilator.FaceID
             get { return true; }
         }
 
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
-            get { return 99999999; }
+            get { return "n8"; }
         }
 
         public bool CanReceivePic

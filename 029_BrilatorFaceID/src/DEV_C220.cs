@@ -15,8 +15,8 @@ namespace Brilator.FaceID {
         /// <summary>
         /// Largest employee code accepted: eight decimal digits.
         /// </summary>
-        public int MaxValueInEmployeeCode {
-            get { return 99999999; }
+        public string MaxValueInEmployeeCode {
+            get { return "n8"; }
         }
         public bool CanReceivePic {
             get { return false; }

@@ -15,7 +15,7 @@ namespace Brilator.FaceID
         /// <summary>
         /// Employee codes for this model are capped at 65535.
         /// </summary>
-        public int MaxValueInEmployeeCode { get { return (int)UInt16.MaxValue; } }
+        public string MaxValueInEmployeeCode { get { return "n5"; } }
 
         public bool CanReceivePic { get { return true; } }
         public bool CanSetPassword { get { return true; } }

@@ -21,12 +21,12 @@ namespace Brilator.FaceID
 			get { return false; }
 		}
 
-		public int MaxValueInEmployeeCode
+		public string MaxValueInEmployeeCode
 		{
 			get
 			{
 				// Largest employee code this model accepts, eight decimal digits.
-				return 99999999;
+				return "n8";
 			}
 		}
 

@@ -16,10 +16,10 @@ namespace Brilator.FaceID
             get { return false; }
         }
 
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
             // Largest employee code accepted, eight decimal digits.
-            get { return 99999999; }
+            get { return "n8"; }
         }
 
         public bool CanReceivePic

@@ -22,9 +22,9 @@ namespace Brilator.FaceID {
         /// <summary>
         /// Employee codes above eight digits are out of range for this model.
         /// </summary>
-        public int MaxValueInEmployeeCode {
+        public string MaxValueInEmployeeCode {
             get {
-                return 99999999;
+                return "n8";
             }
         }
 

@@ -29,10 +29,10 @@ namespace Brilator.FaceID
         /// <summary>
         /// 员工号最大值
         /// </summary>
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
             // Eight-digit ceiling; employee numbers above 99999999 exceed this model's limit.
-            get { return 99999999; }
+            get { return "n8"; }
         }
 
         #endregion

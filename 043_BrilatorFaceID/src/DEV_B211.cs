@@ -10,7 +10,7 @@ namespace Brilator.FaceID
         /// <summary>
         /// Employee codes above eight digits exceed this model's limit.
         /// </summary>
-        public int MaxValueInEmployeeCode { get { return 99999999; } }
+        public string MaxValueInEmployeeCode { get { return "n8"; } }
 
         public bool CanReceivePic { get { return false; } }
         public bool CanSetPassword { get { return true; } }

@@ -29,10 +29,10 @@ namespace Brilator.FaceID
         /// <summary>
         /// 在特征文件中使用的最大工号
         /// </summary>
-        public int MaxValueInEmployeeCode {
+        public string MaxValueInEmployeeCode {
             get {
                 // Eight decimal digits at most, so codes range up to 99999999.
-                return 99999999;//最大8位
+                return "n8";//最大8位
             }
         }
 

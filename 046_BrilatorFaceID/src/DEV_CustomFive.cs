@@ -11,7 +11,7 @@ namespace Brilator.FaceID
         /// <summary>
         /// Employee codes may run up to eight digits.
         /// </summary>
-        public int MaxValueInEmployeeCode { get { return 99999999; } }
+        public string MaxValueInEmployeeCode { get { return "n8"; } }
 		//可收图片
 		public bool CanReceivePic { get { return false; } }
 		//可设密码

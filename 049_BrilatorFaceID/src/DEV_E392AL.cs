@@ -22,9 +22,9 @@ namespace Brilator.FaceID
         {
             get { return false; }
         }
-        public int MaxValueInEmployeeCode
+        public string MaxValueInEmployeeCode
         {
-            get { return 65535; }
+            get { return "n5"; }
         }
         public bool CanReceivePic
         {
