@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using ConfigFile;
 using Brilator.KMS.MCA.DB;
 using Brilator.KMS.MCA.Devices.DevManage;
-using DevAge.Windows.Forms;
 using Brilator.KMS.MCA.Report;
 using Brilator.KMS.MCA.ReportDefine;
 using Brilator.KMS.Common.Device;

@@ -8,7 +8,6 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList;
-using DevAge.Windows.Forms;
 
 using Brilator.KMS.Domain;
 using Brilator.KMS.Domain.Shift;
