@@ -16,6 +16,10 @@ namespace SourceGrid
             get { return width; }
             set
             {
+                if (width == value)
+                {
+                    return;
+                }
                 width = value;
                 grid.LayoutGrid();
             }

@@ -16,6 +16,10 @@ namespace SourceGrid
             get { return height; }
             set
             {
+                if (height == value)
+                {
+                    return;
+                }
                 height = value;
                 grid.LayoutGrid();
             }
