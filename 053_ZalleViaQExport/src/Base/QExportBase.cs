@@ -599,7 +599,7 @@ namespace ZalleVia.QExport.Base {
         }
         [Description("If this property is True, then Captions " +
             "are visible in the result file.")]
-        protected bool AllowCaptions {
+        protected internal bool AllowCaptions {
             get {
                 return _allowCaptions;
             }
@@ -841,7 +841,7 @@ namespace ZalleVia.QExport.Base {
         /// For etASCII the encoding is looked up again on each read, because BeginExportMethod may
         /// have replaced the culture since EncodingType was set.
         /// </summary>
-        protected Encoding CurrEncoding {
+        protected internal Encoding CurrEncoding {
             get {
                 if (_encodingType == EncodingType.etASCII) {
                     _currEncoding =

@@ -37,7 +37,8 @@ namespace ZalleVia.QExport.Base {
 
 					byte[] Bytes = new byte[ Convert.ToInt32( Stream.Length )];
 					Stream.Read(Bytes, 0, Bytes.Length);
-					string Data = CurrEncoding.GetString(Bytes);
+					// The writer starts the stream with the byte order mark, which is no text.
+					string Data = CurrEncoding.GetString(Bytes).TrimStart((char)0xFEFF);
 					// Add data to clipboard
 					Clipboard.SetDataObject(Data, true);
 

@@ -383,6 +383,7 @@ namespace ZalleVia.QExport.XLS
   }
 }
 
+#if PDF
 namespace ZalleVia.QExport.PDF
 {
   using System.IO;
@@ -416,3 +417,4 @@ namespace ZalleVia.QExport.PDF
     }
 	}
 }
+#endif

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ZalleVia.QExport.Common;
 using ZalleVia.QExport.PropEditors;
 using ZalleVia.QExport.TypeConverters;
-using ZalleVia.QExport.CollectionEditors;
 
 namespace ZalleVia.QExport.Collections
 {

@@ -11,11 +11,12 @@ using ZalleVia.QExport.Base;
 using ZalleVia.QExport.Collections;
 using ZalleVia.QExport.Delegates;
 using ZalleVia.QExport.Localization;
-using ZalleVia.QExport.PDF.MigraDoc.DocumentObjectModel;
 using ZalleVia.QExport.Protect;
 using ZalleVia.QExport.Utils;
 using ZalleVia.QExport.XLS;
+#if XLS
 using ZalleVia.Xls.Common;
+#endif
 
 namespace ZalleVia.QExport.Common
 {
@@ -956,6 +957,7 @@ namespace ZalleVia.QExport.Common
 			}
 		}
 
+#if XLS
 		/// <summary>
 		/// Makes proc on each ListView item.
 		/// </summary>
@@ -1455,6 +1457,7 @@ namespace ZalleVia.QExport.Common
 				}
 			}
 		}
+#endif
 
 		/// <summary>
 		/// Predefined patterns will be drawin in cell background. XLS format allows it.

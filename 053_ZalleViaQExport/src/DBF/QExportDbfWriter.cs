@@ -163,9 +163,9 @@ namespace ZalleVia.QExport.DBF
 			{
 				switch ((_dlist[Num] as DbfFieldDescriptor).FieldType)
 				{
-					case (char)0x4D:
+					case (byte)0x4D:
 						break;
-					case (char)0x43:
+					case (byte)0x43:
 						data = (this.Owner as QExportText).CurrEncoding.GetBytes(Data);
 						// Encoded character data is cut to 254 bytes.
 						if (data.Length > 254)
@@ -182,7 +182,7 @@ namespace ZalleVia.QExport.DBF
 							Array.Copy(data, buff, data.Length);
 						};
 						break;
-					case (char)0x4E:
+					case (byte)0x4E:
 						data = ascii.GetBytes(Data);
 						if (data.Length > buff.Length)
 							throw new Exception(string.Format(LngRes.GetResourceManager().GetString("sWrongDecimalSize"), data.Length));
@@ -190,7 +190,7 @@ namespace ZalleVia.QExport.DBF
 						// 42".
 						Array.Copy(data, 0, buff, buff.Length - data.Length, data.Length);
 						break;
-					case (char)0x44:
+					case (byte)0x44:
 						try
 						{
 							// Stored as 8 ASCII digits yyyyMMdd; text that does not parse becomes
@@ -208,7 +208,7 @@ namespace ZalleVia.QExport.DBF
 							}
 						}
 						break;
-					case (char)0x4c:
+					case (byte)0x4c:
 						// Case-insensitive substring test, "TRUE" checked first; neither word
 						// gives a space.
 						if (Data.ToUpper().IndexOf(QExportDbfWriter._strTrue.ToUpper()) > -1)

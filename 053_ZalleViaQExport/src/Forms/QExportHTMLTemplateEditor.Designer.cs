@@ -912,7 +912,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void QExportHTMLTemplateEditor_Load(object sender, EventArgs e)
+        private void QExportHTMLTemplateEditor_Load(object sender, System.EventArgs e)
         {
             Text = string.Format("{0} - HTML Template Editor", TypeDescriptor.GetComponentName(_qExportHTML));
             // templates
@@ -925,13 +925,13 @@ namespace ZalleVia.QExport.Forms
             cbTemplate_SelectedIndexChanged(null, null);
         }
 
-        private void cbTemplate_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbTemplate_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             HtmlTemplate templ = (HtmlTemplate)cbTemplate.SelectedIndex;
             Template = templ;
         }
 
-        private void paBack_Click(object sender, EventArgs e)
+        private void paBack_Click(object sender, System.EventArgs e)
         {
             colorDialog.Color = BackgroundColor;
             if (colorDialog.ShowDialog() == DialogResult.OK)
@@ -941,7 +941,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void row1_Click(object sender, EventArgs e)
+        private void row1_Click(object sender, System.EventArgs e)
         {
             colorDialog.Color = (sender as Panel).BackColor;
             if (colorDialog.ShowDialog() == DialogResult.OK)
@@ -951,7 +951,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void oddRow1_Click(object sender, EventArgs e)
+        private void oddRow1_Click(object sender, System.EventArgs e)
         {
             colorDialog.Color = (sender as Panel).BackColor;
             if (colorDialog.ShowDialog() == DialogResult.OK)
@@ -961,7 +961,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void colHead1_Click(object sender, EventArgs e)
+        private void colHead1_Click(object sender, System.EventArgs e)
         {
             colorDialog.Color = (sender as Panel).BackColor;
             if (colorDialog.ShowDialog() == DialogResult.OK)
@@ -971,7 +971,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void head1_Click(object sender, EventArgs e)
+        private void head1_Click(object sender, System.EventArgs e)
         {
             colorDialog.Color = (sender as Label).ForeColor;
             if (colorDialog.ShowDialog() == DialogResult.OK)
@@ -981,7 +981,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void data1_Click(object sender, EventArgs e)
+        private void data1_Click(object sender, System.EventArgs e)
         {
             colorDialog.Color = data1.ForeColor;
             if (colorDialog.ShowDialog() == DialogResult.OK)
@@ -991,7 +991,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void btnSaveTemplate_Click(object sender, EventArgs e)
+        private void btnSaveTemplate_Click(object sender, System.EventArgs e)
         {
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
@@ -1011,7 +1011,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void btnLoadTemplate_Click(object sender, EventArgs e)
+        private void btnLoadTemplate_Click(object sender, System.EventArgs e)
         {
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
@@ -1031,7 +1031,7 @@ namespace ZalleVia.QExport.Forms
             }
             SetCustomTemplate();
         }
-        private void lbHTMLDefaultText_Click(object sender, EventArgs e)
+        private void lbHTMLDefaultText_Click(object sender, System.EventArgs e)
         {
             colorDialog.Color = (sender as Label).ForeColor;
             if (colorDialog.ShowDialog() == DialogResult.OK)
@@ -1041,7 +1041,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void lbHTMLLink_Click(object sender, EventArgs e)
+        private void lbHTMLLink_Click(object sender, System.EventArgs e)
         {
             colorDialog.Color = (sender as Label).ForeColor;
             if (colorDialog.ShowDialog() == DialogResult.OK)
@@ -1051,7 +1051,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void lbHTMLVLink_Click(object sender, EventArgs e)
+        private void lbHTMLVLink_Click(object sender, System.EventArgs e)
         {
             colorDialog.Color = (sender as Label).ForeColor;
             if (colorDialog.ShowDialog() == DialogResult.OK)
@@ -1061,7 +1061,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void lbHTMLALink_Click(object sender, EventArgs e)
+        private void lbHTMLALink_Click(object sender, System.EventArgs e)
         {
             colorDialog.Color = (sender as Label).ForeColor;
             if (colorDialog.ShowDialog() == DialogResult.OK)

@@ -125,7 +125,7 @@ namespace ZalleVia.QExport.LaTeX
    // LaTeX 2.09 uses \documentstyle and skips inputenc, babel and the preamble lines. Otherwise
    // \documentclass is used. For example, params "12pt" and dsArticle give
    // \documentclass[12pt]{article}, and empty params omit the brackets.
-   if (_options.LaTeXVersion == LaTeXVersion.lv2_09)
+   if (_options.LaTeXVersion == LaTeXVersion.LaTeX209)
    {
     if (DocumentParams.Length > 0)
     {

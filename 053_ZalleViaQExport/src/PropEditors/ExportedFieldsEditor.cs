@@ -5,7 +5,6 @@ using System.Windows.Forms.Design;
 using System.Drawing.Design;
 using ZalleVia.QExport.Base;
 using ZalleVia.QExport.PropEditors;
-using ZalleVia.QExport.Properties;
 using ZalleVia.QExport.XLS;
 using ZalleVia.QExport.Forms;
 using ZalleVia.QExport.Collections;
@@ -49,6 +48,7 @@ namespace ZalleVia.QExport.PropEditors
 						}
 					}
 				}
+#if XLS
 				else if(context.Instance is XlsSheet)
 				{
 					if(value == (context.Instance as XlsSheet).ExportedFields)
@@ -65,6 +65,7 @@ namespace ZalleVia.QExport.PropEditors
 						}
 					}
 				}
+#endif
 			}
 			// Returns the value unchanged when the dialog is cancelled or the instance is of
 			// another type.

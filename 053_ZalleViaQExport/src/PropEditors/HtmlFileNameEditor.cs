@@ -1,6 +1,5 @@
 using System.Windows.Forms.Design;
 using System.Windows.Forms;
-using ZalleVia.QExport.Properties;
 
 namespace ZalleVia.QExport.PropEditors
 {

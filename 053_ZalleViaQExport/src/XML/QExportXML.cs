@@ -11,7 +11,6 @@ using System.ComponentModel.Design;
 using ZalleVia.QExport.Base;
 using ZalleVia.QExport.Common;
 using ZalleVia.QExport.Collections;
-using ZalleVia.QExport.CollectionEditors;
 using ZalleVia.QExport.PropEditors;
 
 namespace ZalleVia.QExport.XML {

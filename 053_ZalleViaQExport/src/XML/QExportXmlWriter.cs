@@ -1,7 +1,6 @@
 using System.IO;
 using System.Text;
 using ZalleVia.QExport.Base;
-using ZalleVia.QExport.Resources;
 using ZalleVia.QExport.Localization;
 
 namespace ZalleVia.QExport.XML
