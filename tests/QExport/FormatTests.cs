@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -73,8 +74,7 @@ namespace Brilator.Tests.QExport
             string tex = File.ReadAllText(ExportFixture.Run(new QExportLaTeX(), ".tex"));
             Assert.Contains("\\begin{tabular}{|r|l|l|}", tex);
             Assert.Contains("Id & Name & Active", tex);
-            Assert.Contains("Bo \\& Co <\"50\\%\"> C:", tex);
-            Assert.Contains("x\\_y", tex);
+            Assert.Contains("Bo \\& Co <\"50\\%\"> C:\\textbackslash{}x\\_y", tex);
             Assert.Equal(4, tex.Split(new[] { "\\hline" }, StringSplitOptions.None).Length - 2);
         }
 
@@ -110,6 +110,25 @@ namespace Brilator.Tests.QExport
             int three = Array.LastIndexOf(lines, "BOT");
             Assert.Equal(new[] { "0,3", "V" }, lines.Skip(three + 1).Take(2));
             Assert.Equal("EOD", lines.Last());
+        }
+
+        [Fact]
+        public void DbfMemoTextGoesToTheMemoFileAndTheFieldPointsAtItsBlock()
+        {
+            var export = new QExportDBF();
+            string dir = Path.Combine(Path.GetTempPath(), "qexport-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            export.FileName = Path.Combine(dir, "notes.dbf");
+            export.ExportSource = QExportSource.esDataTable;
+            export.DataTable = new DataTable("Notes");
+            export.DataTable.Columns.Add("Note", typeof(string)).MaxLength = 1000;
+            export.DataTable.Rows.Add(new string('n', 600));
+            export.Execute();
+            byte[] dbf = File.ReadAllBytes(export.FileName), dbt = File.ReadAllBytes(export.MemoFileName);
+            Assert.Equal((byte)'M', dbf[32 + 11]);
+            Assert.Equal("1".PadLeft(10), Encoding.ASCII.GetString(dbf, 32 + 32 + 1 + 1, 10));
+            Assert.Equal(new string('n', 600), Encoding.ASCII.GetString(dbt, 512, 600));
+            Assert.Equal(3, BitConverter.ToInt32(dbt, 0));
         }
 
         [Fact]

@@ -164,6 +164,9 @@ namespace ZalleVia.QExport.DBF
 				switch ((_dlist[Num] as DbfFieldDescriptor).FieldType)
 				{
 					case (byte)0x4D:
+						// The memo's first block number, right-aligned like a number.
+						data = ascii.GetBytes(Data);
+						Array.Copy(data, 0, buff, buff.Length - data.Length, data.Length);
 						break;
 					case (byte)0x43:
 						data = (this.Owner as QExportText).CurrEncoding.GetBytes(Data);

@@ -17,19 +17,27 @@ namespace ZalleVia.QExport.Base
 		}
 
 		/// <summary>
-		/// Puts a backslash before each character that CharInSpecialCharacters names, so
-		/// "50% of a_b" becomes "50\% of a\_b" for LaTeX.
+		/// Escapes each character that CharInSpecialCharacters names, so "50% of a_b" becomes
+		/// "50\% of a\_b" for LaTeX; a backslash, tilde and caret, which a backslash alone would
+		/// turn into commands, become the commands that print them.
 		/// </summary>
 		internal override string NormalString(string S)
 		{
 			System.Text.StringBuilder Result = new System.Text.StringBuilder(S.Length);
 			foreach (char SChar in S)
 			{
-				if (CharInSpecialCharacters(SChar))
+				if (!CharInSpecialCharacters(SChar))
 				{
-					Result.Append('\\');
+					Result.Append(SChar);
+					continue;
 				}
-				Result.Append(SChar);
+				switch (SChar)
+				{
+					case '\\': Result.Append(@"\textbackslash{}"); break;
+					case '~': Result.Append(@"\textasciitilde{}"); break;
+					case '^': Result.Append(@"\textasciicircum{}"); break;
+					default: Result.Append('\\').Append(SChar); break;
+				}
 			}
 			return Result.ToString();
 		}

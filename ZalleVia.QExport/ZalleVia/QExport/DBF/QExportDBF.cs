@@ -96,7 +96,9 @@ namespace ZalleVia.QExport.DBF
 			{
 				if (Columns[i].IsMemo || Columns[i].IsBlob)
 				{
-					Writer.WriteData(i, Writer.WriteMemo(i).ToString());
+					// The field holds the number of the memo's first block; no memo leaves it blank.
+					int Block = Writer.WriteMemo(i);
+					Writer.WriteData(i, (Block < 0) ? string.Empty : Block.ToString());
 				}
 				else
 				{
