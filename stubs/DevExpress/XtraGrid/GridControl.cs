@@ -1,0 +1,128 @@
+// Stand-in for DevExpress.XtraGrid.GridControl (v9.3 API as the client calls it): a DataGridView that binds a
+// DataSet (its first table, or DataMember), DataTable, DataView or list, and lets its MainView lay out the columns,
+// filter, format and colour the cells.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    public class GridControl : DataGridView
+    {
+        private readonly RepositoryItemCollection repositoryItems = new RepositoryItemCollection();
+        private readonly ViewRepositoryCollection viewCollection = new ViewRepositoryCollection();
+        private object dataSource;
+        private BaseView mainView;
+
+        public GridControl()
+        {
+            AutoGenerateColumns = false;
+            AllowUserToAddRows = false;
+            AllowUserToDeleteRows = false;
+            RowHeadersWidth = 24;
+            BackgroundColor = System.Drawing.SystemColors.Window;
+        }
+
+        public RepositoryItemCollection RepositoryItems { get { return repositoryItems; } }
+        public ViewRepositoryCollection ViewCollection { get { return viewCollection; } }
+
+        public BaseView MainView
+        {
+            get { return mainView; }
+            set
+            {
+                mainView = value;
+                if (value != null && value.GridControl != this)
+                    value.GridControl = this;
+                if (mainView != null && dataSource != null)
+                    mainView.Bind();
+            }
+        }
+
+        public new object DataSource
+        {
+            get { return dataSource; }
+            set
+            {
+                dataSource = value;
+                base.DataSource = ResolveList(value, DataMember);
+                if (mainView != null)
+                    mainView.Bind();
+            }
+        }
+
+        // The list the rows come from: a DataView for ADO.NET sources, else the list itself.
+        internal object BoundList { get { return base.DataSource; } }
+
+        private static object ResolveList(object source, string member)
+        {
+            DataSet set = source as DataSet;
+            if (set != null)
+            {
+                if (set.Tables.Count == 0)
+                    return null;
+                source = !string.IsNullOrEmpty(member) && set.Tables.Contains(member) ? set.Tables[member] : set.Tables[0];
+            }
+            DataTable table = source as DataTable;
+            return table != null ? table.DefaultView : source;
+        }
+
+        private GridView GridView { get { return mainView as GridView; } }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            base.OnCellFormatting(e);
+            if (GridView != null && e.RowIndex >= 0 && e.ColumnIndex >= 0)
+                GridView.FormatCell(Columns[e.ColumnIndex].Tag as GridColumn, e);
+        }
+
+        protected override void OnCellPainting(DataGridViewCellPaintingEventArgs e)
+        {
+            base.OnCellPainting(e);
+            if (GridView != null && !e.Handled)
+                GridView.PaintCell(e);
+        }
+
+        protected override void OnColumnWidthChanged(DataGridViewColumnEventArgs e)
+        {
+            base.OnColumnWidthChanged(e);
+            if (GridView != null)
+                GridView.OnGridColumnWidthChanged(e.Column.Tag as GridColumn, e.Column.Width);
+        }
+    }
+
+    public class ViewRepositoryCollection : List<BaseView>
+    {
+    }
+
+    public class GridSummaryItem
+    {
+        public SummaryItemType SummaryType { get; set; }
+        public string FieldName { get; set; }
+        public string DisplayFormat { get; set; }
+    }
+
+    public class GridGroupSummaryItem : GridSummaryItem
+    {
+        public GridGroupSummaryItem(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat)
+        {
+            SummaryType = type;
+            FieldName = fieldName;
+            ShowInColumn = showInColumn;
+            DisplayFormat = displayFormat;
+        }
+
+        public GridColumn ShowInColumn { get; set; }
+    }
+
+    public class GridGroupSummaryItemCollection : List<GridSummaryItem>
+    {
+    }
+}
