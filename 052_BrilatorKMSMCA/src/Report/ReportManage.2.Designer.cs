@@ -6,11 +6,9 @@ using System.Windows.Forms;
 
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraRichEdit.Services;
 using Brilator.Kms.Controls;
 using Brilator.KMS.Controls;
 
-using DevExpress.Utils.Design;
 using DevExpress.XtraBars;
 
 using Brilator.KMS.MCA.Helper;

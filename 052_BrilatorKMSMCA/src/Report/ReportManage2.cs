@@ -20,8 +20,6 @@ using Brilator.KMS.MCA.UI.ControlEx.Dialogs;
 
 using DevExpress.XtraTab;
 using DevExpress.XtraPivotGrid;
-using DevExpress.XtraLayout;
-using DevExpress.XtraPivotGrid.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.Data;
 using KMS.Controls;

@@ -11,10 +11,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraLayout;
 
 using Brilator.KMS.Domain;
 using Brilator.KMS.Types;
