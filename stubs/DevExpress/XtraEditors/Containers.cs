@@ -49,8 +49,14 @@ namespace DevExpress.XtraEditors
     {
     }
 
+    // Hidden where the designer puts it; its popup editor shows it under the editor.
     public class PopupContainerControl : PanelControl, ISupportInitialize
     {
+        public PopupContainerControl()
+        {
+            Visible = false;
+        }
+
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
     }

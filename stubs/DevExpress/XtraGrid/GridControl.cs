@@ -19,6 +19,7 @@ namespace DevExpress.XtraGrid
         private readonly RepositoryItemCollection repositoryItems = new RepositoryItemCollection();
         private readonly ViewRepositoryCollection viewCollection = new ViewRepositoryCollection();
         private object dataSource;
+        private string dataMember = string.Empty;
         private BaseView mainView;
 
         public GridControl()
@@ -52,9 +53,21 @@ namespace DevExpress.XtraGrid
             set
             {
                 dataSource = value;
-                base.DataSource = ResolveList(value, DataMember);
+                base.DataSource = ResolveList(value, dataMember);
                 if (mainView != null)
                     mainView.Bind();
+            }
+        }
+
+        // The table of a DataSet source that the grid shows (its first table when empty).
+        public new string DataMember
+        {
+            get { return dataMember; }
+            set
+            {
+                dataMember = value ?? string.Empty;
+                if (dataSource != null)
+                    DataSource = dataSource;
             }
         }
 
