@@ -25,7 +25,7 @@ namespace DevExpress.XtraEditors
 
         public event EventHandler EditValueChanged;
 
-        public RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)properties; } }
+        public RepositoryItemDateEdit Properties { get { return properties as RepositoryItemDateEdit; } }
 
         internal RepositoryItemButtonEdit PropertiesCore { get { return properties; } }
 

@@ -71,7 +71,7 @@ namespace DevExpress.XtraTab
         {
             foreach (XtraTabPage page in pages)
                 InnerList.Add(page);
-            OnInsertComplete(0, null);
+            Attach();
         }
 
         internal int IndexOf(XtraTabPage page)
@@ -80,6 +80,11 @@ namespace DevExpress.XtraTab
         }
 
         protected override void OnInsertComplete(int index, object value)
+        {
+            Attach();
+        }
+
+        private void Attach()
         {
             foreach (XtraTabPage page in InnerList)
                 page.TabControl = owner;
