@@ -1,0 +1,28 @@
+using System;
+using System.Xml;
+
+namespace Brilator.KMS.Common.Item
+{
+    /// <summary>
+    /// 常量项目
+    /// </summary>
+    [Serializable]
+    public class DBConstantItem : DBItem
+    {
+        public string ConstantValue { get; set; }
+        public string ConstantType { get; set; }
+
+        public DBConstantItem(string itemId, string itemName, string dataType, string constantValue, string constantType, string defineType)
+            : base(itemId, itemName, dataType, defineType)
+        {
+            ConstantValue = constantValue;
+            ConstantType = constantType;
+        }
+
+        protected override void WriteXmlContent(XmlWriter writer)
+        {
+            writer.WriteAttributeString("constantValue", ConstantValue);
+            writer.WriteAttributeString("constantType", ConstantType);
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Collections.Generic;
+
+namespace Brilator.KMS.Domain
+{
+    /// <summary>
+    /// 正常班次: a cycle of Period days (weeks, months), each with its list of work periods. Export.cs reads its public properties by reflection.
+    /// </summary>
+    [Serializable]
+    public class ShiftInfo : ShiftInfoBase
+    {
+        public List<List<PeriodBase>> ListPrdList { get; set; }
+        // 扣除时段 (periods taken off the work time)
+        public List<PeriodBase> ListDecPrd { get; set; }
+        // >0: 节假日加班编号 (holiday overtime)
+        public int FestaID { get; set; }
+        // >0: 周末加班编号 (weekend overtime)
+        public int WeekendID { get; set; }
+        // 旷工一天的分钟数
+        public int Absent2Day { get; set; }
+        // 旷工半天的分钟数
+        public int Absent2HalfDay { get; set; }
+        public bool IsLeak2Absent { get; set; }
+        public DateTime BeginDate { get; set; }
+
+        public ShiftInfo()
+        {
+            ShiftType = SHIFT_TYPE.NORMAL;
+            ListPrdList = new List<List<PeriodBase>>();
+            ListDecPrd = new List<PeriodBase>();
+        }
+
+        public override object Clone()
+        {
+            ShiftInfo copy = (ShiftInfo)base.Clone();
+            if (ListPrdList != null)
+            {
+                copy.ListPrdList = new List<List<PeriodBase>>();
+                foreach (List<PeriodBase> day in ListPrdList)
+                {
+                    copy.ListPrdList.Add(ClonePeriods(day));
+                }
+            }
+            copy.ListDecPrd = ClonePeriods(ListDecPrd);
+            return copy;
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using Brilator.KMS.Domain;
+
+namespace Brilator.KMS.Remoting
+{
+    /// <summary>
+    /// 打卡记录 (punch records)
+    /// </summary>
+    public interface IRcdDao
+    {
+        /// <summary>
+        /// added is false when the record is already stored or its employee is unknown
+        /// </summary>
+        void Rcd_Add(RcdInfo rcd, bool checkEmployee, AdminInfo admin, out bool added);
+        /// <summary>
+        /// 保存记录: the list comes back with the records stored, names and branches filled in
+        /// </summary>
+        void Rcd_AddList(ref List<RcdInfo> rcds);
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Brilator.KMS.Types.Rules
+{
+    /// <summary>
+    /// 加班类型 (a kind of overtime and its ratio)
+    /// </summary>
+    [Serializable]
+    public class OverTimeShiftRatioInfo
+    {
+        public SHIFTOVERTIME_RATIO_TYPE RatioType { get; set; }
+    }
+}
