@@ -389,12 +389,12 @@ namespace Brilator.KMS.MCA
                     SHIFT_TYPE st = getShiftType(nShift);
                     ShiftInfoBase shift;
                     PropertyInfo[] propertys;
-                    if (st == SHIFT_TYPE.SHIFT_DUTY)
+                    if (st == SHIFT_TYPE.NORMAL)
                     {
                         shift = new ShiftInfo();
                         propertys = typeof(ShiftInfo).GetProperties();
                     }
-                    else if (st == SHIFT_TYPE.SHIFT_SIGNIN)
+                    else if (st == SHIFT_TYPE.SIGNIN)
                     {
                         shift = new ShiftInfoSignin();
                         propertys = typeof(ShiftInfoSignin).GetProperties();
@@ -548,7 +548,7 @@ namespace Brilator.KMS.MCA
                     return (SHIFT_TYPE)SHIFT_TYPE.Parse(typeof(SHIFT_TYPE), nod.InnerText);
                 }
             }
-            return SHIFT_TYPE.SHIFT_DUTY;
+            return SHIFT_TYPE.NORMAL;
         }
         private object getObjectFrom(XmlNode nod, PropertyInfo pi)
         {

@@ -643,7 +643,7 @@ namespace Brilator.KMS.MCA
 
         #region 非正常日设置
         /// <summary>
-        /// Marks every selected calendar date as DAY_TYPE.Holiday for the current rule. With no
+        /// Marks every selected calendar date as DAY_TYPE.WEEKEND for the current rule. With no
         /// dates selected, an empty list is still sent to the server.
         /// </summary>
         private void btnRelaxAdjust_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -656,7 +656,7 @@ namespace Brilator.KMS.MCA
                 foreach (DateTime item in festivalAdjust.dateNavigatorExYearCanlendar.Selection)
                 {
                     tagNode = new UnNormalDayInfo();
-                    tagNode.DayType = DAY_TYPE.Holiday;
+                    tagNode.DayType = DAY_TYPE.WEEKEND;
                     tagNode.RuleID = Program.AttRuleInfo_Current.RuleID;
                     tagNode.UnNormalDate = item;
                     listUnNormalDayInfo.Add(tagNode);
@@ -691,7 +691,7 @@ namespace Brilator.KMS.MCA
         }
 
         /// <summary>
-        /// Same flow as the other calendar buttons, with DAY_TYPE.Festival.
+        /// Same flow as the other calendar buttons, with DAY_TYPE.HOLIDAY.
         /// </summary>
         private void btnFestivalAdjust_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
@@ -704,7 +704,7 @@ namespace Brilator.KMS.MCA
                 {
 
                     tagNode = new UnNormalDayInfo();
-                    tagNode.DayType = DAY_TYPE.Festival;
+                    tagNode.DayType = DAY_TYPE.HOLIDAY;
                     tagNode.RuleID = Program.AttRuleInfo_Current.RuleID;
                     tagNode.UnNormalDate = item;
                     listUnNormalDayInfo.Add(tagNode);

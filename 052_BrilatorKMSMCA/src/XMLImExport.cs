@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Brilator.KMS.Utils.RcdImExport;
-using Brilator.KMS.Model.UserManager;
+using Brilator.KMS.Utils;
 using Brilator.KMS.Domain;
 using Brilator.KMS.Remoting;
 using System.Xml;

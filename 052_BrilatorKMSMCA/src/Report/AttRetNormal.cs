@@ -156,7 +156,7 @@ namespace Brilator.KMS.MCA.Report
                     _overType = MainForm.AttRules_Current.listOverTimeShiftRatio.Find(p => p.OverTimeType == (int)(SHIFTOVERTIME_RATIO_TYPE.OTHER));//其他加班
                 }
                 _overtimeCalcRet = GetCalcPrdRet(_attInfo.DictOverTime);
-                // _overtime only counts APPEND periods that have nonzero real work time (see
+                // _overtime only counts PT_OVERTIME periods that have nonzero real work time (see
                 // GetPrdCalculateRet). Overtime periods with no clocked work do not make the day
                 // count as present.
                 if (_overtime>0)
@@ -397,9 +397,9 @@ namespace Brilator.KMS.MCA.Report
                 return null;
             }
             this._cardSheet.AddRange(calRet.CardSheet);
-            // Overtime (APPEND) periods go only into _overtime. They never affect real work time,
+            // Overtime (PT_OVERTIME) periods go only into _overtime. They never affect real work time,
             // lateness, early leaving or missed-punch counts.
-            if (prdRet.Period.PrdType == PRD_TYPE.APPEND)
+            if (prdRet.Period.PrdType == PRD_TYPE.PT_OVERTIME)
             {
                 if (calRet.RealWorkTime == 0)
                 {

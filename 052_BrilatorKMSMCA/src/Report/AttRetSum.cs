@@ -113,7 +113,7 @@ namespace Brilator.KMS.MCA.Report
             }
             else
             {
-                _dayType = DAY_TYPE.NORMAL;
+                _dayType = DAY_TYPE.WORKDAY;
             }
             _onWorktime = _shiftInfo.OnWorkTime;
             // With no stored result, the day is absence only when time on duty is required. A zero
@@ -356,7 +356,7 @@ namespace Brilator.KMS.MCA.Report
             foreach (ArrangeShift item in attInfo.ListShift)
             {
                 //归并班次
-                if (item.Shift.ShiftType == Domain.SHIFT_TYPE.Combined && item.ShiftBeginTime <= _shiftDate && item.ShiftEndTime >= _shiftDate)
+                if (item.Shift.ShiftType == Domain.SHIFT_TYPE.SUM && item.ShiftBeginTime <= _shiftDate && item.ShiftEndTime >= _shiftDate)
                 {
                     shiftSum = item.Shift as ShiftInfoSum;
                     break;

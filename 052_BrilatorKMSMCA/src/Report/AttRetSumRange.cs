@@ -182,7 +182,7 @@ namespace Brilator.KMS.MCA.Report
                 // dates are counted. CalculateDayRet filters out days off and days with no shift.
                 foreach (var item in _attInfo.DictShiftRet)
                 {
-                    if (item.Value.Shift.ShiftType == SHIFT_TYPE.Combined && item.Value.Shift.ShiftID == arrShift.Shift.ShiftID
+                    if (item.Value.Shift.ShiftType == SHIFT_TYPE.SUM && item.Value.Shift.ShiftID == arrShift.Shift.ShiftID
                         && !(arrShift.ShiftBeginTime > item.Key) && !(arrShift.ShiftEndTime < item.Key))
                     {
                         AttRetSum sumShift = new AttRetSum((arrShift.Shift as ShiftInfoSum), item.Value, item.Key);
@@ -350,7 +350,7 @@ namespace Brilator.KMS.MCA.Report
             List<ArrangeShift> listSum = new List<ArrangeShift>();
             foreach (ArrangeShift item in _attInfo.ListShift)
             {
-                if (item.Shift.ShiftType == Domain.SHIFT_TYPE.Combined)
+                if (item.Shift.ShiftType == Domain.SHIFT_TYPE.SUM)
                 {
                     listSum.Add(item);
                 }

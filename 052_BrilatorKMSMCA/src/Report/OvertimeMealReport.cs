@@ -124,7 +124,7 @@ namespace Brilator.KMS.MCA.Report
                         // falling on a Saturday or Sunday goes only to the festival columns.
                         if (MainForm.AttRules_Current.IsFesta(date))
                         {
-                            daytype = DAY_TYPE.FESTIVAL;
+                            daytype = DAY_TYPE.HOLIDAY;
                         }
                         else if (MainForm.AttRules_Current.IsWeekend(date))
                         {
@@ -178,7 +178,7 @@ namespace Brilator.KMS.MCA.Report
                                 brchOvertimeRow.weekTotal += 1;
                             }
                         }
-                        else if (daytype == DAY_TYPE.FESTIVAL)
+                        else if (daytype == DAY_TYPE.HOLIDAY)
                         {
                             double tmpOvertime = ReportUtils.GetTimeByUnit(retNormal.Overtime, ReportUnit.Minute);
 

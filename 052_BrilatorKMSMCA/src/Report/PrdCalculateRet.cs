@@ -115,9 +115,9 @@ namespace Brilator.KMS.MCA.Report
             // Punch records are built for plain overtime without a planned shift, for any
             // non-overtime period, and for overtime that isn't double pay when the shift date is a
             // holiday or weekend in the rules.
-            if ((this._prdRet.Period.PrdType == PRD_TYPE.OverTime && this._shiftInfo == null) //有加班，却没有计划班次
+            if ((this._prdRet.Period.PrdType == PRD_TYPE.PT_OVERTIME && this._shiftInfo == null) //有加班，却没有计划班次
                 ||
-                (this._prdRet.Period.PrdType != PRD_TYPE.OverTime
+                (this._prdRet.Period.PrdType != PRD_TYPE.PT_OVERTIME
                 || (prdN as PeriodWork).OverSetType != OVER_SETTYPE.Double //加班:双倍工资或者调休，
                   && (
                    (this._shiftInfo.FestaID > 0 && this._shiftRet != null && MainForm.AttRules_Current.IsFesta(this._shiftRet.ShiftDate)) //节假日加班，但是节假日不是这个人的休息日
@@ -156,7 +156,7 @@ namespace Brilator.KMS.MCA.Report
                     cs.EndDate = AttRuleInfo.MINDAY;
                 }
 
-                if (this._prdRet.Period.PrdType == PRD_TYPE.Rest)
+                if (this._prdRet.Period.PrdType == PRD_TYPE.PT_VACATION)
                 {
                     // Rest periods take their display text from report item 6 of the current
                     // rules.
@@ -178,7 +178,7 @@ namespace Brilator.KMS.MCA.Report
 			}
 
             //先判断本时段是否可以记录的时段，判断考勤时间段是否可以记录与考勤政策有关，可能是有效根据考勤时间段计算员工
-            if (this._prdRet.Period.PrdType != PRD_TYPE.OverTime
+            if (this._prdRet.Period.PrdType != PRD_TYPE.PT_OVERTIME
                 && this._shiftInfo != null
 				&& this._shiftInfo.IsLeak2Absent)
             {               

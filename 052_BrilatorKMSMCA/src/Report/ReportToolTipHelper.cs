@@ -4,7 +4,7 @@ using DevExpress.Utils;
 using System.Windows.Forms;
 using System.Drawing;
 using Brilator.KMS.Types.Rules;
-using Brilator.KMS.ResPub;
+using Brilator.KMS;
 namespace Brilator.KMS.MCA.Report
 {
     /// <summary>

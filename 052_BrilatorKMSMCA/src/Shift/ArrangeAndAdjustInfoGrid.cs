@@ -405,16 +405,16 @@ namespace Brilator.KMS.MCA.Shift
                     {
                         switch (arrShift.Shift.ShiftType)
                         {
-                            case SHIFT_TYPE.MULTISHIFT:
+                            case SHIFT_TYPE.INTEL:
                                 this.gridArrange[index, i].View = multiShiftView;
                                 break;
-                            case SHIFT_TYPE.FIXED:
+                            case SHIFT_TYPE.NORMAL:
                                 this.gridArrange[index, i].View = normalView;
                                 break;
-                            case SHIFT_TYPE.NIGHTSHIFT:              //签卡
+                            case SHIFT_TYPE.SIGNIN:              //签卡
                                 this.gridArrange[index, i].View = signinView;
                                 break;
-                            case SHIFT_TYPE.SUMMARYSHIFT:
+                            case SHIFT_TYPE.SUM:
                                 this.gridArrange[index, i].View = sumView;
                                 break;
                             default:
@@ -423,7 +423,7 @@ namespace Brilator.KMS.MCA.Shift
                     }
                     else
                     {
-                        if (arrShift.Shift.ShiftType == SHIFT_TYPE.MULTISHIFT)
+                        if (arrShift.Shift.ShiftType == SHIFT_TYPE.INTEL)
                         {
                             this.gridArrange[index, i].View = multiShiftView;
                         }

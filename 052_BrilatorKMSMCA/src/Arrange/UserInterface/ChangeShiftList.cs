@@ -252,7 +252,7 @@ namespace Brilator.KMS.MCA.Arrange.UserInterface
                 // it holds only these boxes.
                 if (((CheckBox)ctrl).Checked)
                 {
-                    if (((ShiftInfoBase)ctrl.Tag).ShiftType == SHIFT_TYPE.Normal)
+                    if (((ShiftInfoBase)ctrl.Tag).ShiftType == SHIFT_TYPE.NORMAL)
                     {
                         flag = 1;
                         break;
@@ -277,7 +277,7 @@ namespace Brilator.KMS.MCA.Arrange.UserInterface
                 {
                     // Several Normal shifts may be checked together. Boxes of every other type are
                     // locked until all are cleared.
-                    if (((ShiftInfoBase)ctrl.Tag).ShiftType != SHIFT_TYPE.Normal)
+                    if (((ShiftInfoBase)ctrl.Tag).ShiftType != SHIFT_TYPE.NORMAL)
                     {
                         ctrl.Enabled = false;
                     }

@@ -6,7 +6,7 @@ using Brilator.KMS.Controls.Controls;
 using Brilator.KMS.Domain;
 using Brilator.KMS.MCA.Employee.UserControls;
 using Brilator.KMS.MCA.Login_Out;
-using Brilator.KMS.ResPub;
+using Brilator.KMS;
 using Brilator.KMS.Remoting;
 using Brilator.KMS.Utils;
 
@@ -101,7 +101,7 @@ namespace Brilator.KMS.MCA.Employee.DialogForms
         {
             if (this.listView_EmployeeAdditionDef.Items.Count >= 15)
             {
-                MessageBox.Show(ResPub.ResPub.EmployeeDao_Add_AdditionDef_MAXHint, ResPub.ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show(ResPub.EmployeeDao_Add_AdditionDef_MAXHint, ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             else if (this.hint_TextBox__DefName.Text.Trim() != "" && this.hint_TextBox__DefName.ForeColor != Color.LightGray  && this.IsValidateName(this.hint_TextBox__DefName.Text,OperateParameter.ADD))
             {
@@ -139,37 +139,37 @@ namespace Brilator.KMS.MCA.Employee.DialogForms
             name = name.Trim().ToLower().Replace(" ", "");
 
             // A name equal to any built-in employee field name is refused.
-            if (ResPub.ResPub.EmployeeDao_EmployeeFileName_BrchID.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_EmployeeCode.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_EmployeeName.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_Gender.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_Birthday.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_Nation.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_NATIVEPLACE.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_ZhengZhi.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_MARITALSTATUS.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_Health.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_Title.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_APOSITION.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_EDUCATION.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_School.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_Graduation.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_WorkPhone.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_EnrollDate.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_Privilege.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_IDCard.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_AddrHome.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_CardCode.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_Mobile.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_IsCheck.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_OnRule.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_OffRule.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_CanOvertime.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_HaveFesta.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_Comment.ToLower() == name ||
-                ResPub.ResPub.EmployeeDao_EmployeeFileName_DevType.ToLower() == name)
+            if (ResPub.EmployeeDao_EmployeeFileName_BrchID.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_EmployeeCode.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_EmployeeName.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Gender.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Birthday.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Nation.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_NATIVEPLACE.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_ZhengZhi.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_MARITALSTATUS.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Health.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Title.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_APOSITION.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_EDUCATION.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_School.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Graduation.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_WorkPhone.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_EnrollDate.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Privilege.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_IDCard.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_AddrHome.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_CardCode.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Mobile.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_IsCheck.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_OnRule.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_OffRule.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_CanOvertime.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_HaveFesta.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Comment.ToLower() == name ||
+                ResPub.EmployeeDao_EmployeeFileName_DevType.ToLower() == name)
             {
-                MessageBox.Show(ResPub.ResPub.EmployeeDao_AdditionDefName_Duplicate,ResPub.ResPub.Hint,MessageBoxButtons.OK,MessageBoxIcon.Information);
+                MessageBox.Show(ResPub.EmployeeDao_AdditionDefName_Duplicate,ResPub.Hint,MessageBoxButtons.OK,MessageBoxIcon.Information);
                 flag = false;
             }
 
@@ -179,7 +179,7 @@ namespace Brilator.KMS.MCA.Employee.DialogForms
                 {
                     if (item.Text.ToLower() == name && index != item.Index)
                     {
-                        MessageBox.Show(ResPub.ResPub.EmployeeDao_AdditionDefName_Duplicate, ResPub.ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(ResPub.EmployeeDao_AdditionDefName_Duplicate, ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         flag = false;
                         break;
                     }
@@ -267,7 +267,7 @@ namespace Brilator.KMS.MCA.Employee.DialogForms
                 {
                     // The prompt is shown once for the whole batch. Cancel stops all deletes, but
                     // adds already sent stay saved.
-                    if (MessageBox.Show(ResPub.ResPub.EmployeeDao_Delete_AdditionDefHint, ResPub.ResPub.Hint, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+                    if (MessageBox.Show(ResPub.EmployeeDao_Delete_AdditionDefHint, ResPub.Hint, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
                     {
                         break;
                     }

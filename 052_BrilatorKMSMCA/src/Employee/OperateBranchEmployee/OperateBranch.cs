@@ -78,7 +78,7 @@ namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee
                     // Restricted administrators are checked against this ",id," list in
                     // CheckSelectNodeValidate. The new node's Id is appended so that the user can
                     // still edit the node just created.
-                    if (MainForm.onlineUser.Privilege == ADMIN_PRVG.PRVG_COMPOWER || MainForm.onlineUser.Privilege == ADMIN_PRVG.PRVG_AREAPOWER)
+                    if (MainForm.onlineUser.Privilege == ADMIN_PRVG.AdminOwnBranch || MainForm.onlineUser.Privilege == ADMIN_PRVG.AdminChildBranch)
                     {
                         DepatTree.privilege_AllSon_TreeListNodeIDs.Append(string.Format("{0},", newNode.Id));
                     }
@@ -613,7 +613,7 @@ namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee
             // System branches never move. Company- and area-privilege administrators can never
             // drag branches.
             if (dragBranch.BrchID == BranchInfo.UNCLASSED_ID || dragBranch.BrchID == BranchInfo.RECYCLE_ID || dragBranch.BrchID == BranchInfo.TOP_BRCH_ID ||
-                MainForm.onlineUser.Privilege == ADMIN_PRVG.PRVG_COMPOWER || MainForm.onlineUser.Privilege == ADMIN_PRVG.PRVG_AREAPOWER)
+                MainForm.onlineUser.Privilege == ADMIN_PRVG.AdminOwnBranch || MainForm.onlineUser.Privilege == ADMIN_PRVG.AdminChildBranch)
             {
                 e.CanDrag = false;
                 return;

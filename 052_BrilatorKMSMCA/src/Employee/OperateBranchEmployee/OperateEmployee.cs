@@ -1089,7 +1089,7 @@ namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee
                     MCA.Login_Out.Login.remoteServer.Admin_GetByAdminName(employeeManage.numericUpDown1.Tag.ToString(), out admin);
                     if (admin != null)
                     {
-                        if (admin.Privilege == ADMIN_PRVG.F_AD_PERSON_MANAGEMENT__EMPLOYEE_ADMIN || admin.Privilege == ADMIN_PRVG.F_AD_PERSON_MANAGEMENT__INTERMEDIATE_ADMIN)//管理员身份
+                        if (admin.Privilege == ADMIN_PRVG.AdminOwnBranch || admin.Privilege == ADMIN_PRVG.AdminChildBranch)//管理员身份
                         {
                             admin.AdminName = employeeInfo.EmployeeCode;
                             admin.Password = DBCommon.GetMd5Hash(admin.AdminID + admin.AdminName);

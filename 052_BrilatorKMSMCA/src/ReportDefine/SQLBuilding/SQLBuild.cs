@@ -3,7 +3,7 @@ using System.Collections.Generic;
  
 using System.Windows.Forms;
 
-using Brilator.KMS.Common;
+using DicInfo = Brilator.KMS.Common.DicInfo;
 using Brilator.KMS.Common.Item;
 using Brilator.KMS.Common.ReportDefine;
 using Brilator.KMS.Common.Struct;

@@ -43,7 +43,7 @@ namespace Brilator.KMS.MCA.Shift.OperationShift
             {
                 return ResPub.Shift_Type_Normal;
             }
-            else if (type == SHIFT_TYPE.SIGN_IN)
+            else if (type == SHIFT_TYPE.SIGNIN)
             {
                 return ResPub.Shift_Type_Signin;
             }

@@ -23,30 +23,30 @@ namespace Brilator.KMS.MCA.Shift.OperationShift
                 item.Text = s.ShiftName;
                 // Only cycle-type shifts are cast to ShiftInfo; a cycle unit other than day, week
                 // or month adds no unit cell, shifting the usage cell left.
-                if (s.ShiftType == SHIFT_TYPE.PeriodType)
+                if (s.ShiftType == SHIFT_TYPE.NORMAL)
                 {
                     item.SubItems.Add(ResPub.Shift_Type_Normal);
                     item.SubItems.Add(((ShiftInfo)s).Period.ToString());
-                    if (((ShiftInfo)s).PeriodUnit == PERIOD_UNIT.Day)
+                    if (((ShiftInfo)s).PeriodUnit == PERIOD_UNIT.DAY)
                     {
                         item.SubItems.Add(ResPub.Day);
                     }
-                    else if (((ShiftInfo)s).PeriodUnit == PERIOD_UNIT.Week)
+                    else if (((ShiftInfo)s).PeriodUnit == PERIOD_UNIT.WEEK)
                     {
                         item.SubItems.Add(ResPub.Week_Zhou);
                     }
-                    else if (((ShiftInfo)s).PeriodUnit == PERIOD_UNIT.Month)
+                    else if (((ShiftInfo)s).PeriodUnit == PERIOD_UNIT.MONTH)
                     {
                         item.SubItems.Add(ResPub.Month);
                     }
                 }
                 else
                 {
-                    if (s.ShiftType == SHIFT_TYPE.SignType)
+                    if (s.ShiftType == SHIFT_TYPE.SIGNIN)
                     {
                         item.SubItems.Add(ResPub.Shift_Type_Signin);
                     }
-                    else if (s.ShiftType == SHIFT_TYPE.SumType)
+                    else if (s.ShiftType == SHIFT_TYPE.SUM)
                     {
                         item.SubItems.Add(ResPub.Shift_Type_Sum);
                     }

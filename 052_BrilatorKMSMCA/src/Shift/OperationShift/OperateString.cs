@@ -41,7 +41,7 @@ namespace Brilator.KMS.MCA.Shift.OperationShift
             // For leave and outing periods, a configured attendance-ratio entry with a matching
             // type supplies its own name; otherwise the default text is used.
             int i = 0;
-            if (period.PrdType == PRD_TYPE.VACATION)//假
+            if (period.PrdType == PRD_TYPE.PT_VACATION)//假
             {
                 for (i = 0; i < MainForm.AttRules_Current.listVacationShiftRatio.Count; i++)
                 {
@@ -54,7 +54,7 @@ namespace Brilator.KMS.MCA.Shift.OperationShift
                 }
                 return ResPub.Att_Adjust_Vacation;
             }
-            else if (period.PrdType == PRD_TYPE.OUTWORK)//外出
+            else if (period.PrdType == PRD_TYPE.PT_OUT)//外出
             {
                 for (i = 0; i < MainForm.AttRules_Current.listOutShiftRatio.Count; i++)
                 {
@@ -64,15 +64,15 @@ namespace Brilator.KMS.MCA.Shift.OperationShift
                 }
                 return ResPub.Att_Adjust_Out;
             }
-            else if (period.PrdType == PRD_TYPE.ADD)
+            else if (period.PrdType == PRD_TYPE.PT_CASUALADDITIONAL)
             {
                 return ResPub.Att_Adjust_AddShift;
             }
-            else if (period.PrdType == PRD_TYPE.RESTING)
+            else if (period.PrdType == PRD_TYPE.PT_BREAK)
             {
                 return ResPub.Att_Adjust_Break;
             }
-            else if (period.PrdType == PRD_TYPE.EXTENSION)
+            else if (period.PrdType == PRD_TYPE.PT_OVERTIME)
             {
                 return ResPub.Att_Adjust_OverTime;
             }

@@ -61,8 +61,8 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
 
             foreach (ShiftInfoBase shiftInfo in allShifts)
             {
-                // Only whole-day shifts are offered in the name list.
-                if (shiftInfo.ShiftType == SHIFT_TYPE.WHOLEDAY)
+                // Only normal shifts are offered in the name list.
+                if (shiftInfo.ShiftType == SHIFT_TYPE.NORMAL)
                 {
                     this.comboBoxShiftName.Items.Add(shiftInfo.ShiftName);
                 }

@@ -214,7 +214,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                 string shifttype = "";
                 foreach (ArrangeShift curArrange in arrayShift)
                 {
-                    if (curArrange.Shift != null && curArrange.Shift.ShiftType == SHIFT_TYPE.INTELLIGENT_SHIFTS)
+                    if (curArrange.Shift != null && curArrange.Shift.ShiftType == SHIFT_TYPE.INTEL)
                     {
                         System.Windows.Forms.ListViewItem lvi = new System.Windows.Forms.ListViewItem();
                         lvi.Text = curArrange.Shift.ShiftName;//班次名
@@ -280,7 +280,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
 
             foreach (ArrangeShift curArrange in arrayShift)
             {
-                if (curArrange.Shift != null && curArrange.Shift.ShiftType == SHIFT_TYPE.INTELLIGENT_SHIFTS)
+                if (curArrange.Shift != null && curArrange.Shift.ShiftType == SHIFT_TYPE.INTEL)
                 {
                     if (string.IsNullOrEmpty(shiftName))
                     {
@@ -346,7 +346,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                 //班次id
                 info.ShiftID = shiftID;
                 //班次类型
-                info.ShiftType = SHIFT_TYPE.ROUTINE_SHIFTS;
+                info.ShiftType = SHIFT_TYPE.NORMAL;
                 //考勤日期
                 info.BeginPeriodDate = curDay.Date;
                 //上班时间
@@ -360,7 +360,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                 Int64 flag = Login.remoteServer.Arr_Add(info);
                 if (flag == 0)
                 {
-                    Login.remoteServer.Log_Add(new SysLogItem(SysLogType.LOG_MultiShiftMatch, string.Format(Brilator.KMS.ResPub.MultiShiftMatchInfo, employeeID.ToString(), shiftID.ToString(), ((short)SHIFT_TYPE.ROUTINE_SHIFTS).ToString(), Brilator.KMS.Utils.DBCommon.GetDateTimeStr(curDay.Date, TIME_TYPE.DATE)), MainForm.onlineUser.AdminName));
+                    Login.remoteServer.Log_Add(new SysLogItem(SysLogType.LOG_MultiShiftMatch, string.Format(Brilator.KMS.ResPub.MultiShiftMatchInfo, employeeID.ToString(), shiftID.ToString(), ((short)SHIFT_TYPE.NORMAL).ToString(), Brilator.KMS.Utils.DBCommon.GetDateTimeStr(curDay.Date, TIME_TYPE.DATE)), MainForm.onlineUser.AdminName));
 
                     // The list is rebuilt from the server, so the day drops out once it no longer
                     // has an intelligent shift. The first row and its shifts are selected again.

@@ -101,7 +101,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                         item.SubItems.Add(employeeFromListEmployee.EmployeeName);
 
                         //调整类型
-                        if (periodFromListPeriod.PrdType == PRD_TYPE.REST)
+                        if (periodFromListPeriod.PrdType == PRD_TYPE.PT_VACATION)
                         {
                             bool hasTranslate = false;
                             for (int i = 0; i < MCA.Shift.MainForm.AttRules_Current.listVacationShiftRatio.Count; i++)
@@ -123,7 +123,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                                 item.SubItems.Add(ResPub.Att_Adjust_Vacation);
                             }                        
                         }
-                        else if (periodFromListPeriod.PrdType == PRD_TYPE.OUT)
+                        else if (periodFromListPeriod.PrdType == PRD_TYPE.PT_OUT)
                         {
                             bool hasOuttype=false;
                             for (int i = 0; i < MCA.Shift.MainForm.AttRules_Current.listOutShiftRatio.Count; i++)
@@ -142,15 +142,15 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                                 item.SubItems.Add(ResPub.Att_Adjust_Out);
                             }
                         }
-                        else if (periodFromListPeriod.PrdType == PRD_TYPE.SHIFT)
+                        else if (periodFromListPeriod.PrdType == PRD_TYPE.PT_CASUALADDITIONAL)
                         {
                             item.SubItems.Add(ResPub.Att_Adjust_AddShift);
                         }
-                        else if (periodFromListPeriod.PrdType == PRD_TYPE.REST_STARTY)
+                        else if (periodFromListPeriod.PrdType == PRD_TYPE.PT_BREAK)
                         {
                             item.SubItems.Add(ResPub.Att_Adjust_Break);
                         }
-                        else if (periodFromListPeriod.PrdType == PRD_TYPE.OVERTIME)
+                        else if (periodFromListPeriod.PrdType == PRD_TYPE.PT_OVERTIME)
                         {
                             item.SubItems.Add(ResPub.Att_Adjust_OverTime);
                         }
@@ -195,7 +195,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                     long tempEmployeeID;
                     // SHIFT and OVERTIME periods carry the employee ID on PeriodWork, and all
                     // other types carry it on PeriodRest. A new type needs its branch here.
-                    if (periodDel.PrdType == PRD_TYPE.SHIFT || periodDel.PrdType == PRD_TYPE.OVERTIME)
+                    if (periodDel.PrdType == PRD_TYPE.PT_CASUALADDITIONAL || periodDel.PrdType == PRD_TYPE.PT_OVERTIME)
                     {
                         tempEmployeeID = ((PeriodWork)periodDel).EmployeeID;
                     }

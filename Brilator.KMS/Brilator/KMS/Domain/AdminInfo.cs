@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace Brilator.KMS.Domain
 {
@@ -13,5 +14,9 @@ namespace Brilator.KMS.Domain
         // MD5 hex of the password (DBCommon.GetMd5Hash)
         public string Password { get; set; }
         public ADMIN_PRVG Privilege { get; set; }
+        // 管理的部门 (branch ids, comma separated)
+        public string Branches { get; set; }
+        // 可用的功能模块
+        public List<ADMIN_MODULE> Admin_Module { get; set; }
     }
 }

@@ -10,6 +10,7 @@ namespace Brilator.KMS.Domain
     {
         public long EmployeeID { get; set; }
         public string EmployeeCode { get; set; }
+        public string RealEmployeeCode { get; set; }
         public string EmployeeName { get; set; }
         public long BrchID { get; set; }
         public string BranchName { get; set; }

@@ -7,6 +7,7 @@ namespace Brilator.KMS.Domain
     /// </summary>
     public enum Manager_TYPE
     {
-        MANAGER_SUPERVISOR = 0
+        MANAGER_SUPERVISOR = 0,
+        MANAGER_ENROLLER
     }
 }

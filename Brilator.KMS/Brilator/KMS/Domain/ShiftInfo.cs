@@ -12,10 +12,6 @@ namespace Brilator.KMS.Domain
         public List<List<PeriodBase>> ListPrdList { get; set; }
         // 扣除时段 (periods taken off the work time)
         public List<PeriodBase> ListDecPrd { get; set; }
-        // >0: 节假日加班编号 (holiday overtime)
-        public int FestaID { get; set; }
-        // >0: 周末加班编号 (weekend overtime)
-        public int WeekendID { get; set; }
         // 旷工一天的分钟数
         public int Absent2Day { get; set; }
         // 旷工半天的分钟数

@@ -15,6 +15,10 @@ namespace Brilator.KMS.Domain
         // 周期长度 (length of the cycle, in PeriodUnit)
         public int Period { get; set; }
         public PERIOD_UNIT PeriodUnit { get; set; }
+        // >0: 节假日加班编号 (holiday overtime)
+        public int FestaID { get; set; }
+        // >0: 周末加班编号 (weekend overtime)
+        public int WeekendID { get; set; }
 
         /// <summary>
         /// 复制班次: the copy holds its own period lists, so editing it leaves this shift as it is

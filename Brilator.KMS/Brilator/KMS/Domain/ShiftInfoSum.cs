@@ -12,8 +12,6 @@ namespace Brilator.KMS.Domain
         public List<PeriodBase> ListDecPrd { get; set; }
         // 上班时长 (minutes)
         public int OnWorkTime { get; set; }
-        public int FestaID { get; set; }
-        public int WeekendID { get; set; }
 
         public ShiftInfoSum()
         {

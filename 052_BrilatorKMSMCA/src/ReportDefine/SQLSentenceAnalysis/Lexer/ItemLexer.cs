@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Brilator.KMS.Common.Report;
-using Brilator.KMS.ExceptionResource;
+using Brilator.KMS;
 
 #region 词法分析
 //1.必须要有空值(#)，以便最后会退出！

@@ -19,6 +19,18 @@ namespace Brilator.KMS.Common.Item
             ConstantType = constantType;
         }
 
+        /// <summary>
+        /// 常量的SQL文本: a string constant in quotes (inner quotes doubled), any other as it is
+        /// </summary>
+        public string GainSql()
+        {
+            if (ConstantType == AllItemType.ConstantString)
+            {
+                return "'" + (ConstantValue ?? "").Replace("'", "''") + "'";
+            }
+            return ConstantValue;
+        }
+
         protected override void WriteXmlContent(XmlWriter writer)
         {
             writer.WriteAttributeString("constantValue", ConstantValue);

@@ -18,6 +18,14 @@ namespace Brilator.KMS.Common.Item
         // AllItemType.Atom, Constant, Cast, Express, Case, Function
         public string DefineType { get; set; }
 
+        /// <summary>
+        /// 原子项目 (a table column)
+        /// </summary>
+        public bool IsAtom
+        {
+            get { return DefineType == AllItemType.Atom; }
+        }
+
         protected DBItem(string itemId, string itemName, string dataType, string defineType)
         {
             ItemId = itemId;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Brilator.KMS.Domain;
+using Brilator.KMS.Types.Rules;
 
 namespace Brilator.KMS.Types.Arrange
 {
@@ -15,8 +16,8 @@ namespace Brilator.KMS.Types.Arrange
         public int RestTime { get; set; }
         public int Count { get; set; }
         public int NewPrdLen { get; set; }
-        public int outRestTye { get; set; }
-        public int vacationRestType { get; set; }
+        public OutShiftRatioInfo outRestTye { get; set; }
+        public VacationShiftRatioInfo vacationRestType { get; set; }
 
         public AttRetRest()
         {

@@ -7,9 +7,7 @@ namespace Brilator.KMS.Types.Arrange
     /// 归并班次的时段结果
     /// </summary>
     [Serializable]
-    public class PeriodResultSum
+    public class PeriodResultSum : PeriodResultWork
     {
-        public RcdInfo BeginRcd { get; set; }
-        public RcdInfo EndRcd { get; set; }
     }
 }

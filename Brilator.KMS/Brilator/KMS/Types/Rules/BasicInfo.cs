@@ -24,7 +24,7 @@ namespace Brilator.KMS.Types.Rules
         // 缺签退记早退的分钟数
         public int LeaveEarlyForMissSignOut { get; set; }
         public MISSSIGNIN MissSignInState { get; set; }
-        public MISSSIGNIN MissSignOutState { get; set; }
+        public MISSSIGNOUT MissSignOutState { get; set; }
 
         public BasicInfo()
         {

@@ -8,6 +8,7 @@ namespace Brilator.KMS.Types.Rules
     [Serializable]
     public class OverTimeShiftRatioInfo
     {
-        public SHIFTOVERTIME_RATIO_TYPE RatioType { get; set; }
+        // SHIFTOVERTIME_RATIO_TYPE as int
+        public int OverTimeType { get; set; }
     }
 }

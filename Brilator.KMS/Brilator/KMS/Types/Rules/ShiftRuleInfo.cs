@@ -19,13 +19,13 @@ namespace Brilator.KMS.Types.Rules
         // 排班时设置起始周期
         public bool SettingShiftPeriod { get; set; }
         // 正常日/周末/节假日工作的折算比例
-        public double NPercent { get; set; }
-        public double WPercent { get; set; }
-        public double FPercent { get; set; }
-        public double NPercentOvertime { get; set; }
-        public double WPercentOvertime { get; set; }
-        public double FPercentOvertime { get; set; }
-        public double PercentOvertimeMonthly { get; set; }
+        public int NPercent { get; set; }
+        public int WPercent { get; set; }
+        public int FPercent { get; set; }
+        public int NPercentOvertime { get; set; }
+        public int WPercentOvertime { get; set; }
+        public int FPercentOvertime { get; set; }
+        public int PercentOvertimeMonthly { get; set; }
         public SUMSHIFTOVERTIME SumShiftOvertime { get; set; }
         public SUM_SHIFT_CALC_TYPE SumShiftCalcType { get; set; }
     }
