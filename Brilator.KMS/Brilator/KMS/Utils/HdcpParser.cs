@@ -17,7 +17,8 @@ namespace Brilator.KMS.Utils
     ///   SetEmployee(id="code" name="name" card="card" check_type="face|card" model_num="n" face_data="template")
     ///   SetAdministrator(id="code" name="name" type="MANAGER_SUPERVISOR")
     ///   Record(id="code" name="name" time="yyyy-MM-dd HH:mm:ss")   (a punch, in the record files terminals write)
-    /// A double quote inside a value is written as the full-width one.
+    /// A double quote inside a value is written as the full-width one; a template is written
+    /// without blanks or line breaks (Compress).
     /// </summary>
     public static class HdcpParser
     {
@@ -84,7 +85,7 @@ namespace Brilator.KMS.Utils
             AppendArg(sb, "model_num", employee.ModelNum.ToString());
             if (withTemplate && employee.HdcpInfo != null)
             {
-                AppendArg(sb, "face_data", Encoding.UTF8.GetString(employee.HdcpInfo));
+                AppendArg(sb, "face_data", Compress(Encoding.UTF8.GetString(employee.HdcpInfo)));
             }
             return sb.Append(')').ToString();
         }
