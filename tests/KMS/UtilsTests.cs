@@ -54,7 +54,7 @@ namespace Brilator.Tests.KMS
                 Assert.Equal("张 ＂三＂", read[0].EmployeeName);
                 Assert.Equal("88", read[0].CardCode);
                 Assert.Equal("face|card", read[0].CheckType);
-                Assert.Equal(3, read[0].ModelNum);
+                Assert.Equal((short)3, read[0].ModelNum);
                 Assert.Equal("QUJDREVG", Encoding.UTF8.GetString(read[0].HdcpInfo));
                 Assert.Equal("Brilator.FaceID.DEV_FK628", read[0].DevType);
                 Assert.Equal(EmployeeInfo.NEW_Employee_ID, read[0].EmployeeID);

@@ -46,7 +46,7 @@ namespace Brilator.KMS.Domain
         public bool ChangePhoto { get; set; }
         public byte[] HdcpInfo { get; set; }
         public List<EmployeeAdditionInfo> ListAdditionInfo { get; set; }
-        public int ModelNum { get; set; }
+        public short ModelNum { get; set; }
         public string DevType { get; set; }
         public string CheckType { get; set; }
 

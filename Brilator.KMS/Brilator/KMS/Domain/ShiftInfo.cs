@@ -10,8 +10,6 @@ namespace Brilator.KMS.Domain
     public class ShiftInfo : ShiftInfoBase
     {
         public List<List<PeriodBase>> ListPrdList { get; set; }
-        // 扣除时段 (periods taken off the work time)
-        public List<PeriodBase> ListDecPrd { get; set; }
         // 旷工一天的分钟数
         public int Absent2Day { get; set; }
         // 旷工半天的分钟数
@@ -23,7 +21,6 @@ namespace Brilator.KMS.Domain
         {
             ShiftType = SHIFT_TYPE.NORMAL;
             ListPrdList = new List<List<PeriodBase>>();
-            ListDecPrd = new List<PeriodBase>();
         }
 
         public override object Clone()
@@ -37,7 +34,6 @@ namespace Brilator.KMS.Domain
                     copy.ListPrdList.Add(ClonePeriods(day));
                 }
             }
-            copy.ListDecPrd = ClonePeriods(ListDecPrd);
             return copy;
         }
     }

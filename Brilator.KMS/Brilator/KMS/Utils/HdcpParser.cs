@@ -126,8 +126,8 @@ namespace Brilator.KMS.Utils
                 employee.EmployeeName = Arg(args, "name");
                 employee.CardCode = Arg(args, "card");
                 employee.CheckType = Arg(args, "check_type");
-                int modelNum;
-                int.TryParse(Arg(args, "model_num"), out modelNum);
+                short modelNum;
+                short.TryParse(Arg(args, "model_num"), out modelNum);
                 employee.ModelNum = modelNum;
                 string template = Arg(args, "face_data");
                 employee.HdcpInfo = template.Length == 0 ? null : Encoding.UTF8.GetBytes(Compress(template));

@@ -14,7 +14,7 @@ namespace Brilator.KMS.Common.Report
         {
         }
 
-        public RCSException(SerializationInfo info, StreamingContext context)
+        protected RCSException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
         }
