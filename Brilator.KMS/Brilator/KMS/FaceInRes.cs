@@ -63,7 +63,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("DailyReport", resourceCulture); }
         }
         /// <summary>
-        /// Dept
+        /// Branch
         /// </summary>
         public static string Dept
         {
@@ -91,7 +91,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Early", resourceCulture); }
         }
         /// <summary>
-        /// Festival adjust success
+        /// The chosen dates are holidays now.
         /// </summary>
         public static string FestivalAdjustSuccess
         {
@@ -133,14 +133,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Monday", resourceCulture); }
         }
         /// <summary>
-        /// Month report
+        /// Monthly report
         /// </summary>
         public static string MonthReport
         {
             get { return ResourceManager.GetString("MonthReport", resourceCulture); }
         }
         /// <summary>
-        /// Month statistics report
+        /// Monthly statistics
         /// </summary>
         public static string MonthStatisticsReport
         {
@@ -154,7 +154,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("NewPeriod", resourceCulture); }
         }
         /// <summary>
-        /// No record information
+        /// No records
         /// </summary>
         public static string NoRecordInfo
         {
@@ -189,14 +189,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("RecordID", resourceCulture); }
         }
         /// <summary>
-        /// Relax adjust success
+        /// The chosen dates are rest days now.
         /// </summary>
         public static string RelaxAdjustSuccess
         {
             get { return ResourceManager.GetString("RelaxAdjustSuccess", resourceCulture); }
         }
         /// <summary>
-        /// Renew default setting success
+        /// The calendar is back to the system defaults.
         /// </summary>
         public static string RenewDefaultSettingSuccess
         {
@@ -252,14 +252,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Wednesday", resourceCulture); }
         }
         /// <summary>
-        /// Work adjust success
+        /// The chosen dates are working days now.
         /// </summary>
         public static string WorkAdjustSuccess
         {
             get { return ResourceManager.GetString("WorkAdjustSuccess", resourceCulture); }
         }
         /// <summary>
-        /// Base set save success
+        /// The basic settings are saved.
         /// </summary>
         public static string baseSetSaveSuccess
         {

@@ -35,21 +35,21 @@ namespace Brilator.KMS
         }
 
         /// <summary>
-        /// Upload employee fail: {0}, {1}, {2}, {3}, {4}
+        /// Device {0}: {2} of {1} employees uploaded, {3} failed. {4}
         /// </summary>
         public static string Dev_UpEmpFail
         {
             get { return ResourceManager.GetString("Dev_UpEmpFail", resourceCulture); }
         }
         /// <summary>
-        /// Upload employee success: {0}, {1}
+        /// {1} employees uploaded to device {0}.
         /// </summary>
         public static string Dev_UpEmpSuccess
         {
             get { return ResourceManager.GetString("Dev_UpEmpSuccess", resourceCulture); }
         }
         /// <summary>
-        /// Employee {0} ({1}) was not uploaded to device {2}: {3}
+        /// Employee {0} ({1}) was not uploaded to device {2}: {3} 
         /// </summary>
         public static string EmpExportErroDetail
         {

@@ -35,112 +35,112 @@ namespace Brilator.KMS
         }
 
         /// <summary>
-        /// Abnormal report
+        /// Abnormal attendance report
         /// </summary>
         public static string AbnormalReport
         {
             get { return ResourceManager.GetString("AbnormalReport", resourceCulture); }
         }
         /// <summary>
-        /// Abnormal report date
+        /// Date
         /// </summary>
         public static string AbnormalReport_date
         {
             get { return ResourceManager.GetString("AbnormalReport_date", resourceCulture); }
         }
         /// <summary>
-        /// Abnormal report type
+        /// Abnormality
         /// </summary>
         public static string AbnormalReport_type
         {
             get { return ResourceManager.GetString("AbnormalReport_type", resourceCulture); }
         }
         /// <summary>
-        /// Arrangement branch success
+        /// The branch arrangement is saved.
         /// </summary>
         public static string ArrBrch_Success
         {
             get { return ResourceManager.GetString("ArrBrch_Success", resourceCulture); }
         }
         /// <summary>
-        /// Arrangement branch default arrangement employee
+        /// Give the employees of the branch its default shift as well?
         /// </summary>
         public static string Arr_ArrBrchDefault_ArrEmployee
         {
             get { return ResourceManager.GetString("Arr_ArrBrchDefault_ArrEmployee", resourceCulture); }
         }
         /// <summary>
-        /// Arrangement branch log: {0}
+        /// Shifts arranged for branch {0}
         /// </summary>
         public static string Arr_ArrBrchLog
         {
             get { return ResourceManager.GetString("Arr_ArrBrchLog", resourceCulture); }
         }
         /// <summary>
-        /// Arrangement branch DB error
+        /// The branch arrangement could not be read from the database.
         /// </summary>
         public static string Arr_ArrBrch_DB_Error
         {
             get { return ResourceManager.GetString("Arr_ArrBrch_DB_Error", resourceCulture); }
         }
         /// <summary>
-        /// Arrangement branch delete arrangement employee
+        /// Remove this shift from the employees of the branch as well?
         /// </summary>
         public static string Arr_ArrBrch_DeleArrEmployee
         {
             get { return ResourceManager.GetString("Arr_ArrBrch_DeleArrEmployee", resourceCulture); }
         }
         /// <summary>
-        /// Arrangement new employee
+        /// Arrange the branch's default shift to the new employee?
         /// </summary>
         public static string Arr_ArrNewEmployee
         {
             get { return ResourceManager.GetString("Arr_ArrNewEmployee", resourceCulture); }
         }
         /// <summary>
-        /// Arrange time span
+        /// Arrangement period
         /// </summary>
         public static string Arr_ArrangeTimeSpan
         {
             get { return ResourceManager.GetString("Arr_ArrangeTimeSpan", resourceCulture); }
         }
         /// <summary>
-        /// Branch branch null
+        /// Please choose a branch.
         /// </summary>
         public static string Arr_Brch_BrchNull
         {
             get { return ResourceManager.GetString("Arr_Brch_BrchNull", resourceCulture); }
         }
         /// <summary>
-        /// None arrange
+        /// No arrangement
         /// </summary>
         public static string Arr_NoneArrange
         {
             get { return ResourceManager.GetString("Arr_NoneArrange", resourceCulture); }
         }
         /// <summary>
-        /// Shift null
+        /// Please choose a shift.
         /// </summary>
         public static string Arr_Shift_Null
         {
             get { return ResourceManager.GetString("Arr_Shift_Null", resourceCulture); }
         }
         /// <summary>
-        /// Web attendance type official out
+        /// Business out
         /// </summary>
         public static string Arr_WebAttType_OfficialOut
         {
             get { return ResourceManager.GetString("Arr_WebAttType_OfficialOut", resourceCulture); }
         }
         /// <summary>
-        /// Arrange add delete old ask
+        /// The new arrangement replaces the old ones in this period. Continue?
         /// </summary>
         public static string Arrange_Add_DeleteOld_ask
         {
             get { return ResourceManager.GetString("Arrange_Add_DeleteOld_ask", resourceCulture); }
         }
         /// <summary>
-        /// Arrange null shift
+        /// No shift is chosen.
         /// </summary>
         public static string Arrange_NullShift
         {
@@ -154,133 +154,133 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Ask", resourceCulture); }
         }
         /// <summary>
-        /// Attendance adjust number: {0}
+        /// {0} adjustments
         /// </summary>
         public static string AttAdjust_Number
         {
             get { return ResourceManager.GetString("AttAdjust_Number", resourceCulture); }
         }
         /// <summary>
-        /// Attendance adjust over time audit select employee first
+        /// Please choose an employee first.
         /// </summary>
         public static string AttAdjust_OverTimeAudit_SelectEmployee_First
         {
             get { return ResourceManager.GetString("AttAdjust_OverTimeAudit_SelectEmployee_First", resourceCulture); }
         }
         /// <summary>
-        /// Attendance multi shift match attendance date
+        /// Attendance date
         /// </summary>
         public static string AttMultiShiftMatch_AttDate
         {
             get { return ResourceManager.GetString("AttMultiShiftMatch_AttDate", resourceCulture); }
         }
         /// <summary>
-        /// Attendance multi shift match not check shift
+        /// Please tick a shift.
         /// </summary>
         public static string AttMultiShiftMatch_Not_Check_Shift
         {
             get { return ResourceManager.GetString("AttMultiShiftMatch_Not_Check_Shift", resourceCulture); }
         }
         /// <summary>
-        /// Attendance multi shift match not select date
+        /// Please choose a date.
         /// </summary>
         public static string AttMultiShiftMatch_Not_Select_Date
         {
             get { return ResourceManager.GetString("AttMultiShiftMatch_Not_Select_Date", resourceCulture); }
         }
         /// <summary>
-        /// Attendance multi shift match person
+        /// Employee
         /// </summary>
         public static string AttMultiShiftMatch_Person
         {
             get { return ResourceManager.GetString("AttMultiShiftMatch_Person", resourceCulture); }
         }
         /// <summary>
-        /// Attendance multi shift match total
+        /// Total
         /// </summary>
         public static string AttMultiShiftMatch_Total
         {
             get { return ResourceManager.GetString("AttMultiShiftMatch_Total", resourceCulture); }
         }
         /// <summary>
-        /// Attendance rules save ask
+        /// The rules have changed. Save them?
         /// </summary>
         public static string AttRules_Save_Ask
         {
             get { return ResourceManager.GetString("AttRules_Save_Ask", resourceCulture); }
         }
         /// <summary>
-        /// Attendance rules shift
+        /// Shift rules
         /// </summary>
         public static string AttRules_Shift
         {
             get { return ResourceManager.GetString("AttRules_Shift", resourceCulture); }
         }
         /// <summary>
-        /// Adjust add shift
+        /// Added shift
         /// </summary>
         public static string Att_Adjust_AddShift
         {
             get { return ResourceManager.GetString("Att_Adjust_AddShift", resourceCulture); }
         }
         /// <summary>
-        /// Adjust break
+        /// Absence
         /// </summary>
         public static string Att_Adjust_Break
         {
             get { return ResourceManager.GetString("Att_Adjust_Break", resourceCulture); }
         }
         /// <summary>
-        /// Adjust out
+        /// Out
         /// </summary>
         public static string Att_Adjust_Out
         {
             get { return ResourceManager.GetString("Att_Adjust_Out", resourceCulture); }
         }
         /// <summary>
-        /// Adjust over time
+        /// Overtime
         /// </summary>
         public static string Att_Adjust_OverTime
         {
             get { return ResourceManager.GetString("Att_Adjust_OverTime", resourceCulture); }
         }
         /// <summary>
-        /// Adjust trip
+        /// Business trip
         /// </summary>
         public static string Att_Adjust_Trip
         {
             get { return ResourceManager.GetString("Att_Adjust_Trip", resourceCulture); }
         }
         /// <summary>
-        /// Adjust vacation
+        /// Leave
         /// </summary>
         public static string Att_Adjust_Vacation
         {
             get { return ResourceManager.GetString("Att_Adjust_Vacation", resourceCulture); }
         }
         /// <summary>
-        /// Over time audit need confirm
+        /// Overtime waiting for confirmation
         /// </summary>
         public static string Att_OverTimeAudit_NeedConfirm
         {
             get { return ResourceManager.GetString("Att_OverTimeAudit_NeedConfirm", resourceCulture); }
         }
         /// <summary>
-        /// Over time audit total
+        /// Total overtime
         /// </summary>
         public static string Att_OverTimeAudit_Total
         {
             get { return ResourceManager.GetString("Att_OverTimeAudit_Total", resourceCulture); }
         }
         /// <summary>
-        /// Report error
+        /// The report could not be computed.
         /// </summary>
         public static string Att_Report_Error
         {
             get { return ResourceManager.GetString("Att_Report_Error", resourceCulture); }
         }
         /// <summary>
-        /// Branch month report
+        /// Branch monthly report
         /// </summary>
         public static string BranchMonthReport
         {
@@ -336,63 +336,63 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("CloseWhenClick", resourceCulture); }
         }
         /// <summary>
-        /// Code name form file not selected
+        /// Please choose the code-name file.
         /// </summary>
         public static string CodeNameForm_FileNotSelected
         {
             get { return ResourceManager.GetString("CodeNameForm_FileNotSelected", resourceCulture); }
         }
         /// <summary>
-        /// Code name form success send
+        /// The name table is sent to the device.
         /// </summary>
         public static string CodeNameForm_SuccessSend
         {
             get { return ResourceManager.GetString("CodeNameForm_SuccessSend", resourceCulture); }
         }
         /// <summary>
-        /// Backup failed
+        /// The database backup failed.
         /// </summary>
         public static string DB_BackupFailed
         {
             get { return ResourceManager.GetString("DB_BackupFailed", resourceCulture); }
         }
         /// <summary>
-        /// Backup success
+        /// The database is backed up.
         /// </summary>
         public static string DB_BackupSuccess
         {
             get { return ResourceManager.GetString("DB_BackupSuccess", resourceCulture); }
         }
         /// <summary>
-        /// Cannot overwrite file
+        /// The file cannot be overwritten.
         /// </summary>
         public static string DB_CannotOverwriteFile
         {
             get { return ResourceManager.GetString("DB_CannotOverwriteFile", resourceCulture); }
         }
         /// <summary>
-        /// Restore succeed
+        /// The database is restored. The program closes now; please start it again.
         /// </summary>
         public static string DB_RestoreSucceed
         {
             get { return ResourceManager.GetString("DB_RestoreSucceed", resourceCulture); }
         }
         /// <summary>
-        /// Restore tip
+        /// Restoring replaces all current data. Continue?
         /// </summary>
         public static string DB_RestoreTip
         {
             get { return ResourceManager.GetString("DB_RestoreTip", resourceCulture); }
         }
         /// <summary>
-        /// Retry
+        /// Try again?
         /// </summary>
         public static string DB_Retry
         {
             get { return ResourceManager.GetString("DB_Retry", resourceCulture); }
         }
         /// <summary>
-        /// Whether overwrite file
+        /// The file exists. Overwrite it?
         /// </summary>
         public static string DB_WhetherOverwriteFile
         {
@@ -420,105 +420,105 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("DevAdmin_Supervisor", resourceCulture); }
         }
         /// <summary>
-        /// Device log sync time: {0}, {1}, {2}
+        /// Clock of device {0} ({1}) set to {2}
         /// </summary>
         public static string DevLog_SynTime
         {
             get { return ResourceManager.GetString("DevLog_SynTime", resourceCulture); }
         }
         /// <summary>
-        /// Administrator template model error: {0}, {1}
+        /// None of the {1} administrators can be used on {0}.
         /// </summary>
         public static string DevTip_AdmMdlError
         {
             get { return ResourceManager.GetString("DevTip_AdmMdlError", resourceCulture); }
         }
         /// <summary>
-        /// Administrator template model msg: {0}, {1}, {2}, {3}
+        /// {2} of the {1} administrators cannot be used on {0}; {3} will be exported.
         /// </summary>
         public static string DevTip_AdmMdlMsg
         {
             get { return ResourceManager.GetString("DevTip_AdmMdlMsg", resourceCulture); }
         }
         /// <summary>
-        /// Day not set
+        /// Please choose the day.
         /// </summary>
         public static string DevTip_DayNotSet
         {
             get { return ResourceManager.GetString("DevTip_DayNotSet", resourceCulture); }
         }
         /// <summary>
-        /// Download record success: {0}, {1}, {2}
+        /// Records of {0}: {1} read, {2} stored
         /// </summary>
         public static string DevTip_DownRcdSuccess
         {
             get { return ResourceManager.GetString("DevTip_DownRcdSuccess", resourceCulture); }
         }
         /// <summary>
-        /// Employee code invalid: {0}, {1}, {2}
+        /// In {0} the codes {1} are not valid; a code has at most {2} characters.
         /// </summary>
         public static string DevTip_EmpCodeInvalid
         {
             get { return ResourceManager.GetString("DevTip_EmpCodeInvalid", resourceCulture); }
         }
         /// <summary>
-        /// Employee code invalid in checkin
+        /// The code is not valid on this device.
         /// </summary>
         public static string DevTip_EmpCodeInvalidInCheckin
         {
             get { return ResourceManager.GetString("DevTip_EmpCodeInvalidInCheckin", resourceCulture); }
         }
         /// <summary>
-        /// Employee code invalid in number: {0}
+        /// A code is a number of at most {0} digits.
         /// </summary>
         public static string DevTip_EmpCodeInvalidInNumber
         {
             get { return ResourceManager.GetString("DevTip_EmpCodeInvalidInNumber", resourceCulture); }
         }
         /// <summary>
-        /// Employee template model error: {0}, {1}
+        /// None of the {1} employees has a template that {0} can use.
         /// </summary>
         public static string DevTip_EmpMdlError
         {
             get { return ResourceManager.GetString("DevTip_EmpMdlError", resourceCulture); }
         }
         /// <summary>
-        /// Employee template model msg: {0}, {1}, {2}, {3}
+        /// {2} of the {1} employees have no template that {0} can use; {3} will be exported.
         /// </summary>
         public static string DevTip_EmpMdlMsg
         {
             get { return ResourceManager.GetString("DevTip_EmpMdlMsg", resourceCulture); }
         }
         /// <summary>
-        /// Export administrator information: {0}, {1}
+        /// Cancelled: {1} of {0} administrators were exported.
         /// </summary>
         public static string DevTip_ExportAdmInfo
         {
             get { return ResourceManager.GetString("DevTip_ExportAdmInfo", resourceCulture); }
         }
         /// <summary>
-        /// Export employee information: {0}, {1}
+        /// Cancelled: {1} of {0} employees were exported.
         /// </summary>
         public static string DevTip_ExportEmpInfo
         {
             get { return ResourceManager.GetString("DevTip_ExportEmpInfo", resourceCulture); }
         }
         /// <summary>
-        /// Have set
+        /// Set
         /// </summary>
         public static string DevTip_HaveSet
         {
             get { return ResourceManager.GetString("DevTip_HaveSet", resourceCulture); }
         }
         /// <summary>
-        /// IP exist
+        /// Another device has this IP address.
         /// </summary>
         public static string DevTip_IPExist
         {
             get { return ResourceManager.GetString("DevTip_IPExist", resourceCulture); }
         }
         /// <summary>
-        /// Time not set
+        /// Please set the time.
         /// </summary>
         public static string DevTip_TimeNotSet
         {
@@ -532,35 +532,35 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("DevTip_UnknownType", resourceCulture); }
         }
         /// <summary>
-        /// Wrong gateway
+        /// The gateway is not valid.
         /// </summary>
         public static string DevTip_WrongGateway
         {
             get { return ResourceManager.GetString("DevTip_WrongGateway", resourceCulture); }
         }
         /// <summary>
-        /// Wrong IP
+        /// The IP address is not valid.
         /// </summary>
         public static string DevTip_WrongIP
         {
             get { return ResourceManager.GetString("DevTip_WrongIP", resourceCulture); }
         }
         /// <summary>
-        /// Wrong mask
+        /// The subnet mask is not valid.
         /// </summary>
         public static string DevTip_WrongMask
         {
             get { return ResourceManager.GetString("DevTip_WrongMask", resourceCulture); }
         }
         /// <summary>
-        /// All employee no template model
+        /// None of the chosen employees has a template.
         /// </summary>
         public static string Dev_AllEmpNoMdl
         {
             get { return ResourceManager.GetString("Dev_AllEmpNoMdl", resourceCulture); }
         }
         /// <summary>
-        /// Choose no information
+        /// Nothing is chosen.
         /// </summary>
         public static string Dev_ChooseNoInfo
         {
@@ -574,105 +574,105 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Dev_Connected", resourceCulture); }
         }
         /// <summary>
-        /// Get device information failed: {0}, {1}
+        /// Reading device {0} failed: {1}
         /// </summary>
         public static string Dev_GetDevInfoFailed
         {
             get { return ResourceManager.GetString("Dev_GetDevInfoFailed", resourceCulture); }
         }
         /// <summary>
-        /// No code name in file: {0}
+        /// {0} holds no code and name.
         /// </summary>
         public static string Dev_NoCodeNameInFile
         {
             get { return ResourceManager.GetString("Dev_NoCodeNameInFile", resourceCulture); }
         }
         /// <summary>
-        /// Password not same
+        /// The passwords differ.
         /// </summary>
         public static string Dev_PasswordNotSame
         {
             get { return ResourceManager.GetString("Dev_PasswordNotSame", resourceCulture); }
         }
         /// <summary>
-        /// Send name code fail: {0}, {1}
+        /// Sending the name table to device {0} failed: {1}
         /// </summary>
         public static string Dev_SendNameCodeFail
         {
             get { return ResourceManager.GetString("Dev_SendNameCodeFail", resourceCulture); }
         }
         /// <summary>
-        /// Set net information failed: {0}, {1}
+        /// Setting the network of device {0} failed: {1}
         /// </summary>
         public static string Dev_SetNetInfoFailed
         {
             get { return ResourceManager.GetString("Dev_SetNetInfoFailed", resourceCulture); }
         }
         /// <summary>
-        /// Set net information succeeded: {0}
+        /// The network of device {0} is set.
         /// </summary>
         public static string Dev_SetNetInfoSuc
         {
             get { return ResourceManager.GetString("Dev_SetNetInfoSuc", resourceCulture); }
         }
         /// <summary>
-        /// Sync time error: {0}, {1}
+        /// Setting the clock of device {0} failed: {1}
         /// </summary>
         public static string Dev_SynTimeError
         {
             get { return ResourceManager.GetString("Dev_SynTimeError", resourceCulture); }
         }
         /// <summary>
-        /// Time sync
+        /// Set clock
         /// </summary>
         public static string Dev_TimeSync
         {
             get { return ResourceManager.GetString("Dev_TimeSync", resourceCulture); }
         }
         /// <summary>
-        /// Un connected
+        /// Not connected
         /// </summary>
         public static string Dev_UnConnected
         {
             get { return ResourceManager.GetString("Dev_UnConnected", resourceCulture); }
         }
         /// <summary>
-        /// Upload 2 u progress des: {0}, {1}, {2}
+        /// Writing {0} ({1}) to {2}
         /// </summary>
         public static string Dev_Up2UProgressDes
         {
             get { return ResourceManager.GetString("Dev_Up2UProgressDes", resourceCulture); }
         }
         /// <summary>
-        /// Upload administrator 2 u
+        /// Export administrators to a U-disk
         /// </summary>
         public static string Dev_UpAdm2U
         {
             get { return ResourceManager.GetString("Dev_UpAdm2U", resourceCulture); }
         }
         /// <summary>
-        /// Upload administrator fail: {0}, {1}, {2}, {3}
+        /// Device {0}: {2} of {1} administrators uploaded, {3} failed
         /// </summary>
         public static string Dev_UpAdmFail
         {
             get { return ResourceManager.GetString("Dev_UpAdmFail", resourceCulture); }
         }
         /// <summary>
-        /// Upload device progress des: {0}, {1}, {2}, {3}
+        /// Uploading {0} ({1}) to {2} ({3})
         /// </summary>
         public static string Dev_UpDevProgressDes
         {
             get { return ResourceManager.GetString("Dev_UpDevProgressDes", resourceCulture); }
         }
         /// <summary>
-        /// Upload devs: {0}, {1}
+        /// Upload to {0} ({1})
         /// </summary>
         public static string Dev_UpDevs
         {
             get { return ResourceManager.GetString("Dev_UpDevs", resourceCulture); }
         }
         /// <summary>
-        /// Upload employee 2 u
+        /// Export employees to a U-disk
         /// </summary>
         public static string Dev_UpEmp2U
         {
@@ -686,98 +686,98 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Di", resourceCulture); }
         }
         /// <summary>
-        /// Add addition def MAX hint
+        /// No more custom fields can be added.
         /// </summary>
         public static string EmployeeDao_Add_AdditionDef_MAXHint
         {
             get { return ResourceManager.GetString("EmployeeDao_Add_AdditionDef_MAXHint", resourceCulture); }
         }
         /// <summary>
-        /// Addition def name duplicate
+        /// A field with this name exists.
         /// </summary>
         public static string EmployeeDao_AdditionDefName_Duplicate
         {
             get { return ResourceManager.GetString("EmployeeDao_AdditionDefName_Duplicate", resourceCulture); }
         }
         /// <summary>
-        /// After drag node log: {0}, {1}
+        /// Branch {0} moved under {1}
         /// </summary>
         public static string EmployeeDao_AfterDragNode_Log
         {
             get { return ResourceManager.GetString("EmployeeDao_AfterDragNode_Log", resourceCulture); }
         }
         /// <summary>
-        /// Branch name max length is 200
+        /// A branch name has at most 200 characters.
         /// </summary>
         public static string EmployeeDao_BranchName_MaxLengthIs200
         {
             get { return ResourceManager.GetString("EmployeeDao_BranchName_MaxLengthIs200", resourceCulture); }
         }
         /// <summary>
-        /// Branch name not allow null
+        /// Please enter the branch name.
         /// </summary>
         public static string EmployeeDao_BranchName_NotAllowNull
         {
             get { return ResourceManager.GetString("EmployeeDao_BranchName_NotAllowNull", resourceCulture); }
         }
         /// <summary>
-        /// Branch add log: {0}, {1}
+        /// Branch {0} ({1}) added
         /// </summary>
         public static string EmployeeDao_Brch_Add_Log
         {
             get { return ResourceManager.GetString("EmployeeDao_Brch_Add_Log", resourceCulture); }
         }
         /// <summary>
-        /// Branch name duplicate
+        /// A branch with this name exists here.
         /// </summary>
         public static string EmployeeDao_Brch_Name_Duplicate
         {
             get { return ResourceManager.GetString("EmployeeDao_Brch_Name_Duplicate", resourceCulture); }
         }
         /// <summary>
-        /// Degrade log: {0}, {1}
+        /// Branch {0} moved down under {1}
         /// </summary>
         public static string EmployeeDao_Degrade_Log
         {
             get { return ResourceManager.GetString("EmployeeDao_Degrade_Log", resourceCulture); }
         }
         /// <summary>
-        /// Delete branch log: {0}, {1}, {2}
+        /// Branch {0} ({1}) deleted; employees deleted: {2}
         /// </summary>
         public static string EmployeeDao_DeleteBrch_Log
         {
             get { return ResourceManager.GetString("EmployeeDao_DeleteBrch_Log", resourceCulture); }
         }
         /// <summary>
-        /// Delete employee log: {0}
+        /// Employees deleted: {0}
         /// </summary>
         public static string EmployeeDao_DeleteEmployee_Log
         {
             get { return ResourceManager.GetString("EmployeeDao_DeleteEmployee_Log", resourceCulture); }
         }
         /// <summary>
-        /// Delete addition def hint
+        /// Delete this field and every employee's value of it?
         /// </summary>
         public static string EmployeeDao_Delete_AdditionDefHint
         {
             get { return ResourceManager.GetString("EmployeeDao_Delete_AdditionDefHint", resourceCulture); }
         }
         /// <summary>
-        /// Drop branch not allow
+        /// This branch cannot be moved there.
         /// </summary>
         public static string EmployeeDao_DropBranch_NotAllow
         {
             get { return ResourceManager.GetString("EmployeeDao_DropBranch_NotAllow", resourceCulture); }
         }
         /// <summary>
-        /// APOSITION
+        /// Position
         /// </summary>
         public static string EmployeeDao_EmployeeFileName_APOSITION
         {
             get { return ResourceManager.GetString("EmployeeDao_EmployeeFileName_APOSITION", resourceCulture); }
         }
         /// <summary>
-        /// Addr home
+        /// Home address
         /// </summary>
         public static string EmployeeDao_EmployeeFileName_AddrHome
         {
@@ -798,7 +798,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_EmployeeFileName_BrchID", resourceCulture); }
         }
         /// <summary>
-        /// Can overtime
+        /// Overtime allowed
         /// </summary>
         public static string EmployeeDao_EmployeeFileName_CanOvertime
         {
@@ -826,7 +826,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_EmployeeFileName_DevType", resourceCulture); }
         }
         /// <summary>
-        /// EDUCATION
+        /// Education
         /// </summary>
         public static string EmployeeDao_EmployeeFileName_EDUCATION
         {
@@ -847,7 +847,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_EmployeeFileName_EmployeeName", resourceCulture); }
         }
         /// <summary>
-        /// Enroll date
+        /// Date joined
         /// </summary>
         public static string EmployeeDao_EmployeeFileName_EnrollDate
         {
@@ -868,7 +868,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_EmployeeFileName_Graduation", resourceCulture); }
         }
         /// <summary>
-        /// Have holiday
+        /// Has holidays
         /// </summary>
         public static string EmployeeDao_EmployeeFileName_HaveFesta
         {
@@ -889,14 +889,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_EmployeeFileName_IDCard", resourceCulture); }
         }
         /// <summary>
-        /// Is check
+        /// Attendance checked
         /// </summary>
         public static string EmployeeDao_EmployeeFileName_IsCheck
         {
             get { return ResourceManager.GetString("EmployeeDao_EmployeeFileName_IsCheck", resourceCulture); }
         }
         /// <summary>
-        /// MARITALSTATUS
+        /// Marital status
         /// </summary>
         public static string EmployeeDao_EmployeeFileName_MARITALSTATUS
         {
@@ -910,7 +910,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_EmployeeFileName_Mobile", resourceCulture); }
         }
         /// <summary>
-        /// NATIVEPLACE
+        /// Native place
         /// </summary>
         public static string EmployeeDao_EmployeeFileName_NATIVEPLACE
         {
@@ -924,14 +924,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_EmployeeFileName_Nation", resourceCulture); }
         }
         /// <summary>
-        /// Off rule
+        /// Missing sign-out
         /// </summary>
         public static string EmployeeDao_EmployeeFileName_OffRule
         {
             get { return ResourceManager.GetString("EmployeeDao_EmployeeFileName_OffRule", resourceCulture); }
         }
         /// <summary>
-        /// On rule
+        /// Missing sign-in
         /// </summary>
         public static string EmployeeDao_EmployeeFileName_OnRule
         {
@@ -966,28 +966,28 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_EmployeeFileName_WorkPhone", resourceCulture); }
         }
         /// <summary>
-        /// Zheng zhi
+        /// Political status
         /// </summary>
         public static string EmployeeDao_EmployeeFileName_ZhengZhi
         {
             get { return ResourceManager.GetString("EmployeeDao_EmployeeFileName_ZhengZhi", resourceCulture); }
         }
         /// <summary>
-        /// Employee add log: {0}, {1}
+        /// Employee {0} ({1}) added
         /// </summary>
         public static string EmployeeDao_Employee_Add_Log
         {
             get { return ResourceManager.GetString("EmployeeDao_Employee_Add_Log", resourceCulture); }
         }
         /// <summary>
-        /// Employee modify log: {0}, {1}
+        /// Employee {0} ({1}) changed
         /// </summary>
         public static string EmployeeDao_Employee_Modify_Log
         {
             get { return ResourceManager.GetString("EmployeeDao_Employee_Modify_Log", resourceCulture); }
         }
         /// <summary>
-        /// Export txt select folder position
+        /// Choose the folder to export to
         /// </summary>
         public static string EmployeeDao_ExportTxt_SelectFolderPosition
         {
@@ -1008,28 +1008,28 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_Export_Gender_Male", resourceCulture); }
         }
         /// <summary>
-        /// Export select employee
+        /// Please choose the employees to export.
         /// </summary>
         public static string EmployeeDao_Export_SelectEmployee
         {
             get { return ResourceManager.GetString("EmployeeDao_Export_SelectEmployee", resourceCulture); }
         }
         /// <summary>
-        /// Export select file position
+        /// Choose where to save the file
         /// </summary>
         public static string EmployeeDao_Export_SelectFilePosition
         {
             get { return ResourceManager.GetString("EmployeeDao_Export_SelectFilePosition", resourceCulture); }
         }
         /// <summary>
-        /// Export UNCLASSED not allow
+        /// The unclassed branch cannot be exported.
         /// </summary>
         public static string EmployeeDao_Export_UNCLASSED_NotAllow
         {
             get { return ResourceManager.GetString("EmployeeDao_Export_UNCLASSED_NotAllow", resourceCulture); }
         }
         /// <summary>
-        /// File in use
+        /// The file is in use by another program.
         /// </summary>
         public static string EmployeeDao_FileInUse
         {
@@ -1050,49 +1050,49 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_Hint_Yes", resourceCulture); }
         }
         /// <summary>
-        /// Import branch success 1
+        /// Branches imported: 
         /// </summary>
         public static string EmployeeDao_ImportBranchSuccess1
         {
             get { return ResourceManager.GetString("EmployeeDao_ImportBranchSuccess1", resourceCulture); }
         }
         /// <summary>
-        /// Import branch success 2
+        ///  branch(es).
         /// </summary>
         public static string EmployeeDao_ImportBranchSuccess2
         {
             get { return ResourceManager.GetString("EmployeeDao_ImportBranchSuccess2", resourceCulture); }
         }
         /// <summary>
-        /// Import employee success 1
+        /// Employees imported: 
         /// </summary>
         public static string EmployeeDao_ImportEmployeeSuccess1
         {
             get { return ResourceManager.GetString("EmployeeDao_ImportEmployeeSuccess1", resourceCulture); }
         }
         /// <summary>
-        /// Import employee success 2
+        ///  employee(s).
         /// </summary>
         public static string EmployeeDao_ImportEmployeeSuccess2
         {
             get { return ResourceManager.GetString("EmployeeDao_ImportEmployeeSuccess2", resourceCulture); }
         }
         /// <summary>
-        /// Import select file
+        /// Choose the file to import
         /// </summary>
         public static string EmployeeDao_Import_SelectFile
         {
             get { return ResourceManager.GetString("EmployeeDao_Import_SelectFile", resourceCulture); }
         }
         /// <summary>
-        /// Is sure delete employee
+        /// Delete the chosen employees?
         /// </summary>
         public static string EmployeeDao_IsSure_DeleteEmployee
         {
             get { return ResourceManager.GetString("EmployeeDao_IsSure_DeleteEmployee", resourceCulture); }
         }
         /// <summary>
-        /// Is sure separate employee
+        /// Move the chosen employees to the leavers?
         /// </summary>
         public static string EmployeeDao_IsSure_SeparateEmployee
         {
@@ -1113,119 +1113,119 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_ModifyBrch_Log", resourceCulture); }
         }
         /// <summary>
-        /// New BRCH
+        /// New branch
         /// </summary>
         public static string EmployeeDao_New_BRCH
         {
             get { return ResourceManager.GetString("EmployeeDao_New_BRCH", resourceCulture); }
         }
         /// <summary>
-        /// Picture over size
+        /// The picture is too large.
         /// </summary>
         public static string EmployeeDao_PicOverSize
         {
             get { return ResourceManager.GetString("EmployeeDao_PicOverSize", resourceCulture); }
         }
         /// <summary>
-        /// Re enroll
+        /// Re-enrol
         /// </summary>
         public static string EmployeeDao_ReEnroll
         {
             get { return ResourceManager.GetString("EmployeeDao_ReEnroll", resourceCulture); }
         }
         /// <summary>
-        /// Re enroll hint 1
+        /// Choose the branch the employees return to.
         /// </summary>
         public static string EmployeeDao_ReEnroll_Hint1
         {
             get { return ResourceManager.GetString("EmployeeDao_ReEnroll_Hint1", resourceCulture); }
         }
         /// <summary>
-        /// Re enroll hint 2
+        /// The employees return to the chosen branch.
         /// </summary>
         public static string EmployeeDao_ReEnroll_Hint2
         {
             get { return ResourceManager.GetString("EmployeeDao_ReEnroll_Hint2", resourceCulture); }
         }
         /// <summary>
-        /// Re enroll hint 3
+        /// Please choose a branch other than the leavers.
         /// </summary>
         public static string EmployeeDao_ReEnroll_Hint3
         {
             get { return ResourceManager.GetString("EmployeeDao_ReEnroll_Hint3", resourceCulture); }
         }
         /// <summary>
-        /// Re enroll log: {0}, {1}
+        /// Employee {0} ({1}) re-enrolled
         /// </summary>
         public static string EmployeeDao_ReEnroll_Log
         {
             get { return ResourceManager.GetString("EmployeeDao_ReEnroll_Log", resourceCulture); }
         }
         /// <summary>
-        /// Save employee hint
+        /// The employee has changed. Save it?
         /// </summary>
         public static string EmployeeDao_SaveEmployee_Hint
         {
             get { return ResourceManager.GetString("EmployeeDao_SaveEmployee_Hint", resourceCulture); }
         }
         /// <summary>
-        /// Save employee hint employ code duplicate
+        /// Another employee has this code.
         /// </summary>
         public static string EmployeeDao_SaveEmployee_Hint_EmployCodeDuplicate
         {
             get { return ResourceManager.GetString("EmployeeDao_SaveEmployee_Hint_EmployCodeDuplicate", resourceCulture); }
         }
         /// <summary>
-        /// Save employee hint employ code null
+        /// Please enter the employee code.
         /// </summary>
         public static string EmployeeDao_SaveEmployee_Hint_EmployCodeNull
         {
             get { return ResourceManager.GetString("EmployeeDao_SaveEmployee_Hint_EmployCodeNull", resourceCulture); }
         }
         /// <summary>
-        /// Save employee hint employ name cannot contain
+        /// The name cannot contain these characters: 
         /// </summary>
         public static string EmployeeDao_SaveEmployee_Hint_EmployNameCannotContain
         {
             get { return ResourceManager.GetString("EmployeeDao_SaveEmployee_Hint_EmployNameCannotContain", resourceCulture); }
         }
         /// <summary>
-        /// Separation log: {0}, {1}
+        /// Employees {0} ({1}) moved to the leavers
         /// </summary>
         public static string EmployeeDao_Separation_Log
         {
             get { return ResourceManager.GetString("EmployeeDao_Separation_Log", resourceCulture); }
         }
         /// <summary>
-        /// Shift
+        /// Transfer
         /// </summary>
         public static string EmployeeDao_Shift
         {
             get { return ResourceManager.GetString("EmployeeDao_Shift", resourceCulture); }
         }
         /// <summary>
-        /// Shift log: {0}, {1}
+        /// Employees {1} transferred to branch {0}
         /// </summary>
         public static string EmployeeDao_Shift_Log
         {
             get { return ResourceManager.GetString("EmployeeDao_Shift_Log", resourceCulture); }
         }
         /// <summary>
-        /// Upgrade log: {0}, {1}
+        /// Branch {0} moved up under {1}
         /// </summary>
         public static string EmployeeDao_Upgrade_Log
         {
             get { return ResourceManager.GetString("EmployeeDao_Upgrade_Log", resourceCulture); }
         }
         /// <summary>
-        /// User list exist
+        /// The user list file exists. Overwrite it?
         /// </summary>
         public static string EmployeeDao_UserListExist
         {
             get { return ResourceManager.GetString("EmployeeDao_UserListExist", resourceCulture); }
         }
         /// <summary>
-        /// Export fail
+        /// The export failed.
         /// </summary>
         public static string Export_Fail
         {
@@ -1239,7 +1239,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("FileFilter_NCFilter", resourceCulture); }
         }
         /// <summary>
-        /// Free overime
+        /// Free overtime
         /// </summary>
         public static string Free_Overime
         {
@@ -1274,7 +1274,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("IS_VALIDATE", resourceCulture); }
         }
         /// <summary>
-        /// Import fail
+        /// The import failed.
         /// </summary>
         public static string Import_Fail
         {
@@ -1288,14 +1288,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Month", resourceCulture); }
         }
         /// <summary>
-        /// Multi shift match information: {0}, {1}, {2}, {3}
+        /// Employee {0} given shift {1} (type {2}) on {3}
         /// </summary>
         public static string MultiShiftMatchInfo
         {
             get { return ResourceManager.GetString("MultiShiftMatchInfo", resourceCulture); }
         }
         /// <summary>
-        /// New attendance del attendance log information: {0}, {1}, {2}, {3}
+        /// Adjustment of {0} deleted: {1} {2} to {3}
         /// </summary>
         public static string NewAtt_DelAttLogInfo
         {
@@ -1309,112 +1309,112 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("NextDay", resourceCulture); }
         }
         /// <summary>
-        /// Next step
+        /// Next
         /// </summary>
         public static string NextStep
         {
             get { return ResourceManager.GetString("NextStep", resourceCulture); }
         }
         /// <summary>
-        /// Over time audit all invalid log information: {0}
+        /// All overtime made invalid: {0}
         /// </summary>
         public static string OverTimeAudit_AllInvalidLogInfo
         {
             get { return ResourceManager.GetString("OverTimeAudit_AllInvalidLogInfo", resourceCulture); }
         }
         /// <summary>
-        /// Over time audit all valid log information: {0}
+        /// All overtime made valid: {0}
         /// </summary>
         public static string OverTimeAudit_AllValidLogInfo
         {
             get { return ResourceManager.GetString("OverTimeAudit_AllValidLogInfo", resourceCulture); }
         }
         /// <summary>
-        /// Over time audit invalid log information: {0}
+        /// Overtime made invalid: {0}
         /// </summary>
         public static string OverTimeAudit_InvalidLogInfo
         {
             get { return ResourceManager.GetString("OverTimeAudit_InvalidLogInfo", resourceCulture); }
         }
         /// <summary>
-        /// Over time audit valid log information: {0}
+        /// Overtime made valid: {0}
         /// </summary>
         public static string OverTimeAudit_ValidLogInfo
         {
             get { return ResourceManager.GetString("OverTimeAudit_ValidLogInfo", resourceCulture); }
         }
         /// <summary>
-        /// Delete ask
+        /// Delete the chosen period?
         /// </summary>
         public static string Prd_Delete_Ask
         {
             get { return ResourceManager.GetString("Prd_Delete_Ask", resourceCulture); }
         }
         /// <summary>
-        /// Modify error
+        /// The period overlaps another period of the same day.
         /// </summary>
         public static string Prd_Modify_Error
         {
             get { return ResourceManager.GetString("Prd_Modify_Error", resourceCulture); }
         }
         /// <summary>
-        /// Must signin
+        /// Sign-in required
         /// </summary>
         public static string Prd_MustSignin
         {
             get { return ResourceManager.GetString("Prd_MustSignin", resourceCulture); }
         }
         /// <summary>
-        /// Must signout
+        /// Sign-out required
         /// </summary>
         public static string Prd_MustSignout
         {
             get { return ResourceManager.GetString("Prd_MustSignout", resourceCulture); }
         }
         /// <summary>
-        /// Needless signin
+        /// No sign-in
         /// </summary>
         public static string Prd_NeedlessSignin
         {
             get { return ResourceManager.GetString("Prd_NeedlessSignin", resourceCulture); }
         }
         /// <summary>
-        /// Needless signout
+        /// No sign-out
         /// </summary>
         public static string Prd_NeedlessSignout
         {
             get { return ResourceManager.GetString("Prd_NeedlessSignout", resourceCulture); }
         }
         /// <summary>
-        /// Delete period: {0}, {1}, {2}
+        /// Period {0} ({1}) deleted: {2}
         /// </summary>
         public static string Prd_PrdLog_DelePrd
         {
             get { return ResourceManager.GetString("Prd_PrdLog_DelePrd", resourceCulture); }
         }
         /// <summary>
-        /// Modify period: {0}, {1}, {2}
+        /// Period {0} ({1}) changed: {2}
         /// </summary>
         public static string Prd_PrdLog_ModifyPrd
         {
             get { return ResourceManager.GetString("Prd_PrdLog_ModifyPrd", resourceCulture); }
         }
         /// <summary>
-        /// New period: {0}, {1}, {2}
+        /// Period {0} ({1}) added: {2}
         /// </summary>
         public static string Prd_PrdLog_NewPrd
         {
             get { return ResourceManager.GetString("Prd_PrdLog_NewPrd", resourceCulture); }
         }
         /// <summary>
-        /// If sign in
+        /// Sign in
         /// </summary>
         public static string Prd_PrdPro_IfSignIn
         {
             get { return ResourceManager.GetString("Prd_PrdPro_IfSignIn", resourceCulture); }
         }
         /// <summary>
-        /// If sign out
+        /// Sign out
         /// </summary>
         public static string Prd_PrdPro_IfSignOut
         {
@@ -1435,63 +1435,63 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Prd_PrdPro_PrdName", resourceCulture); }
         }
         /// <summary>
-        /// Period time begin
+        /// Begins
         /// </summary>
         public static string Prd_PrdPro_PrdTimeBegin
         {
             get { return ResourceManager.GetString("Prd_PrdPro_PrdTimeBegin", resourceCulture); }
         }
         /// <summary>
-        /// Period time end
+        /// Ends
         /// </summary>
         public static string Prd_PrdPro_PrdTimeEnd
         {
             get { return ResourceManager.GetString("Prd_PrdPro_PrdTimeEnd", resourceCulture); }
         }
         /// <summary>
-        /// Sign in time begin
+        /// Sign-in from
         /// </summary>
         public static string Prd_PrdPro_SignInTimeBegin
         {
             get { return ResourceManager.GetString("Prd_PrdPro_SignInTimeBegin", resourceCulture); }
         }
         /// <summary>
-        /// Sign in time end
+        /// Sign-in until
         /// </summary>
         public static string Prd_PrdPro_SignInTimeEnd
         {
             get { return ResourceManager.GetString("Prd_PrdPro_SignInTimeEnd", resourceCulture); }
         }
         /// <summary>
-        /// Sign out time begin
+        /// Sign-out from
         /// </summary>
         public static string Prd_PrdPro_SignOutTimeBegin
         {
             get { return ResourceManager.GetString("Prd_PrdPro_SignOutTimeBegin", resourceCulture); }
         }
         /// <summary>
-        /// Sign out time end
+        /// Sign-out until
         /// </summary>
         public static string Prd_PrdPro_SignOutTimeEnd
         {
             get { return ResourceManager.GetString("Prd_PrdPro_SignOutTimeEnd", resourceCulture); }
         }
         /// <summary>
-        /// Name same error
+        /// Another period has this name.
         /// </summary>
         public static string Prd_PrdVerify_NameSame_error
         {
             get { return ResourceManager.GetString("Prd_PrdVerify_NameSame_error", resourceCulture); }
         }
         /// <summary>
-        /// Time span toolong
+        /// The period is too long.
         /// </summary>
         public static string Prd_PrdVerify_TimeSpan_toolong
         {
             get { return ResourceManager.GetString("Prd_PrdVerify_TimeSpan_toolong", resourceCulture); }
         }
         /// <summary>
-        /// Time span tooshort
+        /// The period is too short.
         /// </summary>
         public static string Prd_PrdVerify_TimeSpan_tooshort
         {
@@ -1505,7 +1505,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Progress", resourceCulture); }
         }
         /// <summary>
-        /// Progress export success
+        /// Export finished.
         /// </summary>
         public static string Progress_ExportSuccess
         {
@@ -1554,7 +1554,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("RcdImp_MessageDown", resourceCulture); }
         }
         /// <summary>
-        /// Record error record file
+        /// This is not a record file.
         /// </summary>
         public static string Rcd_ErrorRcdFile
         {
@@ -1575,91 +1575,91 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("RemotingConnErr", resourceCulture); }
         }
         /// <summary>
-        /// Report manager data change
+        /// The data have changed; compute the report again?
         /// </summary>
         public static string ReportManager_DataChange
         {
             get { return ResourceManager.GetString("ReportManager_DataChange", resourceCulture); }
         }
         /// <summary>
-        /// Report manager data change 1
+        /// The report shows data computed before the latest changes.
         /// </summary>
         public static string ReportManager_DataChange1
         {
             get { return ResourceManager.GetString("ReportManager_DataChange1", resourceCulture); }
         }
         /// <summary>
-        /// Abnormal reason
+        /// Reason
         /// </summary>
         public static string Report_Abnormal_reason
         {
             get { return ResourceManager.GetString("Report_Abnormal_reason", resourceCulture); }
         }
         /// <summary>
-        /// Button cancel
+        /// Cancel
         /// </summary>
         public static string Report_Chs_Button_Cancel
         {
             get { return ResourceManager.GetString("Report_Chs_Button_Cancel", resourceCulture); }
         }
         /// <summary>
-        /// Margin bottom margin
+        /// Bottom margin
         /// </summary>
         public static string Report_Chs_Margin_BottomMargin
         {
             get { return ResourceManager.GetString("Report_Chs_Margin_BottomMargin", resourceCulture); }
         }
         /// <summary>
-        /// Margin left margin
+        /// Left margin
         /// </summary>
         public static string Report_Chs_Margin_LeftMargin
         {
             get { return ResourceManager.GetString("Report_Chs_Margin_LeftMargin", resourceCulture); }
         }
         /// <summary>
-        /// Margin right margin
+        /// Right margin
         /// </summary>
         public static string Report_Chs_Margin_RightMargin
         {
             get { return ResourceManager.GetString("Report_Chs_Margin_RightMargin", resourceCulture); }
         }
         /// <summary>
-        /// Margin top margin
+        /// Top margin
         /// </summary>
         public static string Report_Chs_Margin_TopMargin
         {
             get { return ResourceManager.GetString("Report_Chs_Margin_TopMargin", resourceCulture); }
         }
         /// <summary>
-        /// Menu item zoom page width
+        /// Page width
         /// </summary>
         public static string Report_Chs_MenuItem_ZoomPageWidth
         {
             get { return ResourceManager.GetString("Report_Chs_MenuItem_ZoomPageWidth", resourceCulture); }
         }
         /// <summary>
-        /// Menu item zoom text width
+        /// Text width
         /// </summary>
         public static string Report_Chs_MenuItem_ZoomTextWidth
         {
             get { return ResourceManager.GetString("Report_Chs_MenuItem_ZoomTextWidth", resourceCulture); }
         }
         /// <summary>
-        /// Menu item zoom two pages
+        /// Two pages
         /// </summary>
         public static string Report_Chs_MenuItem_ZoomTwoPages
         {
             get { return ResourceManager.GetString("Report_Chs_MenuItem_ZoomTwoPages", resourceCulture); }
         }
         /// <summary>
-        /// Menu item zoom whole page
+        /// Whole page
         /// </summary>
         public static string Report_Chs_MenuItem_ZoomWholePage
         {
             get { return ResourceManager.GetString("Report_Chs_MenuItem_ZoomWholePage", resourceCulture); }
         }
         /// <summary>
-        /// Msg creating document
+        /// Creating the document...
         /// </summary>
         public static string Report_Chs_Msg_CreatingDocument
         {
@@ -1694,14 +1694,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Report_Export", resourceCulture); }
         }
         /// <summary>
-        /// Special attendance
+        /// Special attendance report
         /// </summary>
         public static string Report_SpecialAttendance
         {
             get { return ResourceManager.GetString("Report_SpecialAttendance", resourceCulture); }
         }
         /// <summary>
-        /// Sum shift
+        /// Summary shift report
         /// </summary>
         public static string Report_SumShift
         {
@@ -1715,35 +1715,35 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Report_Tomorrow", resourceCulture); }
         }
         /// <summary>
-        /// Unit day
+        /// days
         /// </summary>
         public static string Report_Unit_Day
         {
             get { return ResourceManager.GetString("Report_Unit_Day", resourceCulture); }
         }
         /// <summary>
-        /// Unit hour
+        /// hours
         /// </summary>
         public static string Report_Unit_Hour
         {
             get { return ResourceManager.GetString("Report_Unit_Hour", resourceCulture); }
         }
         /// <summary>
-        /// Unit minute
+        /// minutes
         /// </summary>
         public static string Report_Unit_Minute
         {
             get { return ResourceManager.GetString("Report_Unit_Minute", resourceCulture); }
         }
         /// <summary>
-        /// Wait caption
+        /// Please wait
         /// </summary>
         public static string Report_Wait_Caption
         {
             get { return ResourceManager.GetString("Report_Wait_Caption", resourceCulture); }
         }
         /// <summary>
-        /// Wait load data
+        /// Loading data...
         /// </summary>
         public static string Report_Wait_Load_Data
         {
@@ -1757,7 +1757,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Report_Yesterday", resourceCulture); }
         }
         /// <summary>
-        /// Restore DB no find: {0}
+        /// The backup file is not found: {0}
         /// </summary>
         public static string RestoreDB_NoFind
         {
@@ -1778,7 +1778,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("SetNameTable_FileFilter", resourceCulture); }
         }
         /// <summary>
-        /// Clear arrange ask
+        /// Remove every arrangement of this shift?
         /// </summary>
         public static string Shift_ClearArrange_Ask
         {
@@ -1792,21 +1792,21 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Shift_NewShift_Name", resourceCulture); }
         }
         /// <summary>
-        /// Period unit day
+        /// day(s)
         /// </summary>
         public static string Shift_PeriodUnit_Day
         {
             get { return ResourceManager.GetString("Shift_PeriodUnit_Day", resourceCulture); }
         }
         /// <summary>
-        /// Shift sum dec period
+        /// Periods deducted
         /// </summary>
         public static string Shift_ShiftSum_DecPrd
         {
             get { return ResourceManager.GetString("Shift_ShiftSum_DecPrd", resourceCulture); }
         }
         /// <summary>
-        /// Sum shift list del period over lap
+        /// Deducted periods overlap.
         /// </summary>
         public static string Shift_SumShift_listDelPrd_OverLap
         {
@@ -1855,14 +1855,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("SymbolsString", resourceCulture); }
         }
         /// <summary>
-        /// Time begin
+        /// Begin
         /// </summary>
         public static string TimeBegin
         {
             get { return ResourceManager.GetString("TimeBegin", resourceCulture); }
         }
         /// <summary>
-        /// Time end
+        /// End
         /// </summary>
         public static string TimeEnd
         {
@@ -1876,35 +1876,35 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("TimeSpan_Error", resourceCulture); }
         }
         /// <summary>
-        /// Download record failed: {0}, {1}
+        /// Reading records from {0} failed: {1}
         /// </summary>
         public static string Tip_DownRcdFailed
         {
             get { return ResourceManager.GetString("Tip_DownRcdFailed", resourceCulture); }
         }
         /// <summary>
-        /// Employee no photo: {0}, {1}
+        /// Employee {0} ({1}) has no photo.
         /// </summary>
         public static string Tip_EmpNoPhoto
         {
             get { return ResourceManager.GetString("Tip_EmpNoPhoto", resourceCulture); }
         }
         /// <summary>
-        /// Empty
+        /// (empty)
         /// </summary>
         public static string Tip_Empty
         {
             get { return ResourceManager.GetString("Tip_Empty", resourceCulture); }
         }
         /// <summary>
-        /// No employee exist: {0}
+        /// {0} holds no employee.
         /// </summary>
         public static string Tip_NoEmpExist
         {
             get { return ResourceManager.GetString("Tip_NoEmpExist", resourceCulture); }
         }
         /// <summary>
-        /// No record exitst: {0}
+        /// {0} holds no record.
         /// </summary>
         public static string Tip_NoRcdExitst
         {
@@ -1918,14 +1918,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Tip_PleaseSelect", resourceCulture); }
         }
         /// <summary>
-        /// Proc data
+        /// Processing data...
         /// </summary>
         public static string Tip_ProcData
         {
             get { return ResourceManager.GetString("Tip_ProcData", resourceCulture); }
         }
         /// <summary>
-        /// Read error
+        /// The file could not be read.
         /// </summary>
         public static string Tip_ReadError
         {
@@ -1953,14 +1953,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("ToolTipMinute", resourceCulture); }
         }
         /// <summary>
-        /// Upload administrator no administrator
+        /// Please choose the administrators to upload.
         /// </summary>
         public static string UploadAdm_NoAdm
         {
             get { return ResourceManager.GetString("UploadAdm_NoAdm", resourceCulture); }
         }
         /// <summary>
-        /// Upload employee no employee
+        /// Please choose the employees to upload.
         /// </summary>
         public static string UploadEmp_NoEmp
         {
