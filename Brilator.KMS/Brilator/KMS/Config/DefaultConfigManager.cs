@@ -9,19 +9,11 @@ namespace Brilator.KMS.Config
     public static class DefaultConfigManager
     {
         /// <summary>
-        /// 根目录: the KMS folder under the user's application data; BRILATOR_KMS_HOME names another one
+        /// 根目录: the KMS folder under the user's application data
         /// </summary>
         public static string RootPath
         {
-            get
-            {
-                string root = Environment.GetEnvironmentVariable("BRILATOR_KMS_HOME");
-                if (string.IsNullOrEmpty(root))
-                {
-                    root = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Path.Combine("Brilator", "KMS"));
-                }
-                return root;
-            }
+            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), Path.Combine("Brilator", "KMS")); }
         }
 
         /// <summary>
