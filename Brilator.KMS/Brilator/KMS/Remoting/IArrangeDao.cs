@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Brilator.KMS.Domain;
+using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.Types.Rules;
 
 namespace Brilator.KMS.Remoting
@@ -33,6 +34,8 @@ namespace Brilator.KMS.Remoting
         /// </summary>
         long Adjust_Remove(PeriodBase adjust);
         long Adjust_ModifyOverTimePrdStatus(List<PeriodBase> overtimes, OVERTIMESTATUS status);
+        // 考勤结果: each employee's shift of each day with its periods matched to the punches, and the day's adjustments
+        void AttendInfo_GetByEmpIDList(List<long> employeeIDs, DateTime begin, DateTime end, out List<AttendInfo> infos);
 
         void AttRule_GetByID(long ruleID, out AttRuleInfo rule);
         void GetBasicInfoByRuleID(long ruleID, ref AttRuleInfo rule);

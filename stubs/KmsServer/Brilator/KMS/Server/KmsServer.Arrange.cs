@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using Brilator.KMS.Domain;
+using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.Types.Rules;
 using Brilator.KMS.Remoting;
 
@@ -11,107 +12,175 @@ namespace Brilator.KMS.Server
     {
         public long Arr_Add(ArrangeInfo arrange)
         {
-            throw new NotImplementedException();
+            DataMap.Insert("kqz_arrange", arrange, "ID");
+            return 0;
         }
 
         public long Arr_Add(List<ArrangeInfo> arranges)
         {
-            throw new NotImplementedException();
+            foreach (ArrangeInfo arrange in arranges)
+            {
+                Arr_Add(arrange);
+            }
+            return 0;
         }
 
         public void Arr_Remove(List<long> arrangeIDs)
         {
-            throw new NotImplementedException();
+            foreach (long id in arrangeIDs)
+            {
+                Db.Execute("DELETE FROM kqz_arrange WHERE id = @p0", id);
+            }
         }
 
         public void Arr_GetByID(long employeeID, DateTime begin, DateTime end, out List<ArrangeInfo> arranges)
         {
-            throw new NotImplementedException();
+            arranges = Arranges.Get(new List<long>(new long[] { employeeID }), begin, end);
         }
 
         public void Arr_GetByIDList(List<long> employeeIDs, DateTime begin, DateTime end, out List<ArrangeInfo> arranges)
         {
-            throw new NotImplementedException();
+            arranges = Arranges.Get(employeeIDs, begin, end);
         }
 
         public long Arr_GetByEmpIDlist(List<long> employeeIDs, DateTime begin, DateTime end, bool withDefault, out List<ArrangeShift> arrangeShifts)
         {
-            throw new NotImplementedException();
+            arrangeShifts = Arranges.Views(employeeIDs, begin, end, withDefault);
+            return 0;
         }
 
         public long Arr_Brch_GetByID(long brchID, out ArrangeBrchShift brchShift)
         {
-            throw new NotImplementedException();
+            brchShift = new ArrangeBrchShift();
+            foreach (ArrangeBrch arrange in BrchArranges(brchID))
+            {
+                ShiftInfoBase shift = Shifts.Get(arrange.ShiftID);
+                if (shift != null)
+                {
+                    if (arrange.IsDefault)
+                    {
+                        brchShift.IdxDefault = brchShift.ListShift.Count;
+                    }
+                    brchShift.ListShift.Add(shift);
+                }
+            }
+            return 0;
         }
 
         public long Arr_Brch_GetByID(long brchID, out List<ArrangeBrch> arranges)
         {
-            throw new NotImplementedException();
+            arranges = BrchArranges(brchID);
+            return 0;
+        }
+
+        static List<ArrangeBrch> BrchArranges(long brchID)
+        {
+            return DataMap.Read<ArrangeBrch>(Db.Query("SELECT * FROM kqz_arrangebrch WHERE brchid = @p0 ORDER BY rowid", brchID));
         }
 
         public void Arr_Brch_Add(ArrangeBrch arrange)
         {
-            throw new NotImplementedException();
+            DataMap.Insert("kqz_arrangebrch", arrange, null);
         }
 
         public void Arr_Brch_Remove(ArrangeBrch arrange)
         {
-            throw new NotImplementedException();
+            Db.Execute("DELETE FROM kqz_arrangebrch WHERE brchid = @p0 AND shiftid = @p1 AND shifttype = @p2",
+                arrange.BrchID, arrange.ShiftID, (int)arrange.ShiftType);
         }
 
         public void Adjust_GetByID(long employeeID, DateTime begin, DateTime end, out List<PeriodBase> adjusts, ADJUSTSOURCE source)
         {
-            throw new NotImplementedException();
+            adjusts = Arranges.Adjusts(new List<long>(new long[] { employeeID }), begin, end, source);
         }
 
         public void Adjust_GetByEmpIDList(List<long> employeeIDs, DateTime begin, DateTime end, out List<PeriodBase> adjusts, out List<ArrangeShift> arrangeShifts)
         {
-            throw new NotImplementedException();
+            adjusts = Arranges.Adjusts(employeeIDs, begin, end, ADJUSTSOURCE.ALL);
+            arrangeShifts = Arranges.Views(employeeIDs, begin, end, true);
         }
 
         public long Adjust_Remove(PeriodBase adjust)
         {
-            throw new NotImplementedException();
+            Db.Execute("DELETE FROM kqz_adjust WHERE periodid = @p0", adjust.PeriodID);
+            return 0;
         }
 
         public long Adjust_ModifyOverTimePrdStatus(List<PeriodBase> overtimes, OVERTIMESTATUS status)
         {
-            throw new NotImplementedException();
+            foreach (PeriodBase overtime in overtimes)
+            {
+                Db.Execute("UPDATE kqz_adjust SET prdstatus = @p0 WHERE periodid = @p1", (int)status, overtime.PeriodID);
+            }
+            return 0;
+        }
+
+        public void AttendInfo_GetByEmpIDList(List<long> employeeIDs, DateTime begin, DateTime end, out List<AttendInfo> infos)
+        {
+            infos = Attendance.Compute(employeeIDs, begin, end);
         }
 
         public void AttRule_GetByID(long ruleID, out AttRuleInfo rule)
         {
-            throw new NotImplementedException();
+            rule = Rules.Get(ruleID);
         }
 
         public void GetBasicInfoByRuleID(long ruleID, ref AttRuleInfo rule)
         {
-            throw new NotImplementedException();
+            if (rule == null)
+            {
+                rule = new AttRuleInfo();
+                rule.RuleID = ruleID;
+            }
+            rule.listBasicInfo = Rules.GetBasic(ruleID);
         }
 
         public void GetUnnormalDayInfoByRuleID(long ruleID, ref AttRuleInfo rule)
         {
-            throw new NotImplementedException();
+            if (rule == null)
+            {
+                rule = new AttRuleInfo();
+                rule.RuleID = ruleID;
+            }
+            rule.listUnNormalDayInfo = Rules.GetDays(ruleID);
         }
 
         public long AttRule_BasicInfo_Change(List<BasicInfo> basicInfos)
         {
-            throw new NotImplementedException();
+            foreach (BasicInfo basic in basicInfos)
+            {
+                Rules.SaveBasic(basic);
+            }
+            return 0;
         }
 
         public long AttRule_BasicInfo_ReSet(long ruleID, int preset)
         {
-            throw new NotImplementedException();
+            if (preset != AttRuleInfo.CHS_DEFAULT_VALUE)
+            {
+                return -1;
+            }
+            Rules.ResetBasic(ruleID);
+            return 0;
         }
 
         public long AttRule_UnNormalDay_Add(List<UnNormalDayInfo> days)
         {
-            throw new NotImplementedException();
+            foreach (UnNormalDayInfo day in days)
+            {
+                Rules.SaveDay(day);
+            }
+            return 0;
         }
 
         public long AttRule_UnNormalDay_ReSet(long ruleID, int preset)
         {
-            throw new NotImplementedException();
+            if (preset != AttRuleInfo.CHS_DEFAULT_VALUE)
+            {
+                return -1;
+            }
+            Rules.ResetDays(ruleID);
+            return 0;
         }
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the product's attendance server (not in this repository): IShiftDao.
 using System;
 using System.Collections.Generic;
+using System.Data;
 using Brilator.KMS.Domain;
 using Brilator.KMS.Remoting;
 
@@ -10,52 +11,78 @@ namespace Brilator.KMS.Server
     {
         public void Shift_GetAll(out List<ShiftInfoBase> shifts)
         {
-            throw new NotImplementedException();
+            shifts = Shifts.Load("");
         }
 
         public long Shift_GetAllNormal(out List<ShiftInfoBase> shifts)
         {
-            throw new NotImplementedException();
+            shifts = Shifts.Load("WHERE shifttype = @p0", (int)SHIFT_TYPE.NORMAL);
+            return 0;
         }
 
         public long Shift_Add(ShiftInfoBase shift)
         {
-            throw new NotImplementedException();
+            return Shifts.Save(shift, true);
         }
 
         public void Shift_Modify(ShiftInfoBase shift)
         {
-            throw new NotImplementedException();
+            Shifts.Save(shift, false);
         }
 
         public void Shift_IsUse(SHIFT_TYPE shiftType, long shiftID, out bool inUse)
         {
-            throw new NotImplementedException();
+            inUse = Convert.ToInt64(Db.Scalar("SELECT (SELECT count(*) FROM kqz_arrange WHERE shiftid = @p0 AND shifttype = @p1)"
+                + " + (SELECT count(*) FROM kqz_arrangebrch WHERE shiftid = @p0 AND shifttype = @p1)", shiftID, (int)shiftType)) > 0;
         }
 
+        /// <summary>
+        /// 清除班次的排班 (of employees and of branches)
+        /// </summary>
         public void Shift_RemoveArrangeByID(SHIFT_TYPE shiftType, long shiftID)
         {
-            throw new NotImplementedException();
+            Db.Execute("DELETE FROM kqz_arrange WHERE shiftid = @p0 AND shifttype = @p1", shiftID, (int)shiftType);
+            Db.Execute("DELETE FROM kqz_arrangebrch WHERE shiftid = @p0 AND shifttype = @p1", shiftID, (int)shiftType);
         }
 
+        /// <summary>
+        /// 部门中排了此班次的员工
+        /// </summary>
         public long Shift_GetEmployeeByBrchAndShift(long brchID, long shiftID, SHIFT_TYPE shiftType, out List<long> employeeIDs)
         {
-            throw new NotImplementedException();
+            employeeIDs = new List<long>();
+            try
+            {
+                foreach (DataRow row in Db.Query("SELECT DISTINCT a.employeeid FROM kqz_arrange a JOIN kqz_employee e ON e.employeeid = a.employeeid"
+                    + " WHERE e.brchid = @p0 AND a.shiftid = @p1 AND a.shifttype = @p2", brchID, shiftID, (int)shiftType).Rows)
+                {
+                    employeeIDs.Add(Convert.ToInt64(row[0]));
+                }
+            }
+            catch (Exception)
+            {
+                return -1;
+            }
+            return 0;
         }
 
         public void Prd_GetAll(out List<PeriodNormal> periods)
         {
-            throw new NotImplementedException();
+            periods = DataMap.Read<PeriodNormal>(Db.Query("SELECT * FROM kqz_period ORDER BY periodid"));
         }
 
+        /// <summary>
+        /// 使用此时段的正常班次
+        /// </summary>
         public void Prd_GetUsedShiftByID(int periodID, out List<ShiftInfoBase> shifts)
         {
-            throw new NotImplementedException();
+            shifts = Shifts.Load("WHERE shifttype = @p0 AND shiftid IN (SELECT shiftid FROM kqz_shiftprd WHERE periodid = @p1)",
+                (int)SHIFT_TYPE.NORMAL, periodID);
         }
 
         public void Prd_RemoveByID(int periodID)
         {
-            throw new NotImplementedException();
+            Db.Execute("DELETE FROM kqz_period WHERE periodid = @p0", periodID);
         }
     }
 }

@@ -1,0 +1,261 @@
+// Stand-in for the product's attendance server (not in this repository): attendance results computed plainly from punches, arrangements and adjustments.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using Brilator.KMS.Domain;
+using Brilator.KMS.Types.Arrange;
+using Brilator.KMS.Types.Rules;
+
+namespace Brilator.KMS.Server
+{
+    /// <summary>
+    /// 考勤结果: for each employee and day the day's shift (own arrangement, else the branch's default), its periods
+    /// matched to the punches, and the day's overtime, additional, out, break and vacation periods. Late, early,
+    /// absent and overtime minutes are then counted by the client's report code from these.
+    /// </summary>
+    internal static class Attendance
+    {
+        internal static List<AttendInfo> Compute(List<long> employeeIDs, DateTime begin, DateTime end)
+        {
+            AttRuleInfo rule = Rules.Get(AttRuleInfo.CURRENT_VALUE);
+            ShiftRuleInfo shiftRule = rule.listShiftRuleInfo.Count > 0 ? rule.listShiftRuleInfo[0] : new ShiftRuleInfo();
+            List<ArrangeShift> views = Arranges.Views(employeeIDs, begin.Date, end.Date.AddDays(1).AddSeconds(-1), true);
+            List<PeriodBase> adjusts = Arranges.Adjusts(employeeIDs, begin.Date.AddDays(-1), end.Date.AddDays(2), ADJUSTSOURCE.ALL);
+            List<object> ids = employeeIDs.ConvertAll(delegate(long id) { return (object)id; });
+            DataTable employees = Db.Query("SELECT e.*, b.brchname AS branchname FROM kqz_employee e LEFT JOIN kqz_brch b ON b.brchid = e.brchid"
+                + " WHERE e.employeeid IN (" + DataMap.InList(ids.Count, 0) + ")", ids.ToArray());
+            List<AttendInfo> infos = new List<AttendInfo>();
+            foreach (DataRow row in employees.Rows)
+            {
+                EmployeeInfo employee = DataMap.Fill(new EmployeeInfo(), row);
+                AttendInfo info = new AttendInfo();
+                info.EmployeeCode = employee.EmployeeCode;
+                info.RealEmployeeCode = employee.RealEmployeeCode;
+                info.EmployeeName = employee.EmployeeName;
+                info.BrchName = Convert.ToString(row["branchname"]);
+                info.BeginDate = begin.Date;
+                info.EndDate = end.Date;
+                info.Rules = employee;
+                info.ListShift = views.FindAll(delegate(ArrangeShift v) { return v.employeeShortInfo.EmployeeID == employee.EmployeeID && v.Shift != null; });
+                List<RcdInfo> punches = Punches(employee, begin.Date.AddDays(-1), end.Date.AddDays(2));
+                for (DateTime day = begin.Date; day <= end.Date; day = day.AddDays(1))
+                {
+                    ArrangeShift view = DayArrange(info.ListShift, day);
+                    ShiftResult result = view == null ? null : DayResult(view, day, rule, shiftRule, punches);
+                    if (result != null)
+                    {
+                        info.DictShiftRet[day] = result;
+                    }
+                }
+                foreach (PeriodBase adjust in adjusts)
+                {
+                    AddAdjust(info, employee.EmployeeID, adjust, shiftRule, punches);
+                }
+                infos.Add(info);
+            }
+            return infos;
+        }
+
+        /// <summary>
+        /// 员工的打卡 (by id or by code) in the range, in time order
+        /// </summary>
+        static List<RcdInfo> Punches(EmployeeInfo employee, DateTime begin, DateTime end)
+        {
+            List<RcdInfo> punches = DataMap.Read<RcdInfo>(Db.Query("SELECT * FROM kqz_rcd WHERE employeeid = @p0 OR employeecode = @p1",
+                employee.EmployeeID, employee.EmployeeCode));
+            punches = punches.FindAll(delegate(RcdInfo r) { return r.RcdTime >= begin && r.RcdTime < end; });
+            punches.Sort(delegate(RcdInfo a, RcdInfo b) { return a.RcdTime.CompareTo(b.RcdTime); });
+            return punches;
+        }
+
+        /// <summary>
+        /// 当天的排班: an own arrangement before the branch's default
+        /// </summary>
+        static ArrangeShift DayArrange(List<ArrangeShift> views, DateTime day)
+        {
+            ArrangeShift found = null;
+            foreach (ArrangeShift view in views)
+            {
+                if (view.ShiftBeginTime.Date <= day && view.ShiftEndTime >= day && (found == null || found.IsDefault && !view.IsDefault))
+                {
+                    found = view;
+                }
+            }
+            return found;
+        }
+
+        static ShiftResult DayResult(ArrangeShift view, DateTime day, AttRuleInfo rule, ShiftRuleInfo shiftRule, List<RcdInfo> punches)
+        {
+            ShiftInfoBase shift = view.Shift;
+            if ((shift.FestaID > 0 && rule.IsFesta(day)) || (shift.WeekendID > 0 && rule.IsWeekend(day)))
+            {
+                return null;
+            }
+            ShiftInfo normal = shift as ShiftInfo;
+            if (normal == null)
+            {
+                // 归并/签卡班次: the day's punches in pairs
+                List<RcdInfo> dayPunches = punches.FindAll(delegate(RcdInfo r) { return r.RcdTime.Date == day; });
+                if (dayPunches.Count == 0)
+                {
+                    return null;
+                }
+                ShiftResult sum = new ShiftResult();
+                sum.Shift = shift;
+                sum.ShiftDate = day;
+                for (int i = 0; i < dayPunches.Count; i += 2)
+                {
+                    PeriodResultSum pair = new PeriodResultSum();
+                    pair.BeginRcd = dayPunches[i];
+                    pair.EndRcd = i + 1 < dayPunches.Count ? dayPunches[i + 1] : null;
+                    pair.NewBeginTime = pair.BeginRcd.RcdTime;
+                    pair.NewEndTime = pair.EndRcd == null ? pair.BeginRcd.RcdTime : pair.EndRcd.RcdTime;
+                    pair.NewPrdLen = (int)(pair.NewEndTime - pair.NewBeginTime).TotalMinutes;
+                    sum.WorkPeriods.Add(pair);
+                }
+                return sum;
+            }
+            int order = Order(view, normal, day, rule);
+            if (order < 0 || normal.ListPrdList == null || order >= normal.ListPrdList.Count)
+            {
+                return null;
+            }
+            ShiftResultNormal result = new ShiftResultNormal();
+            result.Shift = shift;
+            result.ShiftDate = day;
+            result.ShiftOrder = order;
+            DateTime last = DateTime.MinValue;
+            foreach (PeriodBase period in normal.ListPrdList[order] ?? new List<PeriodBase>())
+            {
+                // the periods run on from the shift date; one that starts earlier in the day than the one before is on the next day
+                DateTime start = day.Add(period.PeriodBegin.TimeOfDay);
+                while (start < last)
+                {
+                    start = start.AddDays(1);
+                }
+                DateTime stop = start.Date.Add(period.PeriodEnd.TimeOfDay);
+                if (stop <= start)
+                {
+                    stop = stop.AddDays(1);
+                }
+                last = stop;
+                result.WorkPeriods.Add(Match(period, start, stop, shiftRule, punches, false));
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// 当天在周期中的序号: days (skipping the rest days the shift keeps free), weeks from Monday, or months by the day
+        /// of the month, counted from the arrangement's cycle start
+        /// </summary>
+        static int Order(ArrangeShift view, ShiftInfo shift, DateTime day, AttRuleInfo rule)
+        {
+            DateTime start = view.BeginPeriodDate.Date;
+            int period = Math.Max(shift.Period, 1);
+            if (start > day)
+            {
+                return -1;
+            }
+            switch (shift.PeriodUnit)
+            {
+                case PERIOD_UNIT.WEEK:
+                    return (((int)start.DayOfWeek + 6) % 7 + (int)(day - start).TotalDays + view.BeginPeriod * 7) % (period * 7);
+                case PERIOD_UNIT.MONTH:
+                    int months = (day.Year - start.Year) * 12 + day.Month - start.Month + view.BeginPeriod;
+                    return (months % period) * 31 + day.Day - 1;
+                default:
+                    int count = 0;
+                    for (DateTime d = start; d <= day; d = d.AddDays(1))
+                    {
+                        if (!(shift.FestaID > 0 && rule.IsFesta(d)) && !(shift.WeekendID > 0 && rule.IsWeekend(d)))
+                        {
+                            count++;
+                        }
+                    }
+                    return (count - 1 + view.BeginPeriod) % period;
+            }
+        }
+
+        /// <summary>
+        /// 时段与打卡: the first punch in the sign-in window and the last later one in the sign-out window (RcdID 0 =
+        /// none). The windows are the period's spans; a span left 0 takes the rule's sign-in/sign-out span before
+        /// and after, and half the period inside it.
+        /// </summary>
+        static PeriodResultWork Match(PeriodBase period, DateTime start, DateTime stop, ShiftRuleInfo shiftRule, List<RcdInfo> punches, bool worked)
+        {
+            int half = (int)(stop - start).TotalMinutes / 2;
+            DateTime inFrom = start.AddMinutes(-(period.BeginSpanBegin > 0 ? period.BeginSpanBegin : shiftRule.SigninTimeSpan));
+            DateTime inTo = start.AddMinutes(period.BeginSpanEnd > 0 ? period.BeginSpanEnd : half);
+            DateTime outFrom = stop.AddMinutes(-(period.EndSpanBegin > 0 ? period.EndSpanBegin : half));
+            DateTime outTo = stop.AddMinutes(period.EndSpanEnd > 0 ? period.EndSpanEnd : shiftRule.SignoutTimeSpan);
+            PeriodResultWork result = new PeriodResultWork();
+            result.Period = period;
+            result.BeginChkStatus = period.PeriodBeginChk ? 1 : 0;
+            result.EndChkStatus = period.PeriodEndChk ? 1 : 0;
+            result.NewBeginTime = start;
+            result.NewEndTime = stop;
+            RcdInfo first = punches.Find(delegate(RcdInfo r) { return r.RcdTime >= inFrom && r.RcdTime <= inTo; });
+            RcdInfo last = punches.FindLast(delegate(RcdInfo r) { return r.RcdTime >= outFrom && r.RcdTime <= outTo && r != first; });
+            result.BeginRcd = first ?? new RcdInfo();
+            result.EndRcd = last ?? new RcdInfo();
+            result.NewPrdLen = period.PeriodLen > 0 ? period.PeriodLen : (int)(stop - start).TotalMinutes;
+            if (worked && result.BeginChkStatus > 0 && result.EndChkStatus > 0)
+            {
+                // 加班: the minutes worked inside the period, none with a punch missing
+                DateTime from = first == null || first.RcdTime < start ? start : first.RcdTime;
+                DateTime to = last == null || last.RcdTime > stop ? stop : last.RcdTime;
+                result.NewPrdLen = first == null || last == null || to <= from ? 0 : (int)(to - from).TotalMinutes;
+            }
+            return result;
+        }
+
+        static void AddAdjust(AttendInfo info, long employeeID, PeriodBase adjust, ShiftRuleInfo shiftRule, List<RcdInfo> punches)
+        {
+            PeriodRest rest = adjust as PeriodRest;
+            PeriodWork work = adjust as PeriodWork;
+            if ((rest == null || rest.EmployeeID != employeeID) && (work == null || work.EmployeeID != employeeID))
+            {
+                return;
+            }
+            DateTime day = rest != null && rest.ShiftDate > AttRuleInfo.MINDAY ? rest.ShiftDate.Date : adjust.PeriodBegin.Date;
+            if (day < info.BeginDate || day > info.EndDate)
+            {
+                return;
+            }
+            switch (adjust.PrdType)
+            {
+                case PRD_TYPE.PT_OVERTIME:
+                    if (adjust.PrdStatus != OVERTIMESTATUS.INVALID)
+                    {
+                        Add(info.DictOverTime, day, Match(adjust, adjust.PeriodBegin, adjust.PeriodEnd, shiftRule, punches, true));
+                    }
+                    break;
+                case PRD_TYPE.PT_CASUALADDITIONAL:
+                    Add(info.DictAdd, day, Match(adjust, adjust.PeriodBegin, adjust.PeriodEnd, shiftRule, punches, false));
+                    break;
+                case PRD_TYPE.PT_OUT:
+                    Add(info.DictOut, day, rest);
+                    break;
+                case PRD_TYPE.PT_BREAK:
+                    Add(info.DictBreak, day, rest);
+                    break;
+                case PRD_TYPE.PT_VACATION:
+                    Add(info.DictVacation, day, rest);
+                    break;
+            }
+        }
+
+        static void Add<T>(Dictionary<DateTime, List<T>> dict, DateTime day, T item)
+        {
+            if (item == null)
+            {
+                return;
+            }
+            if (!dict.ContainsKey(day))
+            {
+                dict[day] = new List<T>();
+            }
+            dict[day].Add(item);
+        }
+    }
+}
