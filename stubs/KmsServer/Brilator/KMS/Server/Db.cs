@@ -1,6 +1,9 @@
 // Stand-in for the product's attendance server (not in this repository): its one SQLite data file.
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
+using System.Reflection;
 using Mono.Data.Sqlite;
 
 namespace Brilator.KMS.Server
@@ -34,7 +37,8 @@ namespace Brilator.KMS.Server
                 using (SqliteCommand cmd = Command(conn, sql, args))
                 using (SqliteDataAdapter adapter = new SqliteDataAdapter(cmd))
                 {
-                    DataTable dt = new DataTable();
+                    // a named table, as remoting serializes a DataTable only with a name
+                    DataTable dt = new DataTable("Table");
                     adapter.Fill(dt);
                     return dt;
                 }
@@ -84,6 +88,105 @@ namespace Brilator.KMS.Server
             }
         }
 
+        /// <summary>
+        /// " IN (@pN, …)" over ids, their values added to args (no ids: matches nothing)
+        /// </summary>
+        internal static string In(ICollection<long> ids, List<object> args)
+        {
+            if (ids.Count == 0)
+            {
+                return " IN (NULL)";
+            }
+            List<string> names = new List<string>();
+            foreach (long id in ids)
+            {
+                names.Add("@p" + args.Count);
+                args.Add(id);
+            }
+            return " IN (" + string.Join(",", names.ToArray()) + ")";
+        }
+
+        /// <summary>
+        /// 行→对象: each public property whose lower-case name is a column of the row takes its value (lists are left to the caller)
+        /// </summary>
+        internal static T Read<T>(DataRow row) where T : new()
+        {
+            T item = new T();
+            foreach (PropertyInfo property in typeof(T).GetProperties())
+            {
+                string column = property.Name.ToLowerInvariant();
+                if (!property.CanWrite || property.PropertyType.IsGenericType || !row.Table.Columns.Contains(column) || row.IsNull(column))
+                {
+                    continue;
+                }
+                object value = row[column];
+                Type type = property.PropertyType;
+                if (type.IsEnum)
+                {
+                    value = Enum.ToObject(type, Convert.ToInt64(value));
+                }
+                else if (type != typeof(byte[]))
+                {
+                    value = Convert.ChangeType(value, type);
+                }
+                property.SetValue(item, value, null);
+            }
+            return item;
+        }
+
+        /// <summary>
+        /// 对象→参数: the values of the properties named by the columns, in their order
+        /// </summary>
+        internal static object[] Values(object item, string[] columns)
+        {
+            object[] values = new object[columns.Length];
+            for (int i = 0; i < columns.Length; i++)
+            {
+                PropertyInfo property = item.GetType().GetProperty(columns[i], BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+                values[i] = property.GetValue(item, null);
+            }
+            return values;
+        }
+
+        /// <summary>
+        /// "@p0,@p1,…" for count values, starting at first
+        /// </summary>
+        internal static string Names(int first, int count)
+        {
+            string[] names = new string[count];
+            for (int i = 0; i < count; i++)
+            {
+                names[i] = "@p" + (first + i);
+            }
+            return string.Join(",", names);
+        }
+
+        /// <summary>
+        /// 备份: the data file copied to fileName, no write in between
+        /// </summary>
+        internal static void CopyTo(string fileName)
+        {
+            lock (sync)
+            {
+                File.Copy(FileName, fileName, true);
+            }
+        }
+
+        /// <summary>
+        /// 恢复: fileName copied over the data file (FileNotFoundException when it is not there)
+        /// </summary>
+        internal static void CopyFrom(string fileName)
+        {
+            if (!File.Exists(fileName))
+            {
+                throw new FileNotFoundException(fileName + " not found", fileName);
+            }
+            lock (sync)
+            {
+                File.Copy(fileName, FileName, true);
+            }
+        }
+
         static SqliteConnection Open()
         {
             SqliteConnection conn = new SqliteConnection("Data Source=" + FileName + ";Version=3");
@@ -96,7 +199,8 @@ namespace Brilator.KMS.Server
             SqliteCommand cmd = new SqliteCommand(sql, conn);
             for (int i = 0; i < args.Length; i++)
             {
-                cmd.Parameters.AddWithValue("@p" + i, args[i] ?? DBNull.Value);
+                object value = args[i] is Enum ? Convert.ToInt64(args[i]) : args[i];
+                cmd.Parameters.AddWithValue("@p" + i, value ?? DBNull.Value);
             }
             return cmd;
         }

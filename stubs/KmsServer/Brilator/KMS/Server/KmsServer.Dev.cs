@@ -1,6 +1,7 @@
 // Stand-in for the product's attendance server (not in this repository): IDevDao.
 using System;
 using System.Collections.Generic;
+using System.Data;
 using Brilator.KMS.Domain;
 using Brilator.KMS.Remoting;
 
@@ -8,14 +9,34 @@ namespace Brilator.KMS.Server
 {
     public partial class KmsServer
     {
+        /// <summary>
+        /// kqz_dev 的列, each a DevInfo property (the counters of a DevInfoEx are read from the terminal, not stored)
+        /// </summary>
+        static readonly string[] DevColumns = new string[]
+        {
+            "devid", "devname", "devtype", "devpwd", "ipaddress", "mask", "gateway", "mac", "serial", "edition",
+            "commtype", "state", "lastrcdtime"
+        };
+
+        /// <summary>
+        /// 所有设备. A terminal belongs to no branch in this contract, so every admin scope sees them all.
+        /// </summary>
         public void Dev_GetAll(out List<DevInfo> devices, long adminScope)
         {
-            throw new NotImplementedException();
+            devices = new List<DevInfo>();
+            foreach (DataRow row in Db.Query("SELECT * FROM kqz_dev ORDER BY devid").Rows)
+            {
+                devices.Add(Db.Read<DevInfo>(row));
+            }
         }
 
+        /// <summary>
+        /// 保存设备 under its DevID (a terminal not stored yet is added)
+        /// </summary>
         public void Dev_Modify(DevInfo device)
         {
-            throw new NotImplementedException();
+            Db.Execute("INSERT OR REPLACE INTO kqz_dev (" + string.Join(",", DevColumns) + ") VALUES (" + Db.Names(0, DevColumns.Length) + ")",
+                Db.Values(device, DevColumns));
         }
     }
 }

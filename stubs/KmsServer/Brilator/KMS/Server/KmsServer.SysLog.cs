@@ -8,9 +8,14 @@ namespace Brilator.KMS.Server
 {
     public partial class KmsServer
     {
+        /// <summary>
+        /// 记录日志, stamped with the server's time
+        /// </summary>
         public void Log_Add(SysLogItem item)
         {
-            throw new NotImplementedException();
+            item.LogTime = DateTime.Now;
+            Db.Insert("INSERT INTO kqz_log (logtype, logtext, adminname, logtime) VALUES (@p0,@p1,@p2,@p3)",
+                item.LogType, item.LogText, item.AdminName, item.LogTime);
         }
     }
 }
