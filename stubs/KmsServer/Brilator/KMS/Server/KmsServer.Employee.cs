@@ -85,9 +85,12 @@ namespace Brilator.KMS.Server
             });
         }
 
+        /// <summary>
+        /// 按编号 (exact), in every branch; photo and HDCP data only when asked
+        /// </summary>
         public void Employee_GetByEmployCode(string employeeCode, out List<EmployeeInfo> employees, bool withPhoto)
         {
-            employees = ReadEmployees("e.employeecode=@p0", new object[] { employeeCode }, true, withPhoto);
+            employees = ReadEmployees("e.employeecode=@p0", new object[] { employeeCode }, withPhoto, withPhoto);
         }
 
         public void Employee_GetByID(List<long> employeeIDs, out List<EmployeeInfo> employees)
