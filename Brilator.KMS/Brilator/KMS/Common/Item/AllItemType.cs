@@ -12,13 +12,13 @@ namespace Brilator.KMS.Common.Item
         public const string Character = "Character";
         public const string Time = "Time";
         public const string Binary = "Binary";
-        // 定义类型
-        public const string Atom = "Atom";
-        public const string Constant = "Constant";
+        // 定义类型 (the codes PreDBItem.CreateDBItemFactory takes)
+        public const string Atom = "2";
+        public const string Constant = "1";
         public const string ConstantString = "ConstantString";
-        public const string Cast = "Cast";
-        public const string Express = "Express";
-        public const string Case = "Case";
-        public const string Function = "Function";
+        public const string Cast = "6";
+        public const string Express = "3";
+        public const string Case = "5";
+        public const string Function = "4";
     }
 }
