@@ -30,6 +30,34 @@ namespace ZalleVia.QExport.Forms
                     "The QExportXLS parameter is not assigned!" +
                     "\r\nmtd:RunQExportXLSEditor, cls:QExportXLSEditor");
             }
+            // The designer hands in no editor: the dialog is made here, OK keeps the changes and the
+            // result tells whether it was OK. A cancelled dialog drops the sheet it added.
+            if (xlsEditor == null)
+            {
+                using (Form Dialog = new Form())
+                {
+                    int OldCount = QExportXLS.Sheets.Count;
+                    xlsEditor = new QExportXLSEditor();
+                    Dialog.Text = "QExportXLS Editor";
+                    Dialog.ClientSize = xlsEditor.Size;
+                    Dialog.StartPosition = FormStartPosition.CenterScreen;
+                    xlsEditor.Dock = DockStyle.Fill;
+                    Dialog.Controls.Add(xlsEditor);
+                    Dialog.AcceptButton = xlsEditor.btnOK;
+                    Dialog.CancelButton = xlsEditor.btnCancel;
+                    RunQExportXLSEditor(QExportXLS, xlsEditor);
+                    bool Result = Dialog.ShowDialog() == DialogResult.OK;
+                    if (Result)
+                    {
+                        GetChange(QExportXLS, xlsEditor);
+                    }
+                    else if (OldCount == 0)
+                    {
+                        QExportXLS.Sheets.Clear();
+                    }
+                    return Result;
+                }
+            }
             // The component is stored before anything else, because FillExportSourceList and
             // LoadSheets below both read _qExportXLS.
             xlsEditor._qExportXLS = QExportXLS;

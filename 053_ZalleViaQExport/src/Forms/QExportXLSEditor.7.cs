@@ -516,7 +516,7 @@ namespace ZalleVia.QExport.Forms
         /// Initialises each tab page, then sets radio defaults under _loading so their
         /// CheckedChanged handlers do not write into the current format item.
         /// </summary>
-        private void QExportXLSEditor_Load(object sender, EventArgs e)
+        private void QExportXLSEditor_Load(object sender, System.EventArgs e)
         {
             tcFormatsInit(tpFieldFormats);
             tcSheetOptionsInit(tpSheetCommon);
@@ -566,14 +566,14 @@ namespace ZalleVia.QExport.Forms
             tcFormats_SelectedIndexChanged(tcFormats, null);
         }
 
-        private void btnBrowse_Click(object sender, EventArgs e)
+        private void btnBrowse_Click(object sender, System.EventArgs e)
         {
             // Seeds the dialog with the current path. Cancelling leaves the text box unchanged.
             sdFileName.FileName = edFileName.Text;
             if (sdFileName.ShowDialog() == DialogResult.OK) edFileName.Text = sdFileName.FileName;
         }
 
-        private void tcFormats_SelectedIndexChanged(object sender, EventArgs e)
+        private void tcFormats_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (_loading) return;
             _currList = tcFormats.SelectedIndex;
@@ -589,7 +589,7 @@ namespace ZalleVia.QExport.Forms
             _standardFormatPageIndex = tcXLSDataFormat.SelectedIndex;
         }
 
-        private void tcXLSNotes_SelectedIndexChanged(object sender, EventArgs e)
+        private void tcXLSNotes_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (_loading) return;
             // One tab control serves both notes and note formats. The base page being enabled
@@ -598,13 +598,13 @@ namespace ZalleVia.QExport.Forms
             else _noteFormatPageIndex = tcXLSNotes.SelectedIndex;
         }
 
-        private void tcXLSCharts_SelectedIndexChanged(object sender, EventArgs e)
+        private void tcXLSCharts_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             if (_loading) return;
             _chartPageIndex = tcXLSCharts.SelectedIndex;
         }
 
-        private void rbAggNone_CheckedChanged(object sender, EventArgs e)
+        private void rbAggNone_CheckedChanged(object sender, System.EventArgs e)
         {
             if (_loading) return;
             // Both radio buttons in a group raise CheckedChanged. Only the one becoming checked is
@@ -621,7 +621,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void rbXLSNoteFillSolid_CheckedChanged(object sender, EventArgs e)
+        private void rbXLSNoteFillSolid_CheckedChanged(object sender, System.EventArgs e)
         {
             if (_loading) return;
             if (!(sender as RadioButton).Checked) return;
@@ -640,7 +640,7 @@ namespace ZalleVia.QExport.Forms
             }
         }
 
-        private void rbXLSNoteFillGradient_CheckedChanged(object sender, EventArgs e)
+        private void rbXLSNoteFillGradient_CheckedChanged(object sender, System.EventArgs e)
         {
             if (_loading) return;
             if (!(sender as RadioButton).Checked) return;
@@ -661,7 +661,7 @@ namespace ZalleVia.QExport.Forms
         /// The gradient direction is stored even when the fill type is solid, so it is kept if the
         /// user switches to gradient later.
         /// </summary>
-        private void rbXLSNoteGradientHorizontal_CheckedChanged(object sender, EventArgs e)
+        private void rbXLSNoteGradientHorizontal_CheckedChanged(object sender, System.EventArgs e)
         {
             if (_loading) return;
             if (!(sender as RadioButton).Checked) return;

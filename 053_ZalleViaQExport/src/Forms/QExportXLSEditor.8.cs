@@ -1,12 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ZalleVia.ErrorHandler;
 using ZalleVia.Xls.Common;
 using ZalleVia.QExport.XLS;
 using ZalleVia.QExport.Common;
-using ZalleVia.QExport.Extensions;
-using ZalleVia.QExport.Interfaces;
 using ZalleVia.QExport.Localization;
 using ZalleVia.QExport.Delegates;
 

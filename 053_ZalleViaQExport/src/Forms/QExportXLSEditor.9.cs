@@ -308,7 +308,7 @@ namespace ZalleVia.QExport.Forms
             // The same text box edits a different field depending on the chart's position type: an
             // int in automatic mode, a byte corner coordinate in custom mode. Switching the type
             // does not carry the value over.
-            if (((XlsChart)xlsItem).Position.PositionType == XlsChartPositionType.ptAutomatic)
+            if (((XlsChart)xlsItem).Position.PositionType == XlsChartPositionType.cptAuto)
             {
                 try
                 {
@@ -360,7 +360,7 @@ namespace ZalleVia.QExport.Forms
 
             string tmpStr = String.Empty;
 
-            if (((XlsChart)xlsItem).Position.PositionType == XlsChartPositionType.ptAutomatic)
+            if (((XlsChart)xlsItem).Position.PositionType == XlsChartPositionType.cptAuto)
             {
                 try
                 {
@@ -406,7 +406,7 @@ namespace ZalleVia.QExport.Forms
 
             string tmpStr = String.Empty;
 
-            if (((XlsChart)xlsItem).Position.PositionType == XlsChartPositionType.ptAutomatic)
+            if (((XlsChart)xlsItem).Position.PositionType == XlsChartPositionType.cptAuto)
             {
                 try
                 {
@@ -452,7 +452,7 @@ namespace ZalleVia.QExport.Forms
 
             string tmpStr = String.Empty;
 
-            if (((XlsChart)xlsItem).Position.PositionType == XlsChartPositionType.ptAutomatic)
+            if (((XlsChart)xlsItem).Position.PositionType == XlsChartPositionType.cptAuto)
             {
                 try
                 {
