@@ -7,7 +7,6 @@ using ZalleVia.QExport.Common;
 using ZalleVia.QExport.EventArgs;
 using ZalleVia.QExport.TypeConverters;
 using ZalleVia.QExport.Utils;
-using ZalleVia.Xls;
 
 namespace ZalleVia.QExport {
 	namespace XLS {

@@ -59,7 +59,7 @@ namespace ZalleVia.QExport.Designers
 
     private void ComponentEditorClick(object sender, System.EventArgs e)
     {
-#if XLS
+#if XLSEDITOR
       if (Component is QExportXLS)
       {
         if (QExportXLSEditor.RunQExportXLSEditor(Component as QExportXLS, null))

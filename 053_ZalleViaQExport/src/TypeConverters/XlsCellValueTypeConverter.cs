@@ -5,7 +5,6 @@ namespace ZalleVia.QExport.TypeConverters
 	using System.Globalization;
 	
 	using ZalleVia.QExport.XLS;
-	using Resources=ZalleVia.QExport.Localization.Resources;
 
 	/// <summary>
 	/// Converts a cell value to and from text according to the CellType of the XlsCell being

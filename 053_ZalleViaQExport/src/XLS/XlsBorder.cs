@@ -1,5 +1,4 @@
 using System;
-using ZalleVia.Xls.Biff;
 using System.Drawing;
 using System.ComponentModel;
 using ZalleVia.Xls.Common;

@@ -75,20 +75,20 @@ namespace ZalleVia.QExport.XLS
 				     &&  (this._font.Italic == false)
 				     &&  (this._font.Strikeout == false)
 				     &&  (this._font.Color == XlsColor.FONT_COLORINDEX_BLACK)
-				     &&  (this._font.Script ==  XlsFontScript.fsNone)
-				     &&  (this._font.Underline == XlsFontUnderline.fuNone)
+				     &&  (this._font.Script ==  XlsFontScript.fscNone)
+				     &&  (this._font.Underline == XlsFontUnderline.fulNone)
 				     &&  (this._font.Charset == 1)
 				     &&  (string.Compare(this._font.Name, "Arial", true) == 0)
-				     &&  (this._borders.Left.Style ==  XlsBorderStyle.bsNone)
-				     &&  (this._borders.Right.Style ==  XlsBorderStyle.bsNone)
-				     &&  (this._borders.Top.Style ==  XlsBorderStyle.bsNone)
-				     &&  (this._borders.Bottom.Style ==  XlsBorderStyle.bsNone)
-				     &&  (this._borders.DiagDown.Style ==  XlsBorderStyle.bsNone)
-				     &&  (this._borders.DiagUp.Style ==  XlsBorderStyle.bsNone)
+				     &&  (this._borders.Left.Style ==  XlsBorderStyle.bstNone)
+				     &&  (this._borders.Right.Style ==  XlsBorderStyle.bstNone)
+				     &&  (this._borders.Top.Style ==  XlsBorderStyle.bstNone)
+				     &&  (this._borders.Bottom.Style ==  XlsBorderStyle.bstNone)
+				     &&  (this._borders.DiagDown.Style ==  XlsBorderStyle.bstNone)
+				     &&  (this._borders.DiagUp.Style ==  XlsBorderStyle.bstNone)
 				     &&  (this._fill.Background == XlsColor.PALETTE_COLORINDEX_WINDOW_BACKGROUND)
-				     &&  (this._fill.Pattern ==  XlsPattern.fpNone)
+				     &&  (this._fill.Pattern ==  XlsPattern.ptNone)
 				     &&  (this._fill.Foreground == XlsColor.FILL_COLORINDEX_NONE)
-				     &&  (this._alignment.Horizontal == XlsHorizontalAlignment.haGeneral)
+				     &&  (this._alignment.Horizontal == XlsHorizontalAlignment.halGeneral)
 				     &&  (this._alignment.Vertical == XlsVerticalAlignment.valBottom)
 				     &&  (this._wrap == false)
 				);
@@ -199,18 +199,18 @@ namespace ZalleVia.QExport.XLS
 			{
 				this._font.Strikeout = false;
 			}
-			this._font.Underline = (XlsFontUnderline)System.Convert.ToInt32(IniFile.ReadValue(Section, "FontUnderline", ((int)XlsFontUnderline.fuNone).ToString()));
+			this._font.Underline = (XlsFontUnderline)System.Convert.ToInt32(IniFile.ReadValue(Section, "FontUnderline", ((int)XlsFontUnderline.fulNone).ToString()));
 
 
-			this._alignment.Horizontal = (XlsHorizontalAlignment)System.Convert.ToInt32(IniFile.ReadValue(Section, "HorAlignment", ((int)XlsHorizontalAlignment.haGeneral).ToString()));
+			this._alignment.Horizontal = (XlsHorizontalAlignment)System.Convert.ToInt32(IniFile.ReadValue(Section, "HorAlignment", ((int)XlsHorizontalAlignment.halGeneral).ToString()));
 			this._alignment.Vertical = (XlsVerticalAlignment)System.Convert.ToInt32(IniFile.ReadValue(Section, "VertAlignment", ((int)XlsVerticalAlignment.valBottom).ToString()));
 
-			this._borders.Top.Style = (XlsBorderStyle)System.Convert.ToInt32(IniFile.ReadValue(Section, "BorderTop", ((int)XlsBorderStyle.bsNone).ToString()));
-			this._borders.Left.Style = (XlsBorderStyle)System.Convert.ToInt32(IniFile.ReadValue(Section, "BorderLeft", ((int)XlsBorderStyle.bsNone).ToString()));
-			this._borders.Right.Style = (XlsBorderStyle)System.Convert.ToInt32(IniFile.ReadValue(Section, "BorderRight", ((int)XlsBorderStyle.bsNone).ToString()));
-			this._borders.Bottom.Style = (XlsBorderStyle)System.Convert.ToInt32(IniFile.ReadValue(Section, "BorderBottom", ((int)XlsBorderStyle.bsNone).ToString()));
+			this._borders.Top.Style = (XlsBorderStyle)System.Convert.ToInt32(IniFile.ReadValue(Section, "BorderTop", ((int)XlsBorderStyle.bstNone).ToString()));
+			this._borders.Left.Style = (XlsBorderStyle)System.Convert.ToInt32(IniFile.ReadValue(Section, "BorderLeft", ((int)XlsBorderStyle.bstNone).ToString()));
+			this._borders.Right.Style = (XlsBorderStyle)System.Convert.ToInt32(IniFile.ReadValue(Section, "BorderRight", ((int)XlsBorderStyle.bstNone).ToString()));
+			this._borders.Bottom.Style = (XlsBorderStyle)System.Convert.ToInt32(IniFile.ReadValue(Section, "BorderBottom", ((int)XlsBorderStyle.bstNone).ToString()));
 
-			this._fill.Pattern = (XlsPattern)System.Convert.ToInt32(IniFile.ReadValue(Section, "FillPattern", ((int)XlsPattern.fpNone).ToString()));
+			this._fill.Pattern = (XlsPattern)System.Convert.ToInt32(IniFile.ReadValue(Section, "FillPattern", ((int)XlsPattern.ptNone).ToString()));
 
 
 			// Missing border colours default to the black font colour index.

@@ -1,6 +1,5 @@
 using System;
 using ZalleVia.QExport.Collections;
-using ZalleVia.Xls.Export;
 using ZalleVia.QExport.PropEditors;
 
 namespace ZalleVia.QExport.XLS

@@ -9,17 +9,11 @@ namespace ZalleVia.QExport.XLS
     using System.ComponentModel;
     using System.Windows.Forms;
 
-    using SqlXls;
     using Localization;
-    using ZalleVia.QExport.Attributes;
     using ZalleVia.QExport.Common;
     using ZalleVia.QExport.EventArgs;
-    using ZalleVia.QExport.Interfaces.XLS;
     using ZalleVia.QExport.Localization;
-    using ZalleVia.QExport.Objects;
-    using ZalleVia.QExport.Objects.XLS;
     using ZalleVia.QExport.Delegates;
-    using ZalleVia.QExport.Interfaces;
     using ZalleVia.QExport.Collections;
     using ZalleVia.QExport.Base;
 
@@ -1345,7 +1339,7 @@ namespace ZalleVia.QExport.XLS
             for (int i = 0; i < _fieldFormats.Count; i++)
             {
                 int Ndx = _columns.IndexOfName(_fieldFormats[i].FieldName);
-                if ((Ndx > -1) && (_fieldFormats[i].Aggregate != XlsAggregate.gaNone))
+                if ((Ndx > -1) && (_fieldFormats[i].Aggregate != XlsAggregate.aggNone))
                 {
                     if (!FldFmtExists) FldFmtExists = true;
                     // Tag holds the field-format index plus one, so 0 always means "no aggregate

@@ -33,7 +33,7 @@ namespace ZalleVia.QExport.XLS
             }
             set
             {
-                base[Index] = (object)value;
+                base[Index] = value;
             }
         }
     }

@@ -115,41 +115,41 @@ namespace ZalleVia.QExport.XLS
 			if (_textFormat != null)
 				XF.FormatIndex = _textFormat.FormatIndex;
 			// set Border Info
-			if (Borders.Left.Style != XlsBorderStyle.None || Borders.Right.Style != XlsBorderStyle.None || 
-				Borders.Top.Style != XlsBorderStyle.None || Borders.Bottom.Style != XlsBorderStyle.None || 
-				Borders.DiagDown.Style != XlsBorderStyle.None || Borders.DiagUp.Style != XlsBorderStyle.None) {
+			if (Borders.Left.Style != XlsBorderStyle.bstNone || Borders.Right.Style != XlsBorderStyle.bstNone || 
+				Borders.Top.Style != XlsBorderStyle.bstNone || Borders.Bottom.Style != XlsBorderStyle.bstNone || 
+				Borders.DiagDown.Style != XlsBorderStyle.bstNone || Borders.DiagUp.Style != XlsBorderStyle.bstNone) {
 				XF.Data3 |= 0x2000;
 				// Border line styles take 4 bits each, in the order left, right, top, bottom; for
 				// example a Top style of 2 becomes 0x0200.
 				XF.Data4 = 0;
-				if (Borders.Left.Style != XlsBorderStyle.None) {
+				if (Borders.Left.Style != XlsBorderStyle.bstNone) {
 					XF.Data4 |= (ushort)(0x000f & (ushort)Borders.Left.Style);
 					XF.Data5 |= (ushort)(0x007f & XlsCommon.COLOR_INDEX[(int)Borders.Left.Color]);
 				}
-				if (Borders.Right.Style != XlsBorderStyle.None) {
+				if (Borders.Right.Style != XlsBorderStyle.bstNone) {
 					XF.Data4 |= (ushort)(0x00f0 & (ushort)Borders.Right.Style << 4);
 					XF.Data5 |= (ushort)(0x3f80 & XlsCommon.COLOR_INDEX[(int)Borders.Right.Color] << 7);
 				}
-				if (Borders.Top.Style != XlsBorderStyle.None) {
+				if (Borders.Top.Style != XlsBorderStyle.bstNone) {
 					XF.Data4 |= (ushort)(0x0f00 & (ushort)Borders.Top.Style << 8);
 					XF.Data6 |= 0x007f & XlsCommon.COLOR_INDEX[(int)Borders.Top.Color];
 				}
-				if (Borders.Bottom.Style != XlsBorderStyle.None) {
+				if (Borders.Bottom.Style != XlsBorderStyle.bstNone) {
 					XF.Data4 |= (ushort)(0xf000 & (ushort)Borders.Bottom.Style << 12);
 					XF.Data6 |= 0x3f80 & XlsCommon.COLOR_INDEX[(int)Borders.Bottom.Color] << 7;
 				}
 				// Both diagonal flags can be set, but there is room for only one style and colour;
 				// DiagDown wins when both are present.
-				if (Borders.DiagDown.Style != XlsBorderStyle.None || Borders.DiagUp.Style != XlsBorderStyle.None) {
-					if (Borders.DiagDown.Style != XlsBorderStyle.None)
+				if (Borders.DiagDown.Style != XlsBorderStyle.bstNone || Borders.DiagUp.Style != XlsBorderStyle.bstNone) {
+					if (Borders.DiagDown.Style != XlsBorderStyle.bstNone)
 						XF.Data5 |= 0x4000;
-					if (Borders.DiagUp.Style != XlsBorderStyle.None)
+					if (Borders.DiagUp.Style != XlsBorderStyle.bstNone)
 						XF.Data5 |= 0x8000;
-					if (Borders.DiagDown.Style != XlsBorderStyle.None) {
+					if (Borders.DiagDown.Style != XlsBorderStyle.bstNone) {
 						XF.Data6 |= 0x1e00000 & (ushort)Borders.DiagDown.Style << 21;
 						XF.Data6 |= 0x1fc000 & XlsCommon.COLOR_INDEX[(int)Borders.DiagDown.Color] << 14;
 					}
-					else if (Borders.DiagUp.Style != XlsBorderStyle.None) {
+					else if (Borders.DiagUp.Style != XlsBorderStyle.bstNone) {
 						XF.Data6 |= 0x1e00000 & (ushort)Borders.DiagUp.Style << 21;
 						XF.Data6 |= 0x1fc000 & XlsCommon.COLOR_INDEX[(int)Borders.DiagUp.Color] << 14;
 					}

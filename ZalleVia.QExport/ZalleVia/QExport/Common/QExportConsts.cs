@@ -19,5 +19,9 @@ namespace ZalleVia.QExport.Common
 		/// Root key under which the licence information is looked up.
 		/// </summary>
 		public static readonly RegistryKey REGISTRY_KEY = Registry.CurrentUser;
+		/// <summary>
+		/// Day 0 of spreadsheet dates: 1899-12-30, so 1900-03-01 is day 61.
+		/// </summary>
+		public static readonly System.DateTime MinDate = new System.DateTime(1899, 12, 30);
 	}
 }
