@@ -132,6 +132,10 @@ namespace ZalleVia.QExport.Forms
                     }
                 }
             }
+            // The file name and the show/print choices, loaded from the component, go back to it.
+            QExportXLS.FileName = xlsEditor.edFileName.Text;
+            QExportXLS.ShowFile = xlsEditor.chbShowFile.Checked;
+            QExportXLS.PrintFile = xlsEditor.chbPrintFile.Checked;
             // With exactly one sheet, its settings are written back to the component itself and
             // Sheets is emptied. A single-sheet setup is therefore kept in the component's own
             // properties, while two or more sheets stay in Sheets. With zero sheets nothing is
