@@ -8,13 +8,14 @@ using ZalleVia.QExport.HTML;
 using ZalleVia.QExport.LaTeX;
 using ZalleVia.QExport.RTF;
 using ZalleVia.QExport.TXT;
+using ZalleVia.QExport.XLS;
 using ZalleVia.QExport.XML;
 
 namespace QExportExample
 {
 	/// <summary>
 	/// Exports a small DataTable to each format named on the command line:
-	/// QExportExample.exe OUTDIR xml html rtf latex txt csv dif sylk dbf clipboard
+	/// QExportExample.exe OUTDIR xml html rtf latex txt csv dif sylk dbf clipboard xls
 	/// </summary>
 	internal static class Program
 	{
@@ -23,7 +24,7 @@ namespace QExportExample
 		{
 			if (args.Length < 2)
 			{
-				Console.WriteLine("usage: QExportExample OUTDIR FORMAT... (xml html rtf latex txt csv dif sylk dbf clipboard)");
+				Console.WriteLine("usage: QExportExample OUTDIR FORMAT... (xml html rtf latex txt csv dif sylk dbf clipboard xls)");
 				return 1;
 			}
 			Directory.CreateDirectory(args[0]);
@@ -31,7 +32,7 @@ namespace QExportExample
 			for (int i = 1; i < args.Length; i++)
 			{
 				string format = args[i].ToLowerInvariant();
-				QExportBase export = Create(format, Path.Combine(args[0], "employees"));
+				QExportBase export = Create(format, Path.Combine(args[0], "employees"), table);
 				if (export == null)
 				{
 					Console.WriteLine("unknown format: " + format);
@@ -45,7 +46,7 @@ namespace QExportExample
 			return 0;
 		}
 
-		private static QExportBase Create(string format, string name)
+		private static QExportBase Create(string format, string name, DataTable table)
 		{
 			switch (format)
 			{
@@ -59,8 +60,39 @@ namespace QExportExample
 				case "sylk": return new QExportTXT { FileName = name + ".slk", ExportType = QExportTextType.etSYLK };
 				case "dbf": return new QExportDBF { FileName = name + ".dbf", AutoCalcColLength = true };
 				case "clipboard": return new QExportClipboard();
+				case "xls": return CreateXls(name + ".xls", table);
 			}
 			return null;
+		}
+
+		/// <summary>
+		/// Two sheets: all employees under a merged title, with a salary total, a link and a
+		/// note, then the active ones.
+		/// </summary>
+		private static QExportXLS CreateXls(string fileName, DataTable table)
+		{
+			QExportXLS xls = new QExportXLS { FileName = fileName };
+			XlsSheet staff = xls.Sheets.Add(new XlsSheet());
+			staff.Title = "Employees";
+			staff.ExportSource = QExportSource.esDataTable;
+			staff.DataTable = table;
+			staff.Formats.DateTimeFormat = "yyyy-MM-dd";
+			staff.Header.Add("Employees");
+			staff.Options.HeaderFormat.Font.Bold = true;
+			staff.Options.HeaderFormat.Alignment.Horizontal = XlsHorizontalAlignment.halCenter;
+			staff.Options.CaptionsFormat.Font.Bold = true;
+			staff.AddMergedCells(1, 1, 1, (ushort)table.Columns.Count);
+			staff.FieldFormats.Add(new XlsFieldFormat { FieldName = "Salary", Aggregate = XlsAggregate.aggSum });
+			staff.Hyperlinks.Add(new XlsHyperlink { Col = 7, Row = 1, Title = "Company site", Target = "http://www.example.com/" });
+			XlsNote note = staff.Notes.Add(new XlsNote());
+			note.Col = 2;
+			note.Row = 3;
+			note.Lines.Add("Joined in 2019");
+			XlsSheet active = xls.Sheets.Add(new XlsSheet());
+			active.Title = "Active";
+			active.ExportSource = QExportSource.esDataTable;
+			active.DataTable = new DataView(table, "Active = true", "Id", DataViewRowState.CurrentRows).ToTable("Active");
+			return xls;
 		}
 
 		private static DataTable BuildTable()

@@ -240,10 +240,12 @@ namespace ZalleVia.QExport.XLS
 						_sheet.SetColumnWidth(BitConverter.ToUInt16(body, 0), Math.Min((int)BitConverter.ToUInt16(body, 4), 255 * 256));
 						break;
 					case 0x0014:
-						_sheet.Header.Center = Encoding.ASCII.GetString(body, 3, body[0]);
+						if (body.Length > 3)
+							_sheet.Header.Center = Encoding.ASCII.GetString(body, 3, body[0]);
 						break;
 					case 0x0015:
-						_sheet.Footer.Center = Encoding.ASCII.GetString(body, 3, body[0]);
+						if (body.Length > 3)
+							_sheet.Footer.Center = Encoding.ASCII.GetString(body, 3, body[0]);
 						break;
 				}
 			}
@@ -285,9 +287,9 @@ namespace ZalleVia.QExport.XLS
 		}
 
 		/// <summary>
-		/// Completes the workbook globals: the 16 extended colours go to palette entries 48 to
-		/// 63. A colour from DefineExtendedColor is ARGB (its alpha byte set), a standard entry
-		/// is the palette's red-first value.
+		/// Completes the workbook: the 16 extended colours go to palette entries 48 to 63 (a
+		/// colour from DefineExtendedColor is ARGB, its alpha byte set; a standard entry is the
+		/// palette's red-first value), and the aggregates get their values.
 		/// </summary>
 		private void WriteGlobalInset()
 		{
@@ -310,6 +312,7 @@ namespace ZalleVia.QExport.XLS
 				}
 				palette.SetColorAtIndex((short)(48 + i), r, g, b);
 			}
+			HSSFFormulaEvaluator.EvaluateAllFormulaCells(Workbook);
 		}
 #endregion
 
