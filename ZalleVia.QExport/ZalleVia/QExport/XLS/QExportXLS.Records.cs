@@ -319,7 +319,7 @@ namespace ZalleVia.QExport.XLS
 #region Records NPOI writes itself
 		// The other part writes these records of the workbook globals and of a chart substream
 		// (WriteXLSChart) through the calls below. NPOI writes the globals of the saved file, and
-		// a chart through HSSFChart (WriteSheetChart), so these calls write nothing.
+		// makes no charts (see WriteNotesChartsAndPictures), so these calls write nothing.
 		private void WriteSetup() { }
 		private void WriteSCL() { }
 		private void WriteFontX(ushort Index) { }
@@ -362,7 +362,9 @@ namespace ZalleVia.QExport.XLS
 
 #region Hyperlinks, notes, charts and pictures
 		/// <summary>
-		/// The sheet's links (their labels are already written), notes, charts and images.
+		/// The sheet's links (their labels are already written), notes and images. Its charts are
+		/// not written: NPOI 2.7.2's HSSF model cannot create a chart (HSSFChart has no public
+		/// constructor, and its CreateBarChart works on a chart already read from a file).
 		/// </summary>
 		private void WriteNotesChartsAndPictures(XlsSheet Sheet)
 		{
@@ -377,20 +379,10 @@ namespace ZalleVia.QExport.XLS
 			foreach (XlsNote note in Sheet.Notes)
 				if (note.IsValid())
 					WriteNote(note);
-			foreach (XlsChart chart in Sheet.Charts)
-				WriteSheetChart(Sheet, chart);
 			int index = 0;
 			foreach (XlsImage image in Sheet.Images)
 				if (Pictures.Find(image.PictureName, ref index))
 					WriteImage(image, Pictures[index]);
-		}
-
-		/// <summary>
-		/// A chart of the sheet's data. NPOI's HSSF model writes column charts only
-		/// (HSSFChart.CreateBarChart); other styles are not written.
-		/// </summary>
-		private void WriteSheetChart(XlsSheet Sheet, XlsChart Chart)
-		{
 		}
 
 		private HSSFPatriarch Patriarch
