@@ -167,29 +167,29 @@ namespace ZalleVia.QExport.XLS
 		/// <summary>
 		/// The sheet's form of a format string. Date and time columns carry the .NET format the
 		/// text was made with: a one-letter standard format ("G", "T" ...) becomes the export
-		/// culture's pattern, and the .NET-only parts of a pattern (the 24-hour "H", "tt") become
-		/// the sheet's ("h" without AM/PM, "AM/PM").
+		/// culture's pattern (its quoted parts in double quotes), and the .NET-only parts of a date
+		/// pattern (the 24-hour "H", "tt") become the sheet's ("h" without AM/PM, "AM/PM"). Number
+		/// formats stay as they are.
 		/// </summary>
 		private string ToSheetFormat(string Format)
 		{
 			if (Format.Length == 1 && "dDfFgGMmsTtuUyY".IndexOf(Format[0]) >= 0)
-			{
-				Format = Culture.DateTimeFormat.GetAllDateTimePatterns(Format[0])[0];
-			}
-			else if (Format.IndexOf("tt") < 0 && Format.IndexOf('H') < 0)
+				Format = Culture.DateTimeFormat.GetAllDateTimePatterns(Format[0])[0].Replace('\'', '"');
+			else if (Format.IndexOfAny(new char[] { '#', '0', '"' }) >= 0)
 				return Format;
-			Format = Format.Replace("tt", "AM/PM").Replace('H', 'h');
-			return Format;
+			return Format.Replace("tt", "AM/PM").Replace('H', 'h');
 		}
 #endregion
 
 #region Workbook and sheet records
 		/// <summary>
-		/// A worksheet's BOF starts a new sheet of the workbook, titled as its bound sheet entry.
-		/// The workbook globals and chart substreams need no sheet.
+		/// The globals' BOF starts a new workbook, whose styles are made anew. A worksheet's BOF
+		/// starts a new sheet, titled as its bound sheet entry. A chart substream needs neither.
 		/// </summary>
 		private void WriteBOF(ushort Type)
 		{
+			if (Type == 0x0005)
+				_cellStyles.Clear();
 			if (Type != 0x0010)
 				return;
 			string title = WorkbookUtil.CreateSafeSheetName(_boundSheetList[_boundSheetList.Count - 1].Title);
