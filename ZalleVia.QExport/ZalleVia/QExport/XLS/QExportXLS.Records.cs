@@ -2,11 +2,9 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Globalization;
 using System.IO;
 using System.Text;
 using NPOI.HSSF.UserModel;
-using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using ZalleVia.Xls.Common;
@@ -25,6 +23,7 @@ namespace ZalleVia.QExport.XLS
 		private ISheet _sheet;
 		private HSSFPatriarch _patriarch;
 		private Hashtable _cellStyles = new Hashtable();
+		private Hashtable _fonts = new Hashtable();
 
 		private HSSFWorkbook Workbook
 		{
@@ -143,9 +142,16 @@ namespace ZalleVia.QExport.XLS
 			return (short)XlsCommon.COLOR_INDEX[(int)Color];
 		}
 
+		/// <summary>
+		/// The workbook font of Font, made once.
+		/// </summary>
 		private IFont CreateFont(XlsFont Font)
 		{
-			IFont font = Workbook.CreateFont();
+			IFont font = (IFont)_fonts[Font];
+			if (font != null)
+				return font;
+			font = Workbook.CreateFont();
+			_fonts[Font] = font;
 			font.FontName = Font.Name;
 			font.FontHeightInPoints = Font.Size;
 			font.IsBold = Font.Bold;
@@ -183,13 +189,16 @@ namespace ZalleVia.QExport.XLS
 
 #region Workbook and sheet records
 		/// <summary>
-		/// The globals' BOF starts a new workbook, whose styles are made anew. A worksheet's BOF
+		/// The globals' BOF starts a new workbook, whose styles and fonts are made anew. A worksheet's BOF
 		/// starts a new sheet, titled as its bound sheet entry. A chart substream needs neither.
 		/// </summary>
 		private void WriteBOF(ushort Type)
 		{
 			if (Type == 0x0005)
+			{
 				_cellStyles.Clear();
+				_fonts.Clear();
+			}
 			if (Type != 0x0010)
 				return;
 			string title = WorkbookUtil.CreateSafeSheetName(_boundSheetList[_boundSheetList.Count - 1].Title);
