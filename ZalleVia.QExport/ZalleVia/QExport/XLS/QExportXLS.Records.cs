@@ -2,11 +2,9 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Globalization;
 using System.IO;
 using System.Text;
 using NPOI.HSSF.UserModel;
-using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using ZalleVia.Xls.Common;
@@ -25,6 +23,7 @@ namespace ZalleVia.QExport.XLS
 		private ISheet _sheet;
 		private HSSFPatriarch _patriarch;
 		private Hashtable _cellStyles = new Hashtable();
+		private Hashtable _fonts = new Hashtable();
 
 		private HSSFWorkbook Workbook
 		{
@@ -143,9 +142,16 @@ namespace ZalleVia.QExport.XLS
 			return (short)XlsCommon.COLOR_INDEX[(int)Color];
 		}
 
+		/// <summary>
+		/// The workbook font of Font, made once.
+		/// </summary>
 		private IFont CreateFont(XlsFont Font)
 		{
-			IFont font = Workbook.CreateFont();
+			IFont font = (IFont)_fonts[Font];
+			if (font != null)
+				return font;
+			font = Workbook.CreateFont();
+			_fonts[Font] = font;
 			font.FontName = Font.Name;
 			font.FontHeightInPoints = Font.Size;
 			font.IsBold = Font.Bold;
@@ -167,29 +173,32 @@ namespace ZalleVia.QExport.XLS
 		/// <summary>
 		/// The sheet's form of a format string. Date and time columns carry the .NET format the
 		/// text was made with: a one-letter standard format ("G", "T" ...) becomes the export
-		/// culture's pattern, and the .NET-only parts of a pattern (the 24-hour "H", "tt") become
-		/// the sheet's ("h" without AM/PM, "AM/PM").
+		/// culture's pattern (its quoted parts in double quotes), and the .NET-only parts of a date
+		/// pattern (the 24-hour "H", "tt") become the sheet's ("h" without AM/PM, "AM/PM"). Number
+		/// formats stay as they are.
 		/// </summary>
 		private string ToSheetFormat(string Format)
 		{
 			if (Format.Length == 1 && "dDfFgGMmsTtuUyY".IndexOf(Format[0]) >= 0)
-			{
-				Format = Culture.DateTimeFormat.GetAllDateTimePatterns(Format[0])[0];
-			}
-			else if (Format.IndexOf("tt") < 0 && Format.IndexOf('H') < 0)
+				Format = Culture.DateTimeFormat.GetAllDateTimePatterns(Format[0])[0].Replace('\'', '"');
+			else if (Format.IndexOfAny(new char[] { '#', '0', '"' }) >= 0)
 				return Format;
-			Format = Format.Replace("tt", "AM/PM").Replace('H', 'h');
-			return Format;
+			return Format.Replace("tt", "AM/PM").Replace('H', 'h');
 		}
 #endregion
 
 #region Workbook and sheet records
 		/// <summary>
-		/// A worksheet's BOF starts a new sheet of the workbook, titled as its bound sheet entry.
-		/// The workbook globals and chart substreams need no sheet.
+		/// The globals' BOF starts a new workbook, whose styles and fonts are made anew. A worksheet's BOF
+		/// starts a new sheet, titled as its bound sheet entry. A chart substream needs neither.
 		/// </summary>
 		private void WriteBOF(ushort Type)
 		{
+			if (Type == 0x0005)
+			{
+				_cellStyles.Clear();
+				_fonts.Clear();
+			}
 			if (Type != 0x0010)
 				return;
 			string title = WorkbookUtil.CreateSafeSheetName(_boundSheetList[_boundSheetList.Count - 1].Title);
@@ -240,10 +249,12 @@ namespace ZalleVia.QExport.XLS
 						_sheet.SetColumnWidth(BitConverter.ToUInt16(body, 0), Math.Min((int)BitConverter.ToUInt16(body, 4), 255 * 256));
 						break;
 					case 0x0014:
-						_sheet.Header.Center = Encoding.ASCII.GetString(body, 3, body[0]);
+						if (body.Length > 3)
+							_sheet.Header.Center = Encoding.ASCII.GetString(body, 3, body[0]);
 						break;
 					case 0x0015:
-						_sheet.Footer.Center = Encoding.ASCII.GetString(body, 3, body[0]);
+						if (body.Length > 3)
+							_sheet.Footer.Center = Encoding.ASCII.GetString(body, 3, body[0]);
 						break;
 				}
 			}
@@ -285,9 +296,9 @@ namespace ZalleVia.QExport.XLS
 		}
 
 		/// <summary>
-		/// Completes the workbook globals: the 16 extended colours go to palette entries 48 to
-		/// 63. A colour from DefineExtendedColor is ARGB (its alpha byte set), a standard entry
-		/// is the palette's red-first value.
+		/// Completes the workbook: the 16 extended colours go to palette entries 48 to 63 (a
+		/// colour from DefineExtendedColor is ARGB, its alpha byte set; a standard entry is the
+		/// palette's red-first value), and the aggregates get their values.
 		/// </summary>
 		private void WriteGlobalInset()
 		{
@@ -310,13 +321,14 @@ namespace ZalleVia.QExport.XLS
 				}
 				palette.SetColorAtIndex((short)(48 + i), r, g, b);
 			}
+			HSSFFormulaEvaluator.EvaluateAllFormulaCells(Workbook);
 		}
 #endregion
 
 #region Records NPOI writes itself
 		// The other part writes these records of the workbook globals and of a chart substream
 		// (WriteXLSChart) through the calls below. NPOI writes the globals of the saved file, and
-		// a chart through HSSFChart (WriteSheetChart), so these calls write nothing.
+		// makes no charts (see WriteNotesChartsAndPictures), so these calls write nothing.
 		private void WriteSetup() { }
 		private void WriteSCL() { }
 		private void WriteFontX(ushort Index) { }
@@ -359,7 +371,9 @@ namespace ZalleVia.QExport.XLS
 
 #region Hyperlinks, notes, charts and pictures
 		/// <summary>
-		/// The sheet's links (their labels are already written), notes, charts and images.
+		/// The sheet's links (their labels are already written), notes and images. Its charts are
+		/// not written: NPOI 2.7.2's HSSF model cannot create a chart (HSSFChart has no public
+		/// constructor, and its CreateBarChart works on a chart already read from a file).
 		/// </summary>
 		private void WriteNotesChartsAndPictures(XlsSheet Sheet)
 		{
@@ -374,20 +388,10 @@ namespace ZalleVia.QExport.XLS
 			foreach (XlsNote note in Sheet.Notes)
 				if (note.IsValid())
 					WriteNote(note);
-			foreach (XlsChart chart in Sheet.Charts)
-				WriteSheetChart(Sheet, chart);
 			int index = 0;
 			foreach (XlsImage image in Sheet.Images)
 				if (Pictures.Find(image.PictureName, ref index))
 					WriteImage(image, Pictures[index]);
-		}
-
-		/// <summary>
-		/// A chart of the sheet's data. NPOI's HSSF model writes column charts only
-		/// (HSSFChart.CreateBarChart); other styles are not written.
-		/// </summary>
-		private void WriteSheetChart(XlsSheet Sheet, XlsChart Chart)
-		{
 		}
 
 		private HSSFPatriarch Patriarch
