@@ -20,7 +20,8 @@ namespace ZalleVia.QExport.Forms
 
         /// <summary>
         /// Opens the editor on a QExportXLS component. A null component throws before the editor is
-        /// touched. The method returns true whenever it finishes without an exception.
+        /// touched. Given an editor, the method returns true whenever it finishes without an
+        /// exception.
         /// </summary>
         public static bool RunQExportXLSEditor(QExportXLS QExportXLS, QExportXLSEditor xlsEditor)
         {
