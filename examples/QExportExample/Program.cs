@@ -66,8 +66,8 @@ namespace QExportExample
 		}
 
 		/// <summary>
-		/// Two sheets: all employees under a merged title, with a salary total, a link and a
-		/// note, then the active ones.
+		/// Two sheets: all employees under a merged title, with a salary total, a link, a note
+		/// and a chart of the salaries, then the active ones.
 		/// </summary>
 		private static QExportXLS CreateXls(string fileName, DataTable table)
 		{
@@ -88,6 +88,11 @@ namespace QExportExample
 			note.Col = 2;
 			note.Row = 3;
 			note.Lines.Add("Joined in 2019");
+			XlsChart chart = staff.Charts.Add(new XlsChart());
+			chart.Title = "Salaries";
+			chart.CategoryLabelsType = XlsRangeType.rtColumn;
+			chart.CategoryLabelsColumn = "Name";
+			chart.Series.Add(new XlsChartSeries { Title = "Salary", DataColumn = "Salary" });
 			XlsSheet active = xls.Sheets.Add(new XlsSheet());
 			active.Title = "Active";
 			active.ExportSource = QExportSource.esDataTable;

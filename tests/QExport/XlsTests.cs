@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using NPOI.SS.Util;
 using ZalleVia.QExport.Base;
 using ZalleVia.QExport.XLS;
 using ZalleVia.Xls.Common;
@@ -54,7 +55,7 @@ namespace Brilator.Tests.QExport
         }
 
         [Fact]
-        public void SheetsHoldTheirDataDatesMergedTitleTotalsLinksAndNotes()
+        public void SheetsHoldTheirDataDatesMergedTitleTotalsLinksNotesAndCharts()
         {
             var table = new DataTable("Pay");
             table.Columns.Add("Name", typeof(string));
@@ -79,6 +80,10 @@ namespace Brilator.Tests.QExport
             staff.Title = "Staff";
             staff.ExportSource = QExportSource.esDataTable;
             staff.DataTable = ExportFixture.Table();
+            XlsChart chart = staff.Charts.Add(new XlsChart());
+            chart.Title = "Ids";
+            chart.CategoryLabelsColumn = "Name";
+            chart.Series.Add(new XlsChartSeries { Title = "Id", DataColumn = "Id" });
             export.Execute();
             HSSFWorkbook book = ReadBack(export.FileName);
 
@@ -104,6 +109,11 @@ namespace Brilator.Tests.QExport
             Assert.Equal(3, second.LastRowNum);
             Assert.Equal("Chen", second.GetRow(3).GetCell(1).StringCellValue);
             Assert.Equal(0, second.NumMergedRegions);
+            // The chart: its title and one series on the ids, named by the names.
+            HSSFChart[] charts = HSSFChart.GetSheetCharts((HSSFSheet)second);
+            Assert.Equal(new object[] { 1, "Ids", 1, "Id", "A2:A4", "B2:B4" }, new object[] { charts.Length, charts[0].ChartTitle,
+                charts[0].Series.Length, charts[0].Series[0].SeriesTitle, ((CellRangeAddress)charts[0].Series[0].GetValuesCellRange()).FormatAsString(),
+                ((CellRangeAddress)charts[0].Series[0].GetCategoryLabelsCellRange()).FormatAsString() });
         }
     }
 }

@@ -1813,7 +1813,7 @@ namespace ZalleVia.QExport.XLS{
 		{
 			BIFF_HEADER				Header;
 			Header.ID				= 0x005D;
-			Header.Length			= (UInt16)(sizeof(OBJ_CMO) + sizeof(BIFF_HEADER)*3);
+			Header.Length			= (UInt16)(sizeof(OBJ_CMO) + sizeof(BIFF_HEADER)*2);
 			Byte[] buffer			= BIFF_HEADER.GetBytes(Header);
 			_stream.Write(buffer, buffer.Length);
 			Header.ID				= 0x0015;
@@ -1993,6 +1993,7 @@ namespace ZalleVia.QExport.XLS{
 					break;
 				case XlsChartStyle.xcsLine:
 				case XlsChartStyle.xcsLine3d:
+				case XlsChartStyle.xcsLineMark:
 					WriteLine();
 					break;
 				case XlsChartStyle.xcsPie:

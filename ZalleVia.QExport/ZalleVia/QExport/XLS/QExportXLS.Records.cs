@@ -1,13 +1,21 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Text;
+using NPOI.DDF;
+using NPOI.HSSF.Model;
+using NPOI.HSSF.Record;
+using NPOI.HSSF.Record.Chart;
 using NPOI.HSSF.UserModel;
+using NPOI.SS.Formula;
+using NPOI.SS.Formula.PTG;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using ZalleVia.Xls.Common;
+using ZalleVia.Xls.File;
 using ZalleVia.Xls.IO;
 
 namespace ZalleVia.QExport.XLS
@@ -16,7 +24,8 @@ namespace ZalleVia.QExport.XLS
 	/// The record writers of QExportXLS. The other part decides what goes where; these calls put
 	/// it into the NPOI workbook of the output stream (WriteOleStream.Workbook), which NPOI saves
 	/// as the .xls file when the stream is closed. Records the other part writes into the stream
-	/// itself (column widths, page header and footer) are read back when a sheet is finished.
+	/// itself (column widths, page header and footer) are read back when a sheet is finished; a
+	/// chart's records are gathered from it and bound to the chart's drawing shape.
 	/// </summary>
 	public partial class QExportXLS
 	{
@@ -24,6 +33,14 @@ namespace ZalleVia.QExport.XLS
 		private HSSFPatriarch _patriarch;
 		private Hashtable _cellStyles = new Hashtable();
 		private Hashtable _fonts = new Hashtable();
+		// Where the records of the chart being written start in the stream (-1 outside a chart),
+		// and the records that are completed once later records are known.
+		private long _chartPos = -1;
+		private XlsChartStyle _chartStyle;
+		private SeriesRecord _series;
+		private long _seriesPos;
+		private LinkedDataRecord _ai;
+		private long _aiPos;
 
 		private HSSFWorkbook Workbook
 		{
@@ -190,7 +207,7 @@ namespace ZalleVia.QExport.XLS
 #region Workbook and sheet records
 		/// <summary>
 		/// The globals' BOF starts a new workbook, whose styles and fonts are made anew. A worksheet's BOF
-		/// starts a new sheet, titled as its bound sheet entry. A chart substream needs neither.
+		/// starts a new sheet, titled as its bound sheet entry. A chart's BOF starts its substream.
 		/// </summary>
 		private void WriteBOF(ushort Type)
 		{
@@ -198,6 +215,17 @@ namespace ZalleVia.QExport.XLS
 			{
 				_cellStyles.Clear();
 				_fonts.Clear();
+			}
+			if (Type == 0x0020)
+			{
+				BOFRecord bof = new BOFRecord();
+				bof.Version = 0x0600;
+				bof.Type = BOFRecordType.Chart;
+				bof.Build = 0x1CFE;
+				bof.BuildYear = 1997;
+				bof.HistoryBitMask = 0x40C9;
+				bof.RequiredVersion = 0x0106;
+				WriteRecord(bof);
 			}
 			if (Type != 0x0010)
 				return;
@@ -220,10 +248,18 @@ namespace ZalleVia.QExport.XLS
 		}
 
 		/// <summary>
-		/// The sheet's bounds; NPOI works them out from its cells.
+		/// The bounds of a chart's data; a sheet's bounds NPOI works out from its cells.
 		/// </summary>
 		private void WriteDimensions(int FirstRow, int LastRow, int FirstCol, int LastCol)
 		{
+			if (_chartPos < 0)
+				return;
+			DimensionsRecord dimensions = new DimensionsRecord();
+			dimensions.FirstRow = FirstRow;
+			dimensions.LastRow = LastRow;
+			dimensions.FirstCol = FirstCol;
+			dimensions.LastCol = LastCol;
+			WriteRecord(dimensions);
 		}
 
 		/// <summary>
@@ -325,55 +361,459 @@ namespace ZalleVia.QExport.XLS
 		}
 #endregion
 
-#region Records NPOI writes itself
-		// The other part writes these records of the workbook globals and of a chart substream
-		// (WriteXLSChart) through the calls below. NPOI writes the globals of the saved file, and
-		// makes no charts (see WriteNotesChartsAndPictures), so these calls write nothing.
-		private void WriteSetup() { }
-		private void WriteSCL() { }
-		private void WriteFontX(ushort Index) { }
-		private void WriteSIIndex(ushort Index) { }
-		private void WriteChart() { }
-		private void WriteFBI(ushort Width, ushort Scale, ushort Index) { }
-		private void WriteFrame(bool AutoSize, bool AutoPosition) { }
-		private void WritePlotGrowth() { }
-		private void WritePos(bool Legend, int X, int Y, int Width, int Height) { }
-		private void WriteSeries() { }
-		private void WriteSeriesText(byte[] Buffer, string Text, bool Title) { }
-		private void WriteAI(byte LinkType, int SheetIndex, XlsDataRange DataRange) { }
-		private void WriteDataFormat(int SeriesIndex) { }
-		private void Write3d() { }
-		private void WriteAreaFormat(uint Foreground, uint Background, ushort Pattern, ushort Options, ushort ForegroundIndex, ushort BackgroundIndex) { }
-		private void WriteAxcExt() { }
-		private void WriteAxesUsed() { }
-		private void WriteAxis(ushort AxisType) { }
-		private void WriteAxisLineFormat() { }
-		private void WriteAxisParent() { }
-		private void WriteCatSerRange() { }
-		private void WriteChartFormat(XlsChartStyle Style) { }
-		private void WriteDefaultText(ushort Id) { }
-		private void WriteLegend(byte Placement) { }
-		private void WriteLineFormat(uint Color, ushort Pattern, ushort Weight, ushort Options, ushort ColorIndex) { }
-		private void WriteObjectLink() { }
-		private void WriteSerToCRT() { }
-		private void WriteShtProps() { }
-		private void WriteText() { }
-		private void WriteTick() { }
-		private void WriteValueRange() { }
-		private void WriteArea() { }
-		private void WriteBar(bool Horizontal) { }
-		private void WriteLine() { }
-		private void WritePie() { }
-		private void WriteRadar() { }
-		private void WriteRadarArea() { }
-		private void WriteSurface() { }
+#region Chart records
+		// The records of a chart substream (WriteXLSChart), made by NPOI's record classes and
+		// written into the record stream between the other part's own records.
+
+		/// <summary>
+		/// Writes Record at the stream's position and returns that position.
+		/// </summary>
+		private long WriteRecord(Record Record)
+		{
+			long pos = _stream.Position;
+			byte[] data = Record.Serialize();
+			_stream.Write(data, data.Length);
+			return pos;
+		}
+
+		/// <summary>
+		/// Writes Record again over the one written at Pos.
+		/// </summary>
+		private void RewriteRecord(long Pos, Record Record)
+		{
+			long end = _stream.Position;
+			_stream.Seek(Pos, SeekOrigin.Begin);
+			WriteRecord(Record);
+			_stream.Seek(end, SeekOrigin.Begin);
+		}
+
+		private void WriteSetup()
+		{
+			PrintSetupRecord setup = new PrintSetupRecord();
+			setup.PaperSize = 9;
+			setup.Scale = 100;
+			setup.PageStart = 1;
+			setup.FitWidth = 1;
+			setup.FitHeight = 1;
+			setup.Options = 0x0002;
+			setup.HResolution = 300;
+			setup.VResolution = 300;
+			setup.HeaderMargin = 0.5;
+			setup.FooterMargin = 0.5;
+			setup.Copies = 1;
+			WriteRecord(setup);
+		}
+
+		private void WriteSCL()
+		{
+			SCLRecord scl = new SCLRecord();
+			scl.Numerator = 1;
+			scl.Denominator = 1;
+			WriteRecord(scl);
+		}
+
+		/// <summary>
+		/// The chart text's font: font Index of the workbook (4 is never used), made when the
+		/// workbook has fewer.
+		/// </summary>
+		private void WriteFontX(ushort Index)
+		{
+			while (Workbook.NumberOfFonts < Index)
+				Workbook.CreateFont();
+			FontIndexRecord font = new FontIndexRecord();
+			font.FontIndex = (short)Index;
+			WriteRecord(font);
+		}
+
+		private void WriteSIIndex(ushort Index)
+		{
+			SeriesIndexRecord index = new SeriesIndexRecord();
+			index.Index = (short)Index;
+			WriteRecord(index);
+		}
+
+		/// <summary>
+		/// The chart's size in points (16.16 fixed point); the drawing anchor places it.
+		/// </summary>
+		private void WriteChart()
+		{
+			ChartRecord chart = new ChartRecord();
+			chart.Width = 464 << 16;
+			chart.Height = 290 << 16;
+			WriteRecord(chart);
+		}
+
+		/// <summary>
+		/// The font scaling of font Index: Height is the font height the chart was made with
+		/// (in twips), Scale 1 scales the font with the chart.
+		/// </summary>
+		private void WriteFBI(ushort Height, ushort Scale, ushort Index)
+		{
+			while (Workbook.NumberOfFonts < Index)
+				Workbook.CreateFont();
+			FbiRecord fbi = new FbiRecord();
+			fbi.XBasis = 0x1DC4;
+			fbi.YBasis = 0x1230;
+			fbi.HeightBasis = (short)Height;
+			fbi.Scale = (short)Scale;
+			fbi.IndexToFontTable = (short)Index;
+			WriteRecord(fbi);
+		}
+
+		private void WriteFrame(bool AutoSize, bool AutoPosition)
+		{
+			FrameRecord frame = new FrameRecord();
+			frame.BorderType = 0;
+			frame.IsAutoSize = AutoSize;
+			frame.IsAutoPosition = AutoPosition;
+			WriteRecord(frame);
+		}
+
+		private void WritePlotGrowth()
+		{
+			PlotGrowthRecord growth = new PlotGrowthRecord();
+			growth.HorizontalScale = 0x10000;
+			growth.VerticalScale = 0x10000;
+			WriteRecord(growth);
+		}
+
+		/// <summary>
+		/// The position of a legend (in the chart, its corner at X, Y) or of a text (against its
+		/// default place), in 1/4000 of the chart.
+		/// </summary>
+		private void WritePos(bool Legend, int X, int Y, int Width, int Height)
+		{
+			PosRecord pos = new PosRecord();
+			pos.MDTopLt = Legend ? PositionMode.MDCHART : PositionMode.MDPARENT;
+			pos.MdBotRt = Legend ? PositionMode.MDABS : PositionMode.MDPARENT;
+			pos.X1 = (short)X;
+			pos.Y1 = (short)Y;
+			pos.X2 = (short)Width;
+			pos.Y2 = (short)Height;
+			WriteRecord(pos);
+		}
+
+		/// <summary>
+		/// A series; its value and category counts are filled in by WriteAI.
+		/// </summary>
+		private void WriteSeries()
+		{
+			_series = new SeriesRecord();
+			_series.CategoryDataType = 1;
+			_series.ValuesDataType = 1;
+			_series.BubbleSeriesType = 1;
+			_seriesPos = WriteRecord(_series);
+		}
+
+		/// <summary>
+		/// The text of a series or of the chart title; the link before it is made to point at it.
+		/// </summary>
+		private void WriteSeriesText(byte[] Buffer, string Text, bool Title)
+		{
+			SeriesTextRecord text = new SeriesTextRecord();
+			text.Id = 0;
+			text.Text = Text.Length > 255 ? Text.Substring(0, 255) : Text;
+			WriteRecord(text);
+			if (Title && _ai != null)
+			{
+				_ai.ReferenceType = 1;
+				RewriteRecord(_aiPos, _ai);
+			}
+		}
+
+		/// <summary>
+		/// A link of a series or text: 0 its name, 1 its values, 2 its categories, 3 bubble sizes.
+		/// DataRange (rows and columns counted from 1) on the current sheet; without a range the
+		/// link is automatic. The series record gets the count of values and categories.
+		/// </summary>
+		private void WriteAI(byte LinkType, int SheetIndex, XlsDataRange DataRange)
+		{
+			_ai = new LinkedDataRecord();
+			_ai.LinkType = LinkType;
+			_ai.ReferenceType = 0;
+			_ai.FormulaOfLink = new Ptg[0];
+			if (SheetIndex >= 0 && DataRange != null && DataRange.Col1 > 0 && DataRange.Row1 > 0)
+			{
+				_ai.ReferenceType = 2;
+				_ai.FormulaOfLink = HSSFFormulaParser.Parse(String.Format("'{0}'!{1}:{2}", _sheet.SheetName.Replace("'", "''"),
+					new CellReference(DataRange.Row1 - 1, DataRange.Col1 - 1, true, true).FormatAsString(),
+					new CellReference(DataRange.Row2 - 1, DataRange.Col2 - 1, true, true).FormatAsString()),
+					Workbook, FormulaType.Cell, Workbook.GetSheetIndex(_sheet));
+				short count = (short)Math.Max(DataRange.Row2 - DataRange.Row1 + 1, DataRange.Col2 - DataRange.Col1 + 1);
+				if (LinkType == 1)
+					_series.NumValues = count;
+				else if (LinkType == 2)
+					_series.NumCategories = count;
+				RewriteRecord(_seriesPos, _series);
+			}
+			_aiPos = WriteRecord(_ai);
+		}
+
+		private void WriteDataFormat(int SeriesIndex)
+		{
+			DataFormatRecord format = new DataFormatRecord();
+			format.PointNumber = -1;
+			format.SeriesIndex = (short)SeriesIndex;
+			format.SeriesNumber = (short)SeriesIndex;
+			WriteRecord(format);
+		}
+
+		private void Write3d()
+		{
+			Chart3dRecord chart3d = new Chart3dRecord();
+			chart3d.Rotation = 20;
+			chart3d.Elev = 15;
+			chart3d.Dist = 30;
+			chart3d.Height = 100;
+			chart3d.Depth = 100;
+			chart3d.Gap = 150;
+			chart3d.IsNotPieChart = _chartStyle != XlsChartStyle.xcsPie3d;
+			chart3d.Is3DScaling = chart3d.IsNotPieChart;
+			WriteRecord(chart3d);
+		}
+
+		/// <summary>
+		/// A fill: colours as RGB (red in the low byte) and as palette index; Options 1 is
+		/// the automatic fill.
+		/// </summary>
+		private void WriteAreaFormat(uint Foreground, uint Background, ushort Pattern, ushort Options, ushort ForegroundIndex, ushort BackgroundIndex)
+		{
+			AreaFormatRecord area = new AreaFormatRecord();
+			area.ForegroundColor = (int)Foreground;
+			area.BackgroundColor = (int)Background;
+			area.Pattern = (short)Pattern;
+			area.FormatFlags = (short)Options;
+			area.ForecolorIndex = (short)ForegroundIndex;
+			area.BackcolorIndex = (short)BackgroundIndex;
+			WriteRecord(area);
+		}
+
+		private void WriteAxcExt()
+		{
+			AxcExtRecord axis = new AxcExtRecord();
+			axis.MajorInterval = 1;
+			axis.MinorInterval = 1;
+			axis.IsAutoMin = true;
+			axis.IsAutoMax = true;
+			axis.IsAutoMajor = true;
+			axis.IsAutoMinor = true;
+			axis.IsAutoBase = true;
+			axis.IsAutoCross = true;
+			axis.IsAutoDate = true;
+			WriteRecord(axis);
+		}
+
+		private void WriteAxesUsed()
+		{
+			AxesUsedRecord axes = new AxesUsedRecord();
+			axes.NumAxis = 1;
+			WriteRecord(axes);
+		}
+
+		/// <summary>
+		/// An axis: 0 categories, 1 values, 2 series.
+		/// </summary>
+		private void WriteAxis(ushort AxisType)
+		{
+			AxisRecord axis = new AxisRecord();
+			axis.AxisType = (short)AxisType;
+			WriteRecord(axis);
+		}
+
+		/// <summary>
+		/// The line after this is the value axis' major gridlines.
+		/// </summary>
+		private void WriteAxisLineFormat()
+		{
+			AxisLineFormatRecord line = new AxisLineFormatRecord();
+			line.AxisType = 1;
+			WriteRecord(line);
+		}
+
+		private void WriteAxisParent()
+		{
+			AxisParentRecord axes = new AxisParentRecord();
+			axes.AxisType = 0;
+			axes.X = 0x021;
+			axes.Y = 0x0DD;
+			axes.Width = 0xB64;
+			axes.Height = 0xB9B;
+			WriteRecord(axes);
+		}
+
+		private void WriteCatSerRange()
+		{
+			CatSerRangeRecord range = new CatSerRangeRecord();
+			range.CrossPoint = 1;
+			range.LabelInterval = 1;
+			range.MarkInterval = 1;
+			range.IsBetween = true;
+			WriteRecord(range);
+		}
+
+		/// <summary>
+		/// Opens the chart group; a pie varies its colours by point.
+		/// </summary>
+		private void WriteChartFormat(XlsChartStyle Style)
+		{
+			_chartStyle = Style;
+			ChartFormatRecord format = new ChartFormatRecord();
+			format.VaryDisplayPattern = Style == XlsChartStyle.xcsPie || Style == XlsChartStyle.xcsPie3d;
+			WriteRecord(format);
+		}
+
+		private void WriteDefaultText(ushort Id)
+		{
+			DefaultTextRecord text = new DefaultTextRecord();
+			text.FormatType = (TextFormatInfo)Id;
+			WriteRecord(text);
+		}
+
+		/// <summary>
+		/// The legend, placed as XlsChartLegendPlacement says (bottom, corner, top, right, left).
+		/// </summary>
+		private void WriteLegend(byte Placement)
+		{
+			LegendRecord legend = new LegendRecord();
+			legend.XAxisUpperLeft = 0xDA8;
+			legend.YAxisUpperLeft = 0x6C5;
+			legend.XSize = 0x2D8;
+			legend.YSize = 0x1B1;
+			legend.Type = Placement;
+			legend.Spacing = 1;
+			legend.IsAutoPosition = true;
+			legend.IsAutoSeries = true;
+			legend.IsAutoXPositioning = true;
+			legend.IsAutoYPositioning = true;
+			legend.IsVertical = Placement == 3 || Placement == 4;
+			WriteRecord(legend);
+		}
+
+		/// <summary>
+		/// A line: colour as RGB and as palette index, Weight 0xFFFF hairline, Options 1
+		/// automatic, 8 with tick marks.
+		/// </summary>
+		private void WriteLineFormat(uint Color, ushort Pattern, ushort Weight, ushort Options, ushort ColorIndex)
+		{
+			LineFormatRecord line = new LineFormatRecord();
+			line.LineColor = (int)Color;
+			line.LinePattern = (short)Pattern;
+			line.Weight = (short)Weight;
+			line.Format = (short)Options;
+			line.ColourPaletteIndex = (short)ColorIndex;
+			WriteRecord(line);
+		}
+
+		/// <summary>
+		/// The text before this is the chart's title.
+		/// </summary>
+		private void WriteObjectLink()
+		{
+			ObjectLinkRecord link = new ObjectLinkRecord();
+			link.AnchorId = 1;
+			WriteRecord(link);
+		}
+
+		private void WriteSerToCRT()
+		{
+			WriteRecord(new SerToCrtRecord());
+		}
+
+		private void WriteShtProps()
+		{
+			ShtPropsRecord props = new ShtPropsRecord();
+			props.IsPlotVisibleOnly = true;
+			props.IsManPlotArea = true;
+			WriteRecord(props);
+		}
+
+		/// <summary>
+		/// A text of the chart, centred, in automatic colours.
+		/// </summary>
+		private void WriteText()
+		{
+			TextRecord text = new TextRecord();
+			text.HorizontalAlignment = 2;
+			text.VerticalAlignment = 2;
+			text.DisplayMode = 1;
+			text.X = -37;
+			text.Y = -60;
+			text.IsAutoColor = true;
+			text.IsAutoGeneratedText = true;
+			text.IsGenerated = true;
+			text.IsAutoBackground = true;
+			text.IndexOfColorValue = 77;
+			WriteRecord(text);
+		}
+
+		private void WriteTick()
+		{
+			TickRecord tick = new TickRecord();
+			tick.MajorTickType = 2;
+			tick.LabelPosition = 3;
+			tick.Background = 1;
+			tick.IsAutoTextColor = true;
+			tick.IsAutoTextBackground = true;
+			tick.IsAutorotate = true;
+			tick.TickColor = 77;
+			WriteRecord(tick);
+		}
+
+		private void WriteValueRange()
+		{
+			ValueRangeRecord range = new ValueRangeRecord();
+			range.IsAutomaticMinimum = true;
+			range.IsAutomaticMaximum = true;
+			range.IsAutomaticMajor = true;
+			range.IsAutomaticMinor = true;
+			range.IsAutomaticCategoryCrossing = true;
+			WriteRecord(range);
+		}
+
+		private void WriteArea()
+		{
+			WriteRecord(new AreaRecord());
+		}
+
+		private void WriteBar(bool Horizontal)
+		{
+			BarRecord bar = new BarRecord();
+			bar.CategorySpace = 150;
+			bar.IsHorizontal = Horizontal;
+			WriteRecord(bar);
+		}
+
+		// NPOI has no classes for the line, radar and surface groups (nor constructors that take
+		// no record to read); their flags are all clear.
+		private void WriteLine()
+		{
+			WriteRecord(new UnknownRecord(0x1018, new byte[2]));
+		}
+
+		private void WritePie()
+		{
+			WriteRecord(new PieRecord());
+		}
+
+		private void WriteRadar()
+		{
+			WriteRecord(new UnknownRecord(0x103E, new byte[4]));
+		}
+
+		private void WriteRadarArea()
+		{
+			WriteRecord(new UnknownRecord(0x1040, new byte[4]));
+		}
+
+		private void WriteSurface()
+		{
+			WriteRecord(new UnknownRecord(0x103F, new byte[2]));
+		}
 #endregion
 
 #region Hyperlinks, notes, charts and pictures
 		/// <summary>
-		/// The sheet's links (their labels are already written), notes and images. Its charts are
-		/// not written: NPOI 2.7.2's HSSF model cannot create a chart (HSSFChart has no public
-		/// constructor, and its CreateBarChart works on a chart already read from a file).
+		/// The sheet's links (their labels are already written), notes, charts and images.
 		/// </summary>
 		private void WriteNotesChartsAndPictures(XlsSheet Sheet)
 		{
@@ -388,6 +828,8 @@ namespace ZalleVia.QExport.XLS
 			foreach (XlsNote note in Sheet.Notes)
 				if (note.IsValid())
 					WriteNote(note);
+			foreach (XlsChart chart in Sheet.Charts)
+				WriteChartShape(Sheet, chart);
 			int index = 0;
 			foreach (XlsImage image in Sheet.Images)
 				if (Pictures.Find(image.PictureName, ref index))
@@ -402,6 +844,70 @@ namespace ZalleVia.QExport.XLS
 					_patriarch = (HSSFPatriarch)_sheet.CreateDrawingPatriarch();
 				return _patriarch;
 			}
+		}
+
+		/// <summary>
+		/// A chart: a shape of the sheet's drawing, whose OBJ record (WriteChartObj) and chart
+		/// substream (WriteXLSChart) are gathered from the stream and bound to the shape.
+		/// </summary>
+		private void WriteChartShape(XlsSheet Sheet, XlsChart Chart)
+		{
+			HSSFSimpleShape shape = Patriarch.CreateSimpleShape(GetChartAnchor(Chart));
+			shape.ShapeType = 201;		// a host control, as charts are
+			shape.IsNoFill = true;
+			shape.LineStyle = LineStyle.None;
+			EscherAggregate drawing = (EscherAggregate)((HSSFSheet)_sheet).Sheet.FindFirstRecordBySid(EscherAggregate.sid);
+			IList<EscherContainerRecord> shapes = drawing.GetEscherContainer().ChildContainers[0].ChildContainers;
+			EscherContainerRecord chartShape = shapes[shapes.Count - 1];
+			EscherRecord clientData = chartShape.GetChildById(EscherClientDataRecord.RECORD_ID);
+			// A chart holds no text box.
+			EscherRecord textBox = chartShape.GetChildById(EscherTextboxRecord.RECORD_ID);
+			chartShape.RemoveChildRecord(textBox);
+			drawing.RemoveShapeToObjRecord(textBox);
+			_chartPos = _stream.Position;
+			WriteChartObj((ushort)(shape.ShapeId % 1024));
+			WriteXLSChart(Sheet.Index, Chart);
+			List<Record> records = new List<Record>();
+			foreach (DictionaryEntry record in _stream.ReadRecords(_chartPos))
+				records.Add(new UnknownRecord((ushort)record.Key, (byte[])record.Value));
+			_chartPos = -1;
+			drawing.RemoveShapeToObjRecord(clientData);
+			drawing.AssociateShapeToObjRecord(clientData, new ChartObjRecord(records));
+		}
+
+		/// <summary>
+		/// Where a chart goes: at its custom columns and rows (counted from 1), or its size
+		/// (columns, rows) below or right of the sheet's cells, moved by its Left and Top.
+		/// </summary>
+		private HSSFClientAnchor GetChartAnchor(XlsChart Chart)
+		{
+			int col1, row1, col2, row2;
+			if (Chart.Position.PositionType == XlsChartPositionType.cptCustom)
+			{
+				XlsChartCustomPosition custom = Chart.Position.CustomPosition;
+				col1 = Math.Max(custom.X1 - 1, 0);
+				row1 = Math.Max(custom.Y1 - 1, 0);
+				col2 = Math.Max(custom.X2 - 1, col1 + 1);
+				row2 = Math.Max(custom.Y2 - 1, row1 + 1);
+			}
+			else
+			{
+				XlsBoundSheet cells = _boundSheetList[_boundSheetList.Count - 1];
+				XlsChartAutoPosition auto = Chart.Position.AutoPosition;
+				if (auto.Placement == XlsChartPlacement.cpRight)
+				{
+					col1 = cells.LastCol + 2 + auto.Left;
+					row1 = Math.Max(cells.FirstRow, 0) + auto.Top;
+				}
+				else
+				{
+					col1 = Math.Max(cells.FirstCol, 0) + auto.Left;
+					row1 = cells.LastRow + 2 + auto.Top;
+				}
+				col2 = col1 + Math.Max(auto.Width, 1);
+				row2 = row1 + Math.Max(auto.Height, 1);
+			}
+			return new HSSFClientAnchor(0, 0, 0, 0, col1, row1, col2, row2);
 		}
 
 		private void WriteNote(XlsNote Note)
