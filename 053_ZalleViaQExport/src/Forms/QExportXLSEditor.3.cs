@@ -20,7 +20,8 @@ namespace ZalleVia.QExport.Forms
 
         /// <summary>
         /// Opens the editor on a QExportXLS component. A null component throws before the editor is
-        /// touched. The method returns true whenever it finishes without an exception.
+        /// touched. Given an editor, the method returns true whenever it finishes without an
+        /// exception.
         /// </summary>
         public static bool RunQExportXLSEditor(QExportXLS QExportXLS, QExportXLSEditor xlsEditor)
         {
@@ -29,6 +30,34 @@ namespace ZalleVia.QExport.Forms
                 throw new Exception(
                     "The QExportXLS parameter is not assigned!" +
                     "\r\nmtd:RunQExportXLSEditor, cls:QExportXLSEditor");
+            }
+            // The designer hands in no editor: the dialog is made here, OK keeps the changes and the
+            // result tells whether it was OK. A cancelled dialog drops the sheet it added.
+            if (xlsEditor == null)
+            {
+                using (Form Dialog = new Form())
+                {
+                    int OldCount = QExportXLS.Sheets.Count;
+                    xlsEditor = new QExportXLSEditor();
+                    Dialog.Text = "QExportXLS Editor";
+                    Dialog.ClientSize = xlsEditor.Size;
+                    Dialog.StartPosition = FormStartPosition.CenterScreen;
+                    xlsEditor.Dock = DockStyle.Fill;
+                    Dialog.Controls.Add(xlsEditor);
+                    Dialog.AcceptButton = xlsEditor.btnOK;
+                    Dialog.CancelButton = xlsEditor.btnCancel;
+                    RunQExportXLSEditor(QExportXLS, xlsEditor);
+                    bool Result = Dialog.ShowDialog() == DialogResult.OK;
+                    if (Result)
+                    {
+                        GetChange(QExportXLS, xlsEditor);
+                    }
+                    else if (OldCount == 0)
+                    {
+                        QExportXLS.Sheets.Clear();
+                    }
+                    return Result;
+                }
             }
             // The component is stored before anything else, because FillExportSourceList and
             // LoadSheets below both read _qExportXLS.
@@ -104,6 +133,10 @@ namespace ZalleVia.QExport.Forms
                     }
                 }
             }
+            // The file name and the show/print choices, loaded from the component, go back to it.
+            QExportXLS.FileName = xlsEditor.edFileName.Text;
+            QExportXLS.ShowFile = xlsEditor.chbShowFile.Checked;
+            QExportXLS.PrintFile = xlsEditor.chbPrintFile.Checked;
             // With exactly one sheet, its settings are written back to the component itself and
             // Sheets is emptied. A single-sheet setup is therefore kept in the component's own
             // properties, while two or more sheets stay in Sheets. With zero sheets nothing is
