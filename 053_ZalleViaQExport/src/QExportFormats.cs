@@ -6,8 +6,10 @@ using System.Security.Cryptography;
 using System.IO.Compression;
 using ZalleVia.QExport.EventArgs;
 using ZalleVia.QExport.Common;
+using ZalleVia.QExport.CollectionEditors;
 using ZalleVia.QExport.PropEditors;
 using ZalleVia.QExport.Utils;
+using ZalleVia.Xls;
 
 namespace ZalleVia.QExport {
 	namespace Base {
@@ -57,21 +59,11 @@ namespace ZalleVia.QExport {
 			}
 			
 			//===============================================================================
-			// The spreadsheet owners; the XLS format is compiled in with the XLS symbol.
-			private static bool IsXlsOwner(object Owner) {
-#if XLS
-				return Owner is XLS.QExportXLS || Owner is XLS.XlsSheet;
-#else
-				return false;
-#endif
-			}
-
-			//===============================================================================
 			public void ResetFormats(object Owner) {
 				// Example: with a spreadsheet owner in a culture using comma groups and a dot
 				// decimal, 1234567.891 formats as "1,234,567.89" under the float mask. Zero
 				// formats as "0" under the integer mask.
-				if (IsXlsOwner(Owner)) {
+				if (Owner != null && (Owner is XLS.QExportXLS || Owner is XLS.XlsSheet)) {
 					_integerFormat     = "#,###,##0";
 					_floatFormat       = "#,###,##0.00";
 					_currencyFormat    = QExportConsts.XlsCurrencyFormat;
@@ -94,7 +86,7 @@ namespace ZalleVia.QExport {
 			private bool ShouldSerializeIntegerFormat() {
 				// The designer finds ShouldSerialize and Reset methods by name through reflection.
 				// Only a value that differs from the owner's default is written to designer code.
-				if(IsXlsOwner(_owner)) {
+				if(_owner != null && (_owner is XLS.QExportXLS || _owner is XLS.XlsSheet)) {
 					// This comparison must use the same owner test and default as
 					// ResetIntegerFormat and the setter. If they differ, a reset value would still
 					// be serialized.
@@ -105,7 +97,7 @@ namespace ZalleVia.QExport {
 
 			//===============================================================================
 			private void ResetIntegerFormat() {
-				if (IsXlsOwner(_owner)) {
+				if (_owner != null && (_owner is XLS.QExportXLS || _owner is XLS.XlsSheet)) {
 					_integerFormat = "#,###,##0";
 				} else {
 					_integerFormat = "g";
@@ -115,7 +107,7 @@ namespace ZalleVia.QExport {
 			//===============================================================================
 			//---------------------------- FloatFormat --------------------------------------
 			private bool ShouldSerializeFloatFormat() {
-				if(IsXlsOwner(_owner)) {
+				if(_owner != null && (_owner is XLS.QExportXLS || _owner is XLS.XlsSheet)) {
 					return string.Compare(_floatFormat, "#,###,##0.00") != 0;
 				} 
 				return string.Compare(_floatFormat, "g") != 0;
@@ -123,7 +115,7 @@ namespace ZalleVia.QExport {
 
 			//===============================================================================
 			private void ResetFloatFormat() {
-				if (IsXlsOwner(_owner)) {
+				if (_owner != null && (_owner is XLS.QExportXLS || _owner is XLS.XlsSheet)) {
 					_floatFormat = "#,###,##0.00";
 				} else {
 					_floatFormat = "g";
@@ -155,7 +147,7 @@ namespace ZalleVia.QExport {
 			//===============================================================================
 			//---------------------------- CurrencyFormat -----------------------------------
 			private bool ShouldSerializeCurrencyFormat() {
-				if(IsXlsOwner(_owner)) {
+				if(_owner != null && (_owner is XLS.QExportXLS || _owner is XLS.XlsSheet)) {
 					return string.Compare(_currencyFormat, QExportConsts.XlsCurrencyFormat) != 0;
 				} else {
 					return string.Compare(_currencyFormat, "c") != 0;
@@ -164,7 +156,7 @@ namespace ZalleVia.QExport {
 
 			//===============================================================================
 			private void ResetCurrencyFormat() {
-				if (IsXlsOwner(_owner)) {
+				if (_owner != null && (_owner is XLS.QExportXLS || _owner is XLS.XlsSheet)) {
 					_currencyFormat = QExportConsts.XlsCurrencyFormat;
 				} else {
 					_currencyFormat = "c";
@@ -193,7 +185,7 @@ namespace ZalleVia.QExport {
 					// A null value throws here. An empty string restores the owner's default
 					// rather than being stored.
 					if (value.Length == 0) {
-						if (IsXlsOwner(_owner)) {
+						if (_owner != null && (_owner is XLS.QExportXLS || _owner is XLS.XlsSheet)) {
 							_integerFormat = "#,###,##0";
 						} else {
 							_integerFormat = "g";
@@ -211,7 +203,7 @@ namespace ZalleVia.QExport {
 				get {return _floatFormat;}
 				set {
 					if (value.Length == 0) {
-						if (IsXlsOwner(_owner)) {
+						if (_owner != null && (_owner is XLS.QExportXLS || _owner is XLS.XlsSheet)) {
 							_floatFormat = "#,###,##0.00";
 						} else {
 							_floatFormat = "g";
@@ -257,7 +249,7 @@ namespace ZalleVia.QExport {
 				get {return _currencyFormat;}
 				set {
 					if (value.Length == 0) {
-						if (IsXlsOwner(_owner)) {
+						if (_owner != null && (_owner is XLS.QExportXLS || _owner is XLS.XlsSheet)) {
 							_currencyFormat = QExportConsts.XlsCurrencyFormat;
 						} else {
 							_currencyFormat = "c";

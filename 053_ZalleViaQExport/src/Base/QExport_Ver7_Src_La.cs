@@ -383,7 +383,6 @@ namespace ZalleVia.QExport.XLS
   }
 }
 
-#if PDF
 namespace ZalleVia.QExport.PDF
 {
   using System.IO;
@@ -417,4 +416,3 @@ namespace ZalleVia.QExport.PDF
     }
 	}
 }
-#endif

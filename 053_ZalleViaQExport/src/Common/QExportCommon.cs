@@ -14,9 +14,7 @@ using ZalleVia.QExport.Localization;
 using ZalleVia.QExport.Protect;
 using ZalleVia.QExport.Utils;
 using ZalleVia.QExport.XLS;
-#if XLS
 using ZalleVia.Xls.Common;
-#endif
 
 namespace ZalleVia.QExport.Common
 {
@@ -957,7 +955,6 @@ namespace ZalleVia.QExport.Common
 			}
 		}
 
-#if XLS
 		/// <summary>
 		/// Makes proc on each ListView item.
 		/// </summary>
@@ -1457,7 +1454,6 @@ namespace ZalleVia.QExport.Common
 				}
 			}
 		}
-#endif
 
 		/// <summary>
 		/// Predefined patterns will be drawin in cell background. XLS format allows it.

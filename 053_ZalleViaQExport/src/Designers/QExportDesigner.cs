@@ -27,10 +27,8 @@ namespace ZalleVia.QExport.Designers
     {
       _verbs = new DesignerVerbCollection();
       _verbs.Add(new DesignerVerb("&Field Editor",new System.EventHandler(FieldEditorClick)));
-#if XLS
       if (Component is QExportXLS)
         _verbs.Add(new DesignerVerb("&Component Editor",new System.EventHandler(ComponentEditorClick)));
-#endif
       if (Component is QExportHTML)
         _verbs.Add(new DesignerVerb("HTML &Template Editor",new System.EventHandler(HTMLTemplateEditorClick)));
       _verbs.Add(new DesignerVerb("&About Contoso Advanced Export",new System.EventHandler(AboutClick)));
@@ -59,7 +57,6 @@ namespace ZalleVia.QExport.Designers
 
     private void ComponentEditorClick(object sender, System.EventArgs e)
     {
-#if XLSEDITOR
       if (Component is QExportXLS)
       {
         if (QExportXLSEditor.RunQExportXLSEditor(Component as QExportXLS, null))
@@ -74,7 +71,6 @@ namespace ZalleVia.QExport.Designers
           }
         }
       }
-#endif
     }
 
     private void HTMLTemplateEditorClick(object sender, System.EventArgs e)

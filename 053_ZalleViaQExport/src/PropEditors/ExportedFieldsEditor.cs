@@ -48,7 +48,6 @@ namespace ZalleVia.QExport.PropEditors
 						}
 					}
 				}
-#if XLS
 				else if(context.Instance is XlsSheet)
 				{
 					if(value == (context.Instance as XlsSheet).ExportedFields)
@@ -65,7 +64,6 @@ namespace ZalleVia.QExport.PropEditors
 						}
 					}
 				}
-#endif
 			}
 			// Returns the value unchanged when the dialog is cancelled or the instance is of
 			// another type.
