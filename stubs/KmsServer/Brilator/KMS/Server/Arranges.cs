@@ -17,17 +17,14 @@ namespace Brilator.KMS.Server
             List<object> args = new List<object>();
             args.Add(begin);
             args.Add(end);
-            args.AddRange(employeeIDs.ConvertAll(delegate(long id) { return (object)id; }));
-            return DataMap.Read<ArrangeInfo>(Db.Query("SELECT * FROM kqz_arrange WHERE shiftbegintime <= @p1 AND shiftendtime >= @p0"
-                + " AND employeeid IN (" + DataMap.InList(employeeIDs.Count, 2) + ") ORDER BY employeeid, shiftbegintime, id", args.ToArray()));
+            return Db.Read<ArrangeInfo>(Db.Query("SELECT * FROM kqz_arrange WHERE shiftbegintime <= @p1 AND shiftendtime >= @p0"
+                + " AND employeeid" + Db.In(employeeIDs, args) + " ORDER BY employeeid, shiftbegintime, id", args.ToArray()));
         }
 
         internal static Dictionary<long, EmployeeShortInfo> Employees(List<long> employeeIDs)
         {
             Dictionary<long, EmployeeShortInfo> employees = new Dictionary<long, EmployeeShortInfo>();
-            DataTable rows = Db.Query("SELECT e.*, b.brchname AS branchname FROM kqz_employee e LEFT JOIN kqz_brch b ON b.brchid = e.brchid"
-                + " WHERE e.employeeid IN (" + DataMap.InList(employeeIDs.Count, 0) + ")", employeeIDs.ConvertAll(delegate(long id) { return (object)id; }).ToArray());
-            foreach (EmployeeShortInfo employee in DataMap.Read<EmployeeShortInfo>(rows))
+            foreach (EmployeeShortInfo employee in KmsServer.ReadShortEmployees(employeeIDs))
             {
                 employees[employee.EmployeeID] = employee;
             }
@@ -130,10 +127,9 @@ namespace Brilator.KMS.Server
             args.Add(begin);
             args.Add(end);
             args.Add((int)source);
-            args.AddRange(employeeIDs.ConvertAll(delegate(long id) { return (object)id; }));
             List<PeriodBase> adjusts = new List<PeriodBase>();
             foreach (DataRow row in Db.Query("SELECT * FROM kqz_adjust WHERE periodbegin <= @p1 AND periodend >= @p0 AND (@p2 = 0 OR ischeck = @p2)"
-                + " AND employeeid IN (" + DataMap.InList(employeeIDs.Count, 3) + ") ORDER BY employeeid, periodbegin", args.ToArray()).Rows)
+                + " AND employeeid" + Db.In(employeeIDs, args) + " ORDER BY employeeid, periodbegin", args.ToArray()).Rows)
             {
                 adjusts.Add(Shifts.ReadPeriod(row));
             }

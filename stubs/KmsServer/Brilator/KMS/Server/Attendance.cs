@@ -1,7 +1,6 @@
 // Stand-in for the product's attendance server (not in this repository): attendance results computed plainly from punches, arrangements and adjustments.
 using System;
 using System.Collections.Generic;
-using System.Data;
 using Brilator.KMS.Domain;
 using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.Types.Rules;
@@ -21,18 +20,15 @@ namespace Brilator.KMS.Server
             ShiftRuleInfo shiftRule = rule.listShiftRuleInfo.Count > 0 ? rule.listShiftRuleInfo[0] : new ShiftRuleInfo();
             List<ArrangeShift> views = Arranges.Views(employeeIDs, begin.Date, end.Date.AddDays(1).AddSeconds(-1), true);
             List<PeriodBase> adjusts = Arranges.Adjusts(employeeIDs, begin.Date.AddDays(-1), end.Date.AddDays(2), ADJUSTSOURCE.ALL);
-            List<object> ids = employeeIDs.ConvertAll(delegate(long id) { return (object)id; });
-            DataTable employees = Db.Query("SELECT e.*, b.brchname AS branchname FROM kqz_employee e LEFT JOIN kqz_brch b ON b.brchid = e.brchid"
-                + " WHERE e.employeeid IN (" + DataMap.InList(ids.Count, 0) + ")", ids.ToArray());
+            List<object> args = new List<object>();
             List<AttendInfo> infos = new List<AttendInfo>();
-            foreach (DataRow row in employees.Rows)
+            foreach (EmployeeInfo employee in KmsServer.ReadEmployees("e.employeeid" + Db.In(employeeIDs, args), args.ToArray(), false, false))
             {
-                EmployeeInfo employee = DataMap.Fill(new EmployeeInfo(), row);
                 AttendInfo info = new AttendInfo();
                 info.EmployeeCode = employee.EmployeeCode;
                 info.RealEmployeeCode = employee.RealEmployeeCode;
                 info.EmployeeName = employee.EmployeeName;
-                info.BrchName = Convert.ToString(row["branchname"]);
+                info.BrchName = employee.BranchName ?? string.Empty;
                 info.BeginDate = begin.Date;
                 info.EndDate = end.Date;
                 info.Rules = employee;
@@ -61,7 +57,7 @@ namespace Brilator.KMS.Server
         /// </summary>
         static List<RcdInfo> Punches(EmployeeInfo employee, DateTime begin, DateTime end)
         {
-            List<RcdInfo> punches = DataMap.Read<RcdInfo>(Db.Query("SELECT * FROM kqz_rcd WHERE employeeid = @p0 OR employeecode = @p1",
+            List<RcdInfo> punches = Db.Read<RcdInfo>(Db.Query("SELECT * FROM kqz_rcd WHERE employeeid = @p0 OR employeecode = @p1",
                 employee.EmployeeID, employee.EmployeeCode));
             punches = punches.FindAll(delegate(RcdInfo r) { return r.RcdTime >= begin && r.RcdTime < end; });
             punches.Sort(delegate(RcdInfo a, RcdInfo b) { return a.RcdTime.CompareTo(b.RcdTime); });

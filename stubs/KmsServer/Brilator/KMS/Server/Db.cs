@@ -107,15 +107,32 @@ namespace Brilator.KMS.Server
         }
 
         /// <summary>
-        /// 行→对象: each public property whose lower-case name is a column of the row takes its value (lists are left to the caller)
+        /// 行→对象: a new T filled by Fill
         /// </summary>
         internal static T Read<T>(DataRow row) where T : new()
         {
-            T item = new T();
-            foreach (PropertyInfo property in typeof(T).GetProperties())
+            return Fill(new T(), row);
+        }
+
+        internal static List<T> Read<T>(DataTable table) where T : new()
+        {
+            List<T> list = new List<T>();
+            foreach (DataRow row in table.Rows)
+            {
+                list.Add(Read<T>(row));
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// 行→对象: each plain property of the item's own type whose lower-case name is a column of the row takes its value (lists are left to the caller)
+        /// </summary>
+        internal static T Fill<T>(T item, DataRow row)
+        {
+            foreach (PropertyInfo property in Plain(item.GetType()))
             {
                 string column = property.Name.ToLowerInvariant();
-                if (!property.CanWrite || property.PropertyType.IsGenericType || !row.Table.Columns.Contains(column) || row.IsNull(column))
+                if (!row.Table.Columns.Contains(column) || row.IsNull(column))
                 {
                     continue;
                 }
@@ -132,6 +149,22 @@ namespace Brilator.KMS.Server
                 property.SetValue(item, value, null);
             }
             return item;
+        }
+
+        /// <summary>
+        /// The properties a column can hold: numbers, enums, text, dates and bytes, readable and writable
+        /// </summary>
+        internal static IEnumerable<PropertyInfo> Plain(Type type)
+        {
+            foreach (PropertyInfo p in type.GetProperties(BindingFlags.Public | BindingFlags.Instance))
+            {
+                Type t = p.PropertyType;
+                if (p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0
+                    && (t.IsPrimitive || t.IsEnum || t == typeof(string) || t == typeof(DateTime) || t == typeof(byte[])))
+                {
+                    yield return p;
+                }
+            }
         }
 
         /// <summary>

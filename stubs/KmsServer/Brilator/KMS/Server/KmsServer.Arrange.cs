@@ -75,7 +75,7 @@ namespace Brilator.KMS.Server
 
         static List<ArrangeBrch> BrchArranges(long brchID)
         {
-            return DataMap.Read<ArrangeBrch>(Db.Query("SELECT * FROM kqz_arrangebrch WHERE brchid = @p0 ORDER BY rowid", brchID));
+            return Db.Read<ArrangeBrch>(Db.Query("SELECT * FROM kqz_arrangebrch WHERE brchid = @p0 ORDER BY rowid", brchID));
         }
 
         public void Arr_Brch_Add(ArrangeBrch arrange)

@@ -101,14 +101,20 @@ namespace Brilator.KMS.Server
 
         public void EmployeeShort_GetByListID(List<long> employeeIDs, out List<EmployeeShortInfo> employees)
         {
+            employees = ReadShortEmployees(employeeIDs);
+        }
+
+        internal static List<EmployeeShortInfo> ReadShortEmployees(ICollection<long> employeeIDs)
+        {
             List<object> args = new List<object>();
-            employees = new List<EmployeeShortInfo>();
+            List<EmployeeShortInfo> employees = new List<EmployeeShortInfo>();
             foreach (DataRow row in Db.Query("SELECT e.employeeid, e.employeecode, e.realemployeecode, e.employeename, e.brchid, b.brchname AS branchname"
                 + " FROM kqz_employee e LEFT JOIN kqz_brch b ON b.brchid=e.brchid WHERE e.employeeid" + Db.In(employeeIDs, args)
                 + " ORDER BY e.employeecode", args.ToArray()).Rows)
             {
                 employees.Add(Db.Read<EmployeeShortInfo>(row));
             }
+            return employees;
         }
 
         /// <summary>
@@ -371,7 +377,7 @@ namespace Brilator.KMS.Server
         /// <summary>
         /// 员工 with branch name and custom field values; photo and HDCP data only when asked
         /// </summary>
-        List<EmployeeInfo> ReadEmployees(string where, object[] args, bool withHdcp, bool withPhoto)
+        internal static List<EmployeeInfo> ReadEmployees(string where, object[] args, bool withHdcp, bool withPhoto)
         {
             string sql = "SELECT e.employeeid, e." + string.Join(", e.", EmployeeColumns) + ", b.brchname AS branchname"
                 + (withPhoto ? ", e.photo" : "") + (withHdcp ? ", e.hdcpinfo" : "")

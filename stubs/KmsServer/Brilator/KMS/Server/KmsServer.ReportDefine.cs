@@ -19,14 +19,14 @@ namespace Brilator.KMS.Server
             reports = new Dictionary<string, ReportInfo>();
             foreach (DataRow row in Db.Query("SELECT * FROM kqz_rd_report ORDER BY createdate").Rows)
             {
-                ReportInfo report = DataMap.Fill(new ReportInfo(), row);
+                ReportInfo report = Db.Fill(new ReportInfo(), row);
                 string id = report.ReportID;
                 foreach (DataRow item in Db.Query("SELECT * FROM kqz_rd_reportitem WHERE reportid = @p0 ORDER BY rowid", id).Rows)
                 {
-                    report.ListID.Add(DataMap.Fill(new ReportItem(id, null, null), item));
+                    report.ListID.Add(Db.Fill(new ReportItem(id, null, null), item));
                 }
-                report.ListReportInfoWhere = DataMap.Read<ReportInfoWhere>(Db.Query("SELECT * FROM kqz_rd_reportwhere WHERE reportid = @p0 ORDER BY seq", id));
-                report.ListTableJoin = DataMap.Read<ReportTableJoin>(Db.Query("SELECT * FROM kqz_rd_reporttablejoin WHERE reportid = @p0 ORDER BY rowid", id));
+                report.ListReportInfoWhere = Db.Read<ReportInfoWhere>(Db.Query("SELECT * FROM kqz_rd_reportwhere WHERE reportid = @p0 ORDER BY seq", id));
+                report.ListTableJoin = Db.Read<ReportTableJoin>(Db.Query("SELECT * FROM kqz_rd_reporttablejoin WHERE reportid = @p0 ORDER BY rowid", id));
                 foreach (DataRow table in Db.Query("SELECT tableid FROM kqz_rd_reporttable WHERE reportid = @p0 ORDER BY rowid", id).Rows)
                 {
                     report.listTables.Add((string)table[0]);
@@ -206,15 +206,15 @@ namespace Brilator.KMS.Server
 
         public void GetReportBackgroundColor(out List<ReportBackgroundColor> colors)
         {
-            colors = DataMap.Read<ReportBackgroundColor>(Db.Query("SELECT * FROM kqz_rd_color ORDER BY colorid"));
+            colors = Db.Read<ReportBackgroundColor>(Db.Query("SELECT * FROM kqz_rd_color ORDER BY colorid"));
         }
 
         public void GetDBTableInfo(out List<DBTable> tables)
         {
-            tables = DataMap.Read<DBTable>(Db.Query("SELECT * FROM kqz_rd_table ORDER BY tablename"));
+            tables = Db.Read<DBTable>(Db.Query("SELECT * FROM kqz_rd_table ORDER BY tablename"));
             foreach (DBTable table in tables)
             {
-                table.TableColumns = DataMap.Read<DBTableColumn>(Db.Query("SELECT * FROM kqz_rd_column WHERE tableid = @p0 ORDER BY rowid", table.TableId));
+                table.TableColumns = Db.Read<DBTableColumn>(Db.Query("SELECT * FROM kqz_rd_column WHERE tableid = @p0 ORDER BY rowid", table.TableId));
             }
         }
 
@@ -225,7 +225,7 @@ namespace Brilator.KMS.Server
 
         public void GetDBFunctionInfo(out List<DBFunction> functions)
         {
-            functions = DataMap.Read<DBFunction>(Db.Query("SELECT * FROM kqz_rd_function ORDER BY functionid"));
+            functions = Db.Read<DBFunction>(Db.Query("SELECT * FROM kqz_rd_function ORDER BY functionid"));
         }
 
         public void GetTableRelations(out List<DBTableRelations> relations)
@@ -233,26 +233,26 @@ namespace Brilator.KMS.Server
             relations = new List<DBTableRelations>();
             foreach (DataRow row in Db.Query("SELECT * FROM kqz_rd_relation ORDER BY relationid").Rows)
             {
-                DBTableRelations relation = DataMap.Fill(new DBTableRelations(), row);
+                DBTableRelations relation = Db.Fill(new DBTableRelations(), row);
                 relation.ColumnsRelations = new List<ColumnRelation>();
-                relation.ColumnsRelations.Add(DataMap.Fill(new ColumnRelation(), row));
+                relation.ColumnsRelations.Add(Db.Fill(new ColumnRelation(), row));
                 relations.Add(relation);
             }
         }
 
         public void GetDBExpressCalcutedInfo(out List<DBExpressCalcuted> operators)
         {
-            operators = DataMap.Read<DBExpressCalcuted>(Db.Query("SELECT * FROM kqz_rd_express ORDER BY expresscalcutedid"));
+            operators = Db.Read<DBExpressCalcuted>(Db.Query("SELECT * FROM kqz_rd_express ORDER BY expresscalcutedid"));
         }
 
         public void GetDBCalInfo(out List<DBCal> cals)
         {
-            cals = DataMap.Read<DBCal>(Db.Query("SELECT * FROM kqz_rd_cal ORDER BY calid"));
+            cals = Db.Read<DBCal>(Db.Query("SELECT * FROM kqz_rd_cal ORDER BY calid"));
         }
 
         public void GetDBJoinInfo(out List<DBJoin> joins)
         {
-            joins = DataMap.Read<DBJoin>(Db.Query("SELECT * FROM kqz_rd_join ORDER BY joinid"));
+            joins = Db.Read<DBJoin>(Db.Query("SELECT * FROM kqz_rd_join ORDER BY joinid"));
         }
 
         /// <summary>
@@ -260,7 +260,7 @@ namespace Brilator.KMS.Server
         /// </summary>
         public void GetDBSameTableInfo(out List<DBSameTableInfo> tables)
         {
-            tables = DataMap.Read<DBSameTableInfo>(Db.Query("SELECT tableid, group_concat(columnname) AS primarykey FROM kqz_rd_column WHERE pk > 0 GROUP BY tableid"));
+            tables = Db.Read<DBSameTableInfo>(Db.Query("SELECT tableid, group_concat(columnname) AS primarykey FROM kqz_rd_column WHERE pk > 0 GROUP BY tableid"));
         }
 
         public Dictionary<string, int> GetAllDbDataType()

@@ -68,7 +68,7 @@ namespace Brilator.KMS.Server
 
         public void Prd_GetAll(out List<PeriodNormal> periods)
         {
-            periods = DataMap.Read<PeriodNormal>(Db.Query("SELECT * FROM kqz_period ORDER BY periodid"));
+            periods = Db.Read<PeriodNormal>(Db.Query("SELECT * FROM kqz_period ORDER BY periodid"));
         }
 
         /// <summary>

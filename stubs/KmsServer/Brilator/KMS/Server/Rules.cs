@@ -27,13 +27,13 @@ namespace Brilator.KMS.Server
             rule.RuleID = ruleID;
             rule.listBasicInfo = GetBasic(ruleID);
             rule.listUnNormalDayInfo = GetDays(ruleID);
-            rule.listShiftRuleInfo = DataMap.Read<ShiftRuleInfo>(Db.Query("SELECT * FROM kqz_shiftrule WHERE ruleid = @p0", ruleID));
-            rule.listLateLevel = DataMap.Read<LateLevelInfo>(Db.Query("SELECT * FROM kqz_latelevel WHERE ruleid = @p0 ORDER BY latetime", ruleID));
-            rule.listLeaveEarlyLevel = DataMap.Read<LeaveEarlyLevelInfo>(Db.Query("SELECT * FROM kqz_leaveearlylevel WHERE ruleid = @p0 ORDER BY leaveearlytime", ruleID));
-            rule.listVacationShiftRatio = DataMap.Read<VacationShiftRatioInfo>(Db.Query("SELECT * FROM kqz_vacationtype WHERE ruleid = @p0 ORDER BY vacatype", ruleID));
-            rule.listOutShiftRatio = DataMap.Read<OutShiftRatioInfo>(Db.Query("SELECT * FROM kqz_outtype WHERE ruleid = @p0 ORDER BY outtype", ruleID));
-            rule.listOverTimeShiftRatio = DataMap.Read<OverTimeShiftRatioInfo>(Db.Query("SELECT * FROM kqz_overtimetype WHERE ruleid = @p0 ORDER BY overtimetype", ruleID));
-            rule.listReportItem = DataMap.Read<ReportItemInfo>(Db.Query("SELECT * FROM kqz_rulereportitem WHERE ruleid = @p0 ORDER BY seq", ruleID));
+            rule.listShiftRuleInfo = Db.Read<ShiftRuleInfo>(Db.Query("SELECT * FROM kqz_shiftrule WHERE ruleid = @p0", ruleID));
+            rule.listLateLevel = Db.Read<LateLevelInfo>(Db.Query("SELECT * FROM kqz_latelevel WHERE ruleid = @p0 ORDER BY latetime", ruleID));
+            rule.listLeaveEarlyLevel = Db.Read<LeaveEarlyLevelInfo>(Db.Query("SELECT * FROM kqz_leaveearlylevel WHERE ruleid = @p0 ORDER BY leaveearlytime", ruleID));
+            rule.listVacationShiftRatio = Db.Read<VacationShiftRatioInfo>(Db.Query("SELECT * FROM kqz_vacationtype WHERE ruleid = @p0 ORDER BY vacatype", ruleID));
+            rule.listOutShiftRatio = Db.Read<OutShiftRatioInfo>(Db.Query("SELECT * FROM kqz_outtype WHERE ruleid = @p0 ORDER BY outtype", ruleID));
+            rule.listOverTimeShiftRatio = Db.Read<OverTimeShiftRatioInfo>(Db.Query("SELECT * FROM kqz_overtimetype WHERE ruleid = @p0 ORDER BY overtimetype", ruleID));
+            rule.listReportItem = Db.Read<ReportItemInfo>(Db.Query("SELECT * FROM kqz_rulereportitem WHERE ruleid = @p0 ORDER BY seq", ruleID));
             return rule;
         }
 
@@ -42,7 +42,7 @@ namespace Brilator.KMS.Server
             List<BasicInfo> list = new List<BasicInfo>();
             foreach (DataRow row in Db.Query("SELECT * FROM kqz_basicinfo WHERE ruleid = @p0", ruleID).Rows)
             {
-                BasicInfo basic = DataMap.Fill(new BasicInfo(), row);
+                BasicInfo basic = Db.Fill(new BasicInfo(), row);
                 foreach (string day in Convert.ToString(row["weekend"]).Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
                 {
                     basic.Weekend.listWeekend.Add((DayOfWeek)int.Parse(day));
@@ -54,7 +54,7 @@ namespace Brilator.KMS.Server
 
         internal static List<UnNormalDayInfo> GetDays(long ruleID)
         {
-            return DataMap.Read<UnNormalDayInfo>(Db.Query("SELECT * FROM kqz_unnormalday WHERE ruleid = @p0 ORDER BY unnormaldate", ruleID));
+            return Db.Read<UnNormalDayInfo>(Db.Query("SELECT * FROM kqz_unnormalday WHERE ruleid = @p0 ORDER BY unnormaldate", ruleID));
         }
 
         internal static void SaveBasic(BasicInfo basic)

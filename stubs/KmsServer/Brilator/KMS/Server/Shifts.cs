@@ -33,7 +33,7 @@ namespace Brilator.KMS.Server
                     period = new PeriodNormal();
                     break;
             }
-            return DataMap.Fill(period, row);
+            return Db.Fill(period, row);
         }
 
         internal static List<ShiftInfoBase> Load(string where, params object[] args)
@@ -54,7 +54,7 @@ namespace Brilator.KMS.Server
                         shift = new ShiftInfo();
                         break;
                 }
-                DataMap.Fill(shift, row);
+                Db.Fill(shift, row);
                 List<List<PeriodBase>> lists = new List<List<PeriodBase>>();
                 int count = row["listcount"] == DBNull.Value ? 0 : Convert.ToInt32(row["listcount"]);
                 for (int i = 0; i < count; i++)
