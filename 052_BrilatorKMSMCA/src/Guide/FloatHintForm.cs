@@ -7,7 +7,6 @@ using System.Threading;
 
 using System.Resources;
 
-using Brilator.KMS.MCA.Controls;
 using Brilator.KMS.MCA.Report;
 
 

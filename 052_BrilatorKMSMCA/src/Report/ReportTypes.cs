@@ -1,18 +1,7 @@
 using System.Windows.Forms;
-using Brilator.KMS.Client.Cmd.WcfHelper;
-using Brilator.KMS.Common.ClientData;
-using Brilator.KMS.Common.Data;
-using Brilator.KMS.Common.Data.ReportInfo;
 using Brilator.KMS.Common.ReportDefine;
 using Brilator.KMS.Common.Struct;
-using Brilator.KMS.Controls.ProgressBar;
 using Brilator.KMS.Domain;
-using Brilator.KMS.MCA.Business;
-using Brilator.KMS.MCA.Employee.UserControls.SelectEmployee;
-using Brilator.KMS.MCA.Language;
-using Brilator.KMS.MCA.Report.DimensionManage;
-using Brilator.KMS.MCA.Report.Utils;
-using Brilator.KMS.MCA.ReportDefine;
 
 namespace Brilator.KMS.MCA.Report
 {
