@@ -1281,6 +1281,41 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Import_Fail", resourceCulture); }
         }
         /// <summary>
+        /// The name or the password is wrong.
+        /// </summary>
+        public static string Login_Fail
+        {
+            get { return ResourceManager.GetString("Login_Fail", resourceCulture); }
+        }
+        /// <summary>
+        /// Name:
+        /// </summary>
+        public static string Login_Name
+        {
+            get { return ResourceManager.GetString("Login_Name", resourceCulture); }
+        }
+        /// <summary>
+        /// OK
+        /// </summary>
+        public static string Login_OK
+        {
+            get { return ResourceManager.GetString("Login_OK", resourceCulture); }
+        }
+        /// <summary>
+        /// Password:
+        /// </summary>
+        public static string Login_Password
+        {
+            get { return ResourceManager.GetString("Login_Password", resourceCulture); }
+        }
+        /// <summary>
+        /// Log in
+        /// </summary>
+        public static string Login_Title
+        {
+            get { return ResourceManager.GetString("Login_Title", resourceCulture); }
+        }
+        /// <summary>
         /// Month
         /// </summary>
         public static string Month

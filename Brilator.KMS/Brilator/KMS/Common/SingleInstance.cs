@@ -1,7 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Runtime.InteropServices;
-using System.Threading;
 
 namespace Brilator.KMS.Common
 {
@@ -10,19 +10,22 @@ namespace Brilator.KMS.Common
     /// </summary>
     public static class SingleInstance
     {
-        private static Mutex mutex;
+        private static FileStream instanceLock;
 
         /// <summary>
-        /// 已有实例在运行: true when another client holds the instance lock; its main window is then
-        /// brought to the front
+        /// 已有实例在运行: true when another client holds the instance lock (a locked file in the temp
+        /// folder, which Mono locks across processes as Windows does); its main window is then brought to the front
         /// </summary>
         public static bool HandleRunningInstance()
         {
-            bool createdNew;
-            mutex = new Mutex(true, "Brilator.KMS.MCA.SingleInstance", out createdNew);
-            if (createdNew)
+            instanceLock = new FileStream(Path.Combine(Path.GetTempPath(), "Brilator.KMS.MCA.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            try
             {
+                instanceLock.Lock(0, 1);
                 return false;
+            }
+            catch (IOException)
+            {
             }
             Process current = Process.GetCurrentProcess();
             foreach (Process process in Process.GetProcessesByName(current.ProcessName))

@@ -59,7 +59,7 @@ namespace Brilator.KMS.Server
         /// 空数据: the company, unclassed and leavers' branches, and the administrator of the config, whose password is
         /// stored as the client keeps it: DBCommon.GetMd5Hash(AdminID + password).
         /// </summary>
-        static void CreateFirstData(string adminName, string password)
+        internal static void CreateFirstData(string adminName, string password)
         {
             if (Db.Scalar("SELECT COUNT(*) FROM kqz_brch").Equals(0L))
             {
