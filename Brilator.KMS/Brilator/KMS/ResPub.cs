@@ -287,6 +287,90 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("BranchMonthReport", resourceCulture); }
         }
         /// <summary>
+        /// Add device
+        /// </summary>
+        public static string Btn_AddDev
+        {
+            get { return ResourceManager.GetString("Btn_AddDev", resourceCulture); }
+        }
+        /// <summary>
+        /// Adjust
+        /// </summary>
+        public static string Btn_Adjust
+        {
+            get { return ResourceManager.GetString("Btn_Adjust", resourceCulture); }
+        }
+        /// <summary>
+        /// Arrange shifts
+        /// </summary>
+        public static string Btn_ArrangeShift
+        {
+            get { return ResourceManager.GetString("Btn_ArrangeShift", resourceCulture); }
+        }
+        /// <summary>
+        /// Calculate
+        /// </summary>
+        public static string Btn_Calculate
+        {
+            get { return ResourceManager.GetString("Btn_Calculate", resourceCulture); }
+        }
+        /// <summary>
+        /// Connect devices
+        /// </summary>
+        public static string Btn_ConnDev
+        {
+            get { return ResourceManager.GetString("Btn_ConnDev", resourceCulture); }
+        }
+        /// <summary>
+        /// Download records
+        /// </summary>
+        public static string Btn_DownRecord
+        {
+            get { return ResourceManager.GetString("Btn_DownRecord", resourceCulture); }
+        }
+        /// <summary>
+        /// Find employees
+        /// </summary>
+        public static string Btn_FindEmployee
+        {
+            get { return ResourceManager.GetString("Btn_FindEmployee", resourceCulture); }
+        }
+        /// <summary>
+        /// New period
+        /// </summary>
+        public static string Btn_NewPeriod
+        {
+            get { return ResourceManager.GetString("Btn_NewPeriod", resourceCulture); }
+        }
+        /// <summary>
+        /// New shift
+        /// </summary>
+        public static string Btn_NewShift
+        {
+            get { return ResourceManager.GetString("Btn_NewShift", resourceCulture); }
+        }
+        /// <summary>
+        /// Preview
+        /// </summary>
+        public static string Btn_Print
+        {
+            get { return ResourceManager.GetString("Btn_Print", resourceCulture); }
+        }
+        /// <summary>
+        /// Compute
+        /// </summary>
+        public static string Btn_RecordHandle
+        {
+            get { return ResourceManager.GetString("Btn_RecordHandle", resourceCulture); }
+        }
+        /// <summary>
+        /// Search
+        /// </summary>
+        public static string Btn_Search
+        {
+            get { return ResourceManager.GetString("Btn_Search", resourceCulture); }
+        }
+        /// <summary>
         /// TCP/IP
         /// </summary>
         public static string COMMUNICATE_TYPE_IP
@@ -1281,6 +1365,174 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Import_Fail", resourceCulture); }
         }
         /// <summary>
+        /// Guide
+        /// </summary>
+        public static string Main_Guide
+        {
+            get { return ResourceManager.GetString("Main_Guide", resourceCulture); }
+        }
+        /// <summary>
+        /// Attendance adjustment guide
+        /// </summary>
+        public static string Main_Guide_AttAdjust
+        {
+            get { return ResourceManager.GetString("Main_Guide_AttAdjust", resourceCulture); }
+        }
+        /// <summary>
+        /// Device guide
+        /// </summary>
+        public static string Main_Guide_Device
+        {
+            get { return ResourceManager.GetString("Main_Guide_Device", resourceCulture); }
+        }
+        /// <summary>
+        /// Report guide
+        /// </summary>
+        public static string Main_Guide_Report
+        {
+            get { return ResourceManager.GetString("Main_Guide_Report", resourceCulture); }
+        }
+        /// <summary>
+        /// Shift guide
+        /// </summary>
+        public static string Main_Guide_Shift
+        {
+            get { return ResourceManager.GetString("Main_Guide_Shift", resourceCulture); }
+        }
+        /// <summary>
+        /// Shift arrangement
+        /// </summary>
+        public static string Main_NavGroup_Arrange
+        {
+            get { return ResourceManager.GetString("Main_NavGroup_Arrange", resourceCulture); }
+        }
+        /// <summary>
+        /// Download and upload
+        /// </summary>
+        public static string Main_NavGroup_DownUp
+        {
+            get { return ResourceManager.GetString("Main_NavGroup_DownUp", resourceCulture); }
+        }
+        /// <summary>
+        /// Employees
+        /// </summary>
+        public static string Main_NavGroup_Employee
+        {
+            get { return ResourceManager.GetString("Main_NavGroup_Employee", resourceCulture); }
+        }
+        /// <summary>
+        /// Add employee
+        /// </summary>
+        public static string Main_Nav_AddEmployee
+        {
+            get { return ResourceManager.GetString("Main_Nav_AddEmployee", resourceCulture); }
+        }
+        /// <summary>
+        /// Browse photos
+        /// </summary>
+        public static string Main_Nav_BrowsePic
+        {
+            get { return ResourceManager.GetString("Main_Nav_BrowsePic", resourceCulture); }
+        }
+        /// <summary>
+        /// Intelligent shift match
+        /// </summary>
+        public static string Main_Nav_IntelligentShiftMatch
+        {
+            get { return ResourceManager.GetString("Main_Nav_IntelligentShiftMatch", resourceCulture); }
+        }
+        /// <summary>
+        /// Separate employees
+        /// </summary>
+        public static string Main_Nav_Separation
+        {
+            get { return ResourceManager.GetString("Main_Nav_Separation", resourceCulture); }
+        }
+        /// <summary>
+        /// Arrange a branch's shifts
+        /// </summary>
+        public static string Main_Nav_ShiftBranch
+        {
+            get { return ResourceManager.GetString("Main_Nav_ShiftBranch", resourceCulture); }
+        }
+        /// <summary>
+        /// Arrange an employee's shifts
+        /// </summary>
+        public static string Main_Nav_ShiftEmployee
+        {
+            get { return ResourceManager.GetString("Main_Nav_ShiftEmployee", resourceCulture); }
+        }
+        /// <summary>
+        /// Upload administrators to devices
+        /// </summary>
+        public static string Main_Nav_UpAdmMod
+        {
+            get { return ResourceManager.GetString("Main_Nav_UpAdmMod", resourceCulture); }
+        }
+        /// <summary>
+        /// Attendance adjustment
+        /// </summary>
+        public static string Main_Place_AttAdjust
+        {
+            get { return ResourceManager.GetString("Main_Place_AttAdjust", resourceCulture); }
+        }
+        /// <summary>
+        /// Database backup
+        /// </summary>
+        public static string Main_Place_DBManage
+        {
+            get { return ResourceManager.GetString("Main_Place_DBManage", resourceCulture); }
+        }
+        /// <summary>
+        /// Devices
+        /// </summary>
+        public static string Main_Place_Devices
+        {
+            get { return ResourceManager.GetString("Main_Place_Devices", resourceCulture); }
+        }
+        /// <summary>
+        /// Branches and employees
+        /// </summary>
+        public static string Main_Place_Employees
+        {
+            get { return ResourceManager.GetString("Main_Place_Employees", resourceCulture); }
+        }
+        /// <summary>
+        /// Periods
+        /// </summary>
+        public static string Main_Place_Periods
+        {
+            get { return ResourceManager.GetString("Main_Place_Periods", resourceCulture); }
+        }
+        /// <summary>
+        /// Reports
+        /// </summary>
+        public static string Main_Place_Reports
+        {
+            get { return ResourceManager.GetString("Main_Place_Reports", resourceCulture); }
+        }
+        /// <summary>
+        /// Employee shifts
+        /// </summary>
+        public static string Main_Place_ShiftEmployee
+        {
+            get { return ResourceManager.GetString("Main_Place_ShiftEmployee", resourceCulture); }
+        }
+        /// <summary>
+        /// Shifts
+        /// </summary>
+        public static string Main_Place_Shifts
+        {
+            get { return ResourceManager.GetString("Main_Place_Shifts", resourceCulture); }
+        }
+        /// <summary>
+        /// Attendance management - {0}
+        /// </summary>
+        public static string Main_Title
+        {
+            get { return ResourceManager.GetString("Main_Title", resourceCulture); }
+        }
+        /// <summary>
         /// Month
         /// </summary>
         public static string Month
@@ -1314,6 +1566,13 @@ namespace Brilator.KMS
         public static string NextStep
         {
             get { return ResourceManager.GetString("NextStep", resourceCulture); }
+        }
+        /// <summary>
+        /// OK
+        /// </summary>
+        public static string OK
+        {
+            get { return ResourceManager.GetString("OK", resourceCulture); }
         }
         /// <summary>
         /// All overtime made invalid: {0}
@@ -1573,6 +1832,27 @@ namespace Brilator.KMS
         public static string RemotingConnErr
         {
             get { return ResourceManager.GetString("RemotingConnErr", resourceCulture); }
+        }
+        /// <summary>
+        /// File name on the server:
+        /// </summary>
+        public static string RemotingFile_FileName
+        {
+            get { return ResourceManager.GetString("RemotingFile_FileName", resourceCulture); }
+        }
+        /// <summary>
+        /// Restore from a file on the server
+        /// </summary>
+        public static string RemotingFile_OpenTitle
+        {
+            get { return ResourceManager.GetString("RemotingFile_OpenTitle", resourceCulture); }
+        }
+        /// <summary>
+        /// Back up to a file on the server
+        /// </summary>
+        public static string RemotingFile_SaveTitle
+        {
+            get { return ResourceManager.GetString("RemotingFile_SaveTitle", resourceCulture); }
         }
         /// <summary>
         /// The data have changed; compute the report again?

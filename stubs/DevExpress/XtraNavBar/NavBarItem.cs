@@ -5,6 +5,8 @@ using System.ComponentModel;
 
 namespace DevExpress.XtraNavBar
 {
+    public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
+
     public class NavBarItem : Component
     {
         public NavBarItem()
@@ -17,8 +19,17 @@ namespace DevExpress.XtraNavBar
             Name = caption;
         }
 
+        // Raised when the user clicks one of the item's links.
+        public event NavBarLinkEventHandler LinkClicked;
+
         public string Caption { get; set; }
         public string Name { get; set; }
+
+        internal void OnLinkClicked()
+        {
+            if (LinkClicked != null)
+                LinkClicked(this, new NavBarLinkEventArgs(this));
+        }
     }
 
     public class NavBarLinkEventArgs : EventArgs

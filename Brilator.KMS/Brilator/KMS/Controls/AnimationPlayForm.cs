@@ -24,5 +24,20 @@ namespace Brilator.KMS.Controls
             StartPosition = FormStartPosition.CenterParent;
             Text = ResPub.Progress;
         }
+
+        /// <summary>
+        /// The task disposes the form to end its ShowDialog. While the form is still shown modally it
+        /// only ends the dialog here: under Mono a form disposed inside its own modal loop leaves that
+        /// loop running, and the message box the task shows next closes at once.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal)
+            {
+                DialogResult = DialogResult.OK;
+                return;
+            }
+            base.Dispose(disposing);
+        }
     }
 }

@@ -1,0 +1,50 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Brilator.KMS.Domain;
+using Brilator.KMS.MCA;
+using Brilator.KMS.MCA.Guide;
+using Brilator.KMS.MCA.Login_Out;
+using Xunit;
+
+namespace Brilator.Tests.MCA
+{
+    public class MainFormGuideTests
+    {
+        private static bool Shown(MainForm form, string field)
+        {
+            return ((Control)typeof(MainForm).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Visible;
+        }
+
+        [Fact]
+        public void FirstRunGuideMovesOnByHintClicksAndTheScreensSuccesses()
+        {
+            MainForm.onlineUser = new AdminInfo { AdminID = 1, AdminName = "admin" };
+            Login.userNativeInfo = new UserNativeInfo();
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                Application.DoEvents();
+                // The guide starts at adding a device, on the device screen.
+                Assert.True(Shown(form, "_devManage"));
+
+                // A success that belongs to a later step changes nothing.
+                MainForm.Add_Employee_Success();
+                Assert.True(Shown(form, "_devManage"));
+
+                // Clicking the hint runs the step's action and moves on: new branch, on the employee screen.
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(FloatHintForm._FloatHintForm, new object[] { EventArgs.Empty });
+                Assert.True(Shown(form, "_employeeCtrl"));
+
+                // The branch and the employee are reported by the employee screen; the rules step has no
+                // screen here, so the period-shift flow follows on the period screen.
+                MainForm.Add_Branch_Success();
+                Assert.True(Shown(form, "_employeeCtrl"));
+                MainForm.Add_Employee_Success();
+                Assert.True(Shown(form, "_prdCtrl"));
+                Assert.False(Shown(form, "_employeeCtrl"));
+                form.Close();
+            }
+        }
+    }
+}
