@@ -58,7 +58,7 @@ namespace Brilator.KMS.MCA.Login_Out
             this.buttonOK.Name = "buttonOK";
             this.buttonOK.Size = new System.Drawing.Size(80, 26);
             this.buttonOK.TabIndex = 2;
-            this.buttonOK.Text = ResPub.Login_OK;
+            this.buttonOK.Text = ResPub.OK;
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
             // 
