@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Brilator.KMS.Domain;
@@ -9,6 +10,7 @@ using Xunit;
 
 namespace Brilator.Tests.MCA
 {
+    [Collection("Client statics")]
     public class MainFormGuideTests
     {
         private static bool Shown(MainForm form, string field)
@@ -20,7 +22,7 @@ namespace Brilator.Tests.MCA
         public void FirstRunGuideMovesOnByHintClicksAndTheScreensSuccesses()
         {
             MainForm.onlineUser = new AdminInfo { AdminID = 1, AdminName = "admin" };
-            Login.userNativeInfo = new UserNativeInfo();
+            Login.userNativeInfo = new UserNativeInfo(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml"));
             using (MainForm form = new MainForm())
             {
                 form.Show();
@@ -44,6 +46,7 @@ namespace Brilator.Tests.MCA
                 Assert.True(Shown(form, "_prdCtrl"));
                 Assert.False(Shown(form, "_employeeCtrl"));
                 form.Close();
+                Application.DoEvents();
             }
         }
     }
