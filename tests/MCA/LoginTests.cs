@@ -10,7 +10,6 @@ using Xunit;
 
 namespace Brilator.Tests.MCA
 {
-    [Collection("Client statics")]
     public class LoginTests : IClassFixture<ServerFixture>
     {
         private readonly ServerFixture server;

@@ -10,7 +10,6 @@ using Xunit;
 
 namespace Brilator.Tests.MCA
 {
-    [Collection("Client statics")]
     public class MainFormGuideTests
     {
         private static bool Shown(MainForm form, string field)
