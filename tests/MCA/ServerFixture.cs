@@ -1,11 +1,9 @@
 using System;
-using System.Collections;
 using System.Configuration;
 using System.IO;
 using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
-using System.Runtime.Serialization.Formatters;
 using Brilator.KMS.Server;
 
 namespace Brilator.Tests.MCA
@@ -27,12 +25,7 @@ namespace Brilator.Tests.MCA
             Db.CreateTables();
             Program.CreateFirstData("admin", "admin");
 
-            IDictionary properties = new Hashtable();
-            properties["port"] = url.Port;
-            properties["bindTo"] = "127.0.0.1";
-            BinaryServerFormatterSinkProvider provider = new BinaryServerFormatterSinkProvider();
-            provider.TypeFilterLevel = TypeFilterLevel.Full;
-            channel = new TcpChannel(properties, new BinaryClientFormatterSinkProvider(), provider);
+            channel = Program.CreateChannel(url.Port);
             ChannelServices.RegisterChannel(channel, false);
             objectName = url.AbsolutePath.Trim('/');
             Reachable = true;

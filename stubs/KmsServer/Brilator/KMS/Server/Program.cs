@@ -27,12 +27,7 @@ namespace Brilator.KMS.Server
             Db.CreateTables();
             CreateFirstData(Setting("AdminName"), Setting("AdminPassword"));
 
-            IDictionary properties = new Hashtable();
-            properties["port"] = port;
-            properties["bindTo"] = "127.0.0.1";
-            BinaryServerFormatterSinkProvider provider = new BinaryServerFormatterSinkProvider();
-            provider.TypeFilterLevel = TypeFilterLevel.Full;
-            ChannelServices.RegisterChannel(new TcpChannel(properties, new BinaryClientFormatterSinkProvider(), provider), false);
+            ChannelServices.RegisterChannel(CreateChannel(port), false);
             RemotingServices.Marshal(new KmsServer(), objectName, typeof(KmsServer));
 
             Console.WriteLine("tcp://127.0.0.1:{0}/{1}", port, objectName);
@@ -43,6 +38,19 @@ namespace Brilator.KMS.Server
             }
             Console.WriteLine("Enter ends the server.");
             Console.ReadLine();
+        }
+
+        /// <summary>
+        /// 服务器通道: TCP on 127.0.0.1 at the port, taking the client's serialized types in full
+        /// </summary>
+        internal static TcpChannel CreateChannel(int port)
+        {
+            IDictionary properties = new Hashtable();
+            properties["port"] = port;
+            properties["bindTo"] = "127.0.0.1";
+            BinaryServerFormatterSinkProvider provider = new BinaryServerFormatterSinkProvider();
+            provider.TypeFilterLevel = TypeFilterLevel.Full;
+            return new TcpChannel(properties, new BinaryClientFormatterSinkProvider(), provider);
         }
 
         static string Setting(string key)
