@@ -11,7 +11,6 @@ using Brilator.KMS.Domain;
 using Brilator.KMS.MCA.Employee.DialogForms;
 using Brilator.KMS.MCA.Employee.UserControls;
 using Brilator.KMS.MCA.Login_Out;
-using Brilator.KMS.MCA.Log;
 using Brilator.KMS.Utils;
 using System.Reflection;
 using Brilator.KMS.Remoting;

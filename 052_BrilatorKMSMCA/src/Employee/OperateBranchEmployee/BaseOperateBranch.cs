@@ -3,7 +3,6 @@ namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee
     using DevExpress.XtraTreeList;
     using DevExpress.XtraTreeList.Nodes;
     using Brilator.KMS.Domain;
-    using Brilator.KMS.MCA.Employee.OperateUserControls;
     using Brilator.KMS.MCA.Employee.UserControls;
     using Brilator.KMS.MCA.Login_Out;
     using System;

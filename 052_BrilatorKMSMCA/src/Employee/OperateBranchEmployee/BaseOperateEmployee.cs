@@ -2,7 +2,6 @@ using System;
 using Brilator.KMS.Common;
 using DevExpress.XtraEditors;
 using Brilator.KMS.MCA.Employee.UserControls;
-using Brilator.KMS.MCA.Log;
 
 namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee
 {

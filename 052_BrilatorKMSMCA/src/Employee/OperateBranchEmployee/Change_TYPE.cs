@@ -1,6 +1,5 @@
 using System;
 using Brilator.KMS.MCA.Types;
-using Brilator.KMS.MCA.Business;
 using System.Windows.Forms;
 
 namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee

@@ -10,12 +10,10 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList;
 
 using Brilator.KMS.Domain;
-using Brilator.KMS.Domain.Shift;
 using Brilator.KMS.MCA.Login_Out;
 using Brilator.KMS.MCA.Employee.OperateBranchEmployee;
 using Brilator.KMS.MCA.Employee.DialogForms;
 using Brilator.KMS.MCA.Employee.UserControls;
-using Brilator.KMS.MCA.Statistic_CheckIO.DialogForms;
 using Brilator.KMS.Remoting;
 using Brilator.KMS.Utils;
 using Brilator.KMS.MCA.Shift;

@@ -10,7 +10,6 @@ using Brilator.KMS.Domain;
 using Brilator.KMS.MCA.Login_Out;
 using Brilator.KMS.Remoting;
 using DevExpress.XtraTreeList.Nodes;
-using Brilator.KMS.MCA.Employee.Form;
 
 #endregion
 

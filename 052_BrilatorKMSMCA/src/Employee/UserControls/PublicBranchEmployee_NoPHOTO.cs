@@ -7,8 +7,6 @@ using DevExpress.XtraEditors;
 using Brilator.KMS.Domain;
 using DevExpress.XtraTreeList;
 using Brilator.KMS.MCA.Login_Out;
-using Brilator.KMS.MCA.Employee.LogManager;
-using Brilator.KMS.KmsAuthorize.Service;
 using Brilator.KMS.Utils;
 using DevExpress.XtraGrid.Columns;
 
