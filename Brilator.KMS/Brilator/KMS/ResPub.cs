@@ -2351,5 +2351,293 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("Yesterday", resourceCulture); }
         }
+
+        /// <summary>
+        /// 分组: 部门
+        /// </summary>
+        public static string Emp_Group_Branch
+        {
+            get { return ResourceManager.GetString("Emp_Group_Branch", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 分组: 员工
+        /// </summary>
+        public static string Emp_Group_Employee
+        {
+            get { return ResourceManager.GetString("Emp_Group_Employee", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 修改部门
+        /// </summary>
+        public static string Emp_ModifyBranch
+        {
+            get { return ResourceManager.GetString("Emp_ModifyBranch", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 删除部门
+        /// </summary>
+        public static string Emp_DeleteBranch
+        {
+            get { return ResourceManager.GetString("Emp_DeleteBranch", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 升级部门
+        /// </summary>
+        public static string Emp_Upgrade
+        {
+            get { return ResourceManager.GetString("Emp_Upgrade", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 降级部门
+        /// </summary>
+        public static string Emp_Degrade
+        {
+            get { return ResourceManager.GetString("Emp_Degrade", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 导入部门
+        /// </summary>
+        public static string Emp_ImportBranch
+        {
+            get { return ResourceManager.GetString("Emp_ImportBranch", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 导出部门
+        /// </summary>
+        public static string Emp_ExportBranch
+        {
+            get { return ResourceManager.GetString("Emp_ExportBranch", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 修改员工
+        /// </summary>
+        public static string Emp_ModifyEmployee
+        {
+            get { return ResourceManager.GetString("Emp_ModifyEmployee", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 删除员工
+        /// </summary>
+        public static string Emp_DeleteEmployee
+        {
+            get { return ResourceManager.GetString("Emp_DeleteEmployee", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 导入员工
+        /// </summary>
+        public static string Emp_ImportEmployee
+        {
+            get { return ResourceManager.GetString("Emp_ImportEmployee", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 导出人员信息表
+        /// </summary>
+        public static string Emp_ExportUserList
+        {
+            get { return ResourceManager.GetString("Emp_ExportUserList", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 离职人员考勤查询
+        /// </summary>
+        public static string Emp_AttQuery
+        {
+            get { return ResourceManager.GetString("Emp_AttQuery", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 清除查找
+        /// </summary>
+        public static string Emp_ClearFind
+        {
+            get { return ResourceManager.GetString("Emp_ClearFind", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 展开员工信息
+        /// </summary>
+        public static string Emp_UnfoldDetail
+        {
+            get { return ResourceManager.GetString("Emp_UnfoldDetail", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 折叠员工信息
+        /// </summary>
+        public static string Emp_FoldDetail
+        {
+            get { return ResourceManager.GetString("Emp_FoldDetail", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 保存
+        /// </summary>
+        public static string Emp_Save
+        {
+            get { return ResourceManager.GetString("Emp_Save", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 考勤机权限: 普通用户
+        /// </summary>
+        public static string Emp_DevPrivilege_User
+        {
+            get { return ResourceManager.GetString("Emp_DevPrivilege_User", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 部门
+        /// </summary>
+        public static string Emp_Branch
+        {
+            get { return ResourceManager.GetString("Emp_Branch", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 18位身份证
+        /// </summary>
+        public static string Emp_IDCard18
+        {
+            get { return ResourceManager.GetString("Emp_IDCard18", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 考勤开始日期
+        /// </summary>
+        public static string Emp_BeginAttDate
+        {
+            get { return ResourceManager.GetString("Emp_BeginAttDate", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 考勤结束日期
+        /// </summary>
+        public static string Emp_EndAttDate
+        {
+            get { return ResourceManager.GetString("Emp_EndAttDate", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 添加照片
+        /// </summary>
+        public static string Emp_AddPhoto
+        {
+            get { return ResourceManager.GetString("Emp_AddPhoto", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 删除照片
+        /// </summary>
+        public static string Emp_DeletePhoto
+        {
+            get { return ResourceManager.GetString("Emp_DeletePhoto", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 基本信息
+        /// </summary>
+        public static string Emp_Page_Base
+        {
+            get { return ResourceManager.GetString("Emp_Page_Base", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 其他信息
+        /// </summary>
+        public static string Emp_Page_Other
+        {
+            get { return ResourceManager.GetString("Emp_Page_Other", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 考勤规则
+        /// </summary>
+        public static string Emp_Page_Rule
+        {
+            get { return ResourceManager.GetString("Emp_Page_Rule", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 自定义附加项
+        /// </summary>
+        public static string Emp_Page_Addition
+        {
+            get { return ResourceManager.GetString("Emp_Page_Addition", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 班次
+        /// </summary>
+        public static string Emp_Page_Shift
+        {
+            get { return ResourceManager.GetString("Emp_Page_Shift", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 正常
+        /// </summary>
+        public static string Emp_Rule_Normal
+        {
+            get { return ResourceManager.GetString("Emp_Rule_Normal", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 迟到
+        /// </summary>
+        public static string Emp_Rule_Late
+        {
+            get { return ResourceManager.GetString("Emp_Rule_Late", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 早退
+        /// </summary>
+        public static string Emp_Rule_Early
+        {
+            get { return ResourceManager.GetString("Emp_Rule_Early", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 旷工
+        /// </summary>
+        public static string Emp_Rule_Absence
+        {
+            get { return ResourceManager.GetString("Emp_Rule_Absence", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 没有自定义附加项
+        /// </summary>
+        public static string Emp_AdditionHint
+        {
+            get { return ResourceManager.GetString("Emp_AdditionHint", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 自定义附加项设置
+        /// </summary>
+        public static string Emp_AdditionDef
+        {
+            get { return ResourceManager.GetString("Emp_AdditionDef", resourceCulture); }
+        }
+
+        /// <summary>
+        /// 今天的班次
+        /// </summary>
+        public static string Emp_TodayShifts
+        {
+            get { return ResourceManager.GetString("Emp_TodayShifts", resourceCulture); }
+        }
     }
 }
