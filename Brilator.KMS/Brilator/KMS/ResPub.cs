@@ -2351,5 +2351,40 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("Yesterday", resourceCulture); }
         }
+        /// <summary>
+        /// Branch:
+        /// </summary>
+        public static string RcdQuery_Branch
+        {
+            get { return ResourceManager.GetString("RcdQuery_Branch", resourceCulture); }
+        }
+        /// <summary>
+        /// Employee:
+        /// </summary>
+        public static string RcdQuery_Employee
+        {
+            get { return ResourceManager.GetString("RcdQuery_Employee", resourceCulture); }
+        }
+        /// <summary>
+        /// (All employees)
+        /// </summary>
+        public static string RcdQuery_AllEmployees
+        {
+            get { return ResourceManager.GetString("RcdQuery_AllEmployees", resourceCulture); }
+        }
+        /// <summary>
+        /// From:
+        /// </summary>
+        public static string RcdQuery_From
+        {
+            get { return ResourceManager.GetString("RcdQuery_From", resourceCulture); }
+        }
+        /// <summary>
+        /// To:
+        /// </summary>
+        public static string RcdQuery_To
+        {
+            get { return ResourceManager.GetString("RcdQuery_To", resourceCulture); }
+        }
     }
 }
