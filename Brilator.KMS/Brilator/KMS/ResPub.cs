@@ -2638,6 +2638,40 @@ namespace Brilator.KMS
         public static string Emp_TodayShifts
         {
             get { return ResourceManager.GetString("Emp_TodayShifts", resourceCulture); }
+        /// <summary>
+        /// Branch:
+        /// </summary>
+        public static string RcdQuery_Branch
+        {
+            get { return ResourceManager.GetString("RcdQuery_Branch", resourceCulture); }
+        }
+        /// <summary>
+        /// Employee:
+        /// </summary>
+        public static string RcdQuery_Employee
+        {
+            get { return ResourceManager.GetString("RcdQuery_Employee", resourceCulture); }
+        }
+        /// <summary>
+        /// (All employees)
+        /// </summary>
+        public static string RcdQuery_AllEmployees
+        {
+            get { return ResourceManager.GetString("RcdQuery_AllEmployees", resourceCulture); }
+        }
+        /// <summary>
+        /// From:
+        /// </summary>
+        public static string RcdQuery_From
+        {
+            get { return ResourceManager.GetString("RcdQuery_From", resourceCulture); }
+        }
+        /// <summary>
+        /// To:
+        /// </summary>
+        public static string RcdQuery_To
+        {
+            get { return ResourceManager.GetString("RcdQuery_To", resourceCulture); }
         }
     }
 }
