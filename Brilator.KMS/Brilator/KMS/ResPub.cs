@@ -2638,6 +2638,8 @@ namespace Brilator.KMS
         public static string Emp_TodayShifts
         {
             get { return ResourceManager.GetString("Emp_TodayShifts", resourceCulture); }
+        }
+
         /// <summary>
         /// Branch:
         /// </summary>
