@@ -280,6 +280,12 @@ namespace Brilator.KMS.MCA
                         current._employeeCtrl.barButtonItem_AddEmployee_ItemClick(null, null);
                     }
                     break;
+                case "navbaritem_employee_Separation":
+                    if (current.ShowPlace(current._employeeCtrl))
+                    {
+                        current._employeeCtrl.barButtonItem_Separation_ItemClick(null, null);
+                    }
+                    break;
                 default:
                     break;
             }

@@ -273,26 +273,13 @@ namespace Brilator.KMS.MCA.Rcd
                 return table;
             }
 
-            StringBuilder ids = new StringBuilder();
-            foreach (long id in employeeIDs)
+            List<RcdInfo> rcds;
+            Login.remoteServer.Rcd_GetByEmployeeIDs(employeeIDs, begin, end, out rcds);
+            foreach (RcdInfo rcd in rcds)
             {
-                ids.Append(",").Append(id);
-            }
-            string sql = "SELECT e.employeecode, e.employeename, b.brchname, r.rcdtime, r.rcdtype, r.devid FROM kqz_rcd r"
-                + " INNER JOIN kqz_employee e ON e.employeeid = r.employeeid LEFT JOIN kqz_brch b ON b.brchid = e.brchid"
-                + " WHERE r.employeeid IN (" + ids.ToString().Substring(1) + ")"
-                + " AND r.rcdtime >= '" + begin.ToString("yyyy-MM-dd HH:mm:ss") + "' AND r.rcdtime < '" + end.ToString("yyyy-MM-dd HH:mm:ss") + "'"
-                + " ORDER BY e.employeecode, r.rcdtime";
-            DataTable dt;
-            Login.remoteServer.DataTable_GetBySql(sql, out dt);
-
-            foreach (DataRow row in dt.Rows)
-            {
-                DateTime rcdTime = Convert.ToDateTime(row["rcdtime"]);
-                RCD_TYPE rcdType = (RCD_TYPE)Convert.ToInt32(row["rcdtype"]);
-                table.Rows.Add(row["employeecode"].ToString(), row["employeename"].ToString(), row["brchname"].ToString(),
-                    rcdTime.ToString("yyyy-MM-dd"), rcdTime.ToString("HH:mm:ss"),
-                    rcdType == RCD_TYPE.OUT ? ResPub.RCDTYPE_OUT : "", row["devid"].ToString());
+                table.Rows.Add(rcd.EmployeeCode, rcd.EmployeeName, rcd.BrchName,
+                    rcd.RcdTime.ToString("yyyy-MM-dd"), rcd.RcdTime.ToString("HH:mm:ss"),
+                    rcd.RcdType == RCD_TYPE.OUT ? ResPub.RCDTYPE_OUT : "", rcd.DevID.ToString());
             }
             return table;
         }

@@ -17,5 +17,9 @@ namespace Brilator.KMS.Remoting
         /// 保存记录: the list comes back with the records stored, names and branches filled in
         /// </summary>
         void Rcd_AddList(ref List<RcdInfo> rcds);
+        /// <summary>
+        /// 查询记录: the employees' punches from begin up to (not including) end, by employee code and time
+        /// </summary>
+        void Rcd_GetByEmployeeIDs(List<long> employeeIDs, DateTime begin, DateTime end, out List<RcdInfo> rcds);
     }
 }

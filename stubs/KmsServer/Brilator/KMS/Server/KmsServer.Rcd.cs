@@ -35,6 +35,17 @@ namespace Brilator.KMS.Server
             rcds = added;
         }
 
+        public void Rcd_GetByEmployeeIDs(List<long> employeeIDs, DateTime begin, DateTime end, out List<RcdInfo> rcds)
+        {
+            List<object> args = new List<object>();
+            args.Add(begin);
+            args.Add(end);
+            rcds = Db.Read<RcdInfo>(Db.Query("SELECT r.rcdid, e.employeecode, e.employeename, b.brchname, r.rcdtime, r.rcdtype, r.devid, r.imgid"
+                + " FROM kqz_rcd r INNER JOIN kqz_employee e ON e.employeeid=r.employeeid LEFT JOIN kqz_brch b ON b.brchid=e.brchid"
+                + " WHERE r.rcdtime >= @p0 AND r.rcdtime < @p1 AND r.employeeid" + Db.In(employeeIDs, args)
+                + " ORDER BY e.employeecode, r.rcdtime", args.ToArray()));
+        }
+
         static bool AddRcd(RcdInfo rcd, long adminScope)
         {
             DataTable dt = Db.Query("SELECT e.employeeid, e.employeename, e.brchid, b.brchname FROM kqz_employee e"
