@@ -2351,5 +2351,12 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("Yesterday", resourceCulture); }
         }
+        /// <summary>
+        /// Employees: {0}, selected: {1}
+        /// </summary>
+        public static string EmployeeListView_Count
+        {
+            get { return ResourceManager.GetString("EmployeeListView_Count", resourceCulture); }
+        }
     }
 }

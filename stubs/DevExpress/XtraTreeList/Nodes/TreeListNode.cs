@@ -55,6 +55,19 @@ namespace DevExpress.XtraTreeList.Nodes
             }
         }
 
+        // Whether the node's children are shown.
+        public bool Expanded
+        {
+            get { return TreeNode.IsExpanded; }
+            set
+            {
+                if (value)
+                    TreeNode.Expand();
+                else
+                    TreeNode.Collapse();
+            }
+        }
+
         public object GetValue(object column)
         {
             int index = TreeList.Columns.IndexOf(column);
