@@ -46,6 +46,8 @@ namespace Brilator.KMS.MCA.Employee.UserControls
         {
             this.operateBranch = new OperateBranch(this.depatTree1.treeList1, this);
             this.operateEmployee = new OperateEmployee(this);
+            // the details show beside the list, so a double click edits them (OperateEmployee) instead
+            this.employeeListView1.listView3.DoubleClick -= new EventHandler(EmployeeListView.showDetailHandler);
             this.employeeListView1.Set_Common_ListViewColumns();
             StaticMetods.SetBarEditItem_DefaultValue(this.barEditItem_FindEmployee_text);
             LoadTreeView();
@@ -82,12 +84,8 @@ namespace Brilator.KMS.MCA.Employee.UserControls
         /// </summary>
         public void LoadTreeView()
         {
-            List<BranchInfo> branchList;
-            Login.remoteServer.Brch_GetAll(out branchList);
-            this.branchPidDic = new Dictionary<long, List<BranchInfo>>();
-            this.branchIdDic = new Dictionary<long, BranchInfo>();
             OperateBranch.isManSelectNode = false;
-            this.depatTree1.SetTreeView(branchList, ref this.branchPidDic, ref this.branchIdDic);
+            this.depatTree1.LoadTreeView(ref this.branchPidDic, ref this.branchIdDic);
             OperateBranch.isManSelectNode = true;
             TreeListNode node = this.depatTree1.treeList1.FocusedNode;
             if (node == null && this.depatTree1.treeList1.Nodes.Count > 0)
@@ -122,9 +120,7 @@ namespace Brilator.KMS.MCA.Employee.UserControls
         /// </summary>
         public void AddEmployeeToListView(EmployeeInfo employeeInfo)
         {
-            List<EmployeeInfo> list = new List<EmployeeInfo>(this.employeeListView1.employeeList);
-            list.Add(employeeInfo);
-            this.employeeListView1.SetListView(list);
+            this.employeeListView1.AddEmployee(employeeInfo);
         }
 
         /// <summary>
@@ -132,21 +128,7 @@ namespace Brilator.KMS.MCA.Employee.UserControls
         /// </summary>
         public void ModifyEmployeeToListView(EmployeeInfo employeeInfo)
         {
-            List<EmployeeInfo> list = new List<EmployeeInfo>(this.employeeListView1.employeeList);
-            int index = list.FindIndex(p => p.EmployeeID == employeeInfo.EmployeeID);
-            if (index < 0)
-            {
-                index = list.FindIndex(p => p.EmployeeID == EmployeeInfo.NEW_Employee_ID);
-            }
-            if (index < 0)
-            {
-                list.Add(employeeInfo);
-            }
-            else
-            {
-                list[index] = employeeInfo;
-            }
-            this.employeeListView1.SetListView(list);
+            this.employeeListView1.ModifyEmployee(employeeInfo);
         }
         #endregion
 

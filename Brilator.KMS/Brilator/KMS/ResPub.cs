@@ -2675,5 +2675,12 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("RcdQuery_To", resourceCulture); }
         }
+        /// <summary>
+        /// Employees: {0}, selected: {1}
+        /// </summary>
+        public static string EmployeeListView_Count
+        {
+            get { return ResourceManager.GetString("EmployeeListView_Count", resourceCulture); }
+        }
     }
 }
