@@ -2351,5 +2351,173 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("Yesterday", resourceCulture); }
         }
+        /// <summary>
+        /// The file is saved. Open it now?
+        /// </summary>
+        public static string OpenFile_Ask
+        {
+            get { return ResourceManager.GetString("OpenFile_Ask", resourceCulture); }
+        }
+        /// <summary>
+        /// Employee code {0} is already used by {1}. Replace that employee with the imported {2}, or skip the imported one?
+        /// </summary>
+        public static string ImportEmployee_SameCode_Hint
+        {
+            get { return ResourceManager.GetString("ImportEmployee_SameCode_Hint", resourceCulture); }
+        }
+        /// <summary>
+        /// Replace
+        /// </summary>
+        public static string ImportEmployee_SameCode_Replace
+        {
+            get { return ResourceManager.GetString("ImportEmployee_SameCode_Replace", resourceCulture); }
+        }
+        /// <summary>
+        /// Skip
+        /// </summary>
+        public static string ImportEmployee_SameCode_Skip
+        {
+            get { return ResourceManager.GetString("ImportEmployee_SameCode_Skip", resourceCulture); }
+        }
+        /// <summary>
+        /// Do the same for the next duplicate codes
+        /// </summary>
+        public static string ImportEmployee_SameCode_ForAll
+        {
+            get { return ResourceManager.GetString("ImportEmployee_SameCode_ForAll", resourceCulture); }
+        }
+        /// <summary>
+        /// Choose the part of the photo
+        /// </summary>
+        public static string SelectPhoto_Title
+        {
+            get { return ResourceManager.GetString("SelectPhoto_Title", resourceCulture); }
+        }
+        /// <summary>
+        /// Drag the frame over the part of the photo to keep.
+        /// </summary>
+        public static string SelectPhoto_Hint
+        {
+            get { return ResourceManager.GetString("SelectPhoto_Hint", resourceCulture); }
+        }
+        /// <summary>
+        /// Each row of the Excel file is one branch path: the first column is the top branch, each next column a sub-branch of the one before. Branches that already exist are kept.
+        /// </summary>
+        public static string IsHintImportBranch_Hint
+        {
+            get { return ResourceManager.GetString("IsHintImportBranch_Hint", resourceCulture); }
+        }
+        /// <summary>
+        /// Don't show this again
+        /// </summary>
+        public static string IsHintImportBranch_NotShowAgain
+        {
+            get { return ResourceManager.GetString("IsHintImportBranch_NotShowAgain", resourceCulture); }
+        }
+        /// <summary>
+        /// Rename the custom field
+        /// </summary>
+        public static string EmployeeAdditionDef_ReName_Title
+        {
+            get { return ResourceManager.GetString("EmployeeAdditionDef_ReName_Title", resourceCulture); }
+        }
+        /// <summary>
+        /// New name:
+        /// </summary>
+        public static string EmployeeAdditionDef_ReName_NewName
+        {
+            get { return ResourceManager.GetString("EmployeeAdditionDef_ReName_NewName", resourceCulture); }
+        }
+        /// <summary>
+        /// Delete branch
+        /// </summary>
+        public static string DeleteBranch_Title
+        {
+            get { return ResourceManager.GetString("DeleteBranch_Title", resourceCulture); }
+        }
+        /// <summary>
+        /// What becomes of the employees of this branch and its sub-branches?
+        /// </summary>
+        public static string DeleteBranch_Hint
+        {
+            get { return ResourceManager.GetString("DeleteBranch_Hint", resourceCulture); }
+        }
+        /// <summary>
+        /// Delete them with the branch
+        /// </summary>
+        public static string DeleteBranch_Delete
+        {
+            get { return ResourceManager.GetString("DeleteBranch_Delete", resourceCulture); }
+        }
+        /// <summary>
+        /// Move them out to the unclassed employees
+        /// </summary>
+        public static string DeleteBranch_Deportation
+        {
+            get { return ResourceManager.GetString("DeleteBranch_Deportation", resourceCulture); }
+        }
+        /// <summary>
+        /// The new branch lacks shifts that these employees are arranged to.
+        /// </summary>
+        public static string ChangeBrch_Hint
+        {
+            get { return ResourceManager.GetString("ChangeBrch_Hint", resourceCulture); }
+        }
+        /// <summary>
+        /// Cycle start dates
+        /// </summary>
+        public static string ArrangePeriodSetting_Title
+        {
+            get { return ResourceManager.GetString("ArrangePeriodSetting_Title", resourceCulture); }
+        }
+        /// <summary>
+        /// These shifts repeat over several days. Choose the first day of each cycle.
+        /// </summary>
+        public static string ArrangePeriodSetting_Hint
+        {
+            get { return ResourceManager.GetString("ArrangePeriodSetting_Hint", resourceCulture); }
+        }
+        /// <summary>
+        /// Shift
+        /// </summary>
+        public static string ArrangePeriodSetting_Shift
+        {
+            get { return ResourceManager.GetString("ArrangePeriodSetting_Shift", resourceCulture); }
+        }
+        /// <summary>
+        /// First day of the cycle
+        /// </summary>
+        public static string ArrangePeriodSetting_BeginDate
+        {
+            get { return ResourceManager.GetString("ArrangePeriodSetting_BeginDate", resourceCulture); }
+        }
+        /// <summary>
+        /// Choose the branch for the selected employees:
+        /// </summary>
+        public static string ShiftReEnroll_SelectBranch
+        {
+            get { return ResourceManager.GetString("ShiftReEnroll_SelectBranch", resourceCulture); }
+        }
+        /// <summary>
+        /// Choose
+        /// </summary>
+        public static string ImportEmployeeColumns_Check
+        {
+            get { return ResourceManager.GetString("ImportEmployeeColumns_Check", resourceCulture); }
+        }
+        /// <summary>
+        /// Field of the program
+        /// </summary>
+        public static string ImportEmployeeColumns_SoftWare
+        {
+            get { return ResourceManager.GetString("ImportEmployeeColumns_SoftWare", resourceCulture); }
+        }
+        /// <summary>
+        /// Column of the file
+        /// </summary>
+        public static string ImportEmployeeColumns_File
+        {
+            get { return ResourceManager.GetString("ImportEmployeeColumns_File", resourceCulture); }
+        }
     }
 }
