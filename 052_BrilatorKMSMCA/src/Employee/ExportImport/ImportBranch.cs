@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using Brilator.KMS.Domain;
 using Brilator.KMS.MCA.Employee.DialogForms;
 using Brilator.KMS.MCA.Login_Out;
+using Brilator.KMS.Utils;
 
 namespace Brilator.KMS.MCA.Employee.ExportImport
 {
