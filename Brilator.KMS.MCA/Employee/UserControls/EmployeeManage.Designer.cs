@@ -154,9 +154,12 @@ namespace Brilator.KMS.MCA.Employee.UserControls
             this.ribbonPage1.Groups.Add(this.ribbonPageGroup_Employee);
             this.ribbonPage1.Groups.Add(this.ribbonPageGroup_Find);
             this.ribbonControl1.Pages.Add(this.ribbonPage1);
+            this.ribbonControl1.Height = 120;
 
             // splitContainer1: 部门树 | 员工列表和员工信息
             this.splitContainer1.Dock = DockStyle.Fill;
+            this.splitContainer1.Size = new Size(900, 480);
+            this.splitContainer1.FixedPanel = FixedPanel.Panel1;
             this.splitContainer1.SplitterDistance = 220;
             this.depatTree1.Dock = DockStyle.Fill;
             this.splitContainer1.Panel1.Controls.Add(this.depatTree1);
@@ -165,6 +168,7 @@ namespace Brilator.KMS.MCA.Employee.UserControls
             // splitContainer2: 员工列表 over 员工信息
             this.splitContainer2.Dock = DockStyle.Fill;
             this.splitContainer2.Orientation = Orientation.Horizontal;
+            this.splitContainer2.Size = new Size(676, 480);
             this.splitContainer2.SplitterDistance = 200;
             this.employeeListView1.Dock = DockStyle.Fill;
             this.pictureBox1 = NewFoldButton("pictureBox1", ResPub.Emp_UnfoldDetail);

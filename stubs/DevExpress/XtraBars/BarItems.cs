@@ -287,7 +287,11 @@ namespace DevExpress.XtraBars
                 if (!syncing)
                     EditValue = ((IEditValue)editor).EditValue;
             };
-            return new ToolStripControlHost(editor);
+            ToolStripControlHost host = new ToolStripControlHost(editor);
+            // a flowing strip would otherwise give the editor no width
+            host.AutoSize = false;
+            host.Size = new System.Drawing.Size(Width, editor.Height);
+            return host;
         }
 
         internal override void SyncItem(ToolStripItem item)

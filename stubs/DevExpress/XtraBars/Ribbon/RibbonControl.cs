@@ -116,6 +116,8 @@ namespace DevExpress.XtraBars.Ribbon
             TabPage = new TabPage();
             strip.Dock = DockStyle.Fill;
             strip.GripStyle = ToolStripGripStyle.Hidden;
+            // a ribbon shows all its buttons: more than a row holds wrap onto the next
+            strip.LayoutStyle = ToolStripLayoutStyle.Flow;
             strip.ImageScalingSize = new System.Drawing.Size(16, 16);
             TabPage.Controls.Add(strip);
         }
