@@ -92,7 +92,7 @@ namespace Brilator.Tests.MCA
         /// <summary>
         /// Presses OK on a Login filled as a re-login fills it; a message box it shows is closed and its caption told.
         /// </summary>
-        private static Login LogIn(string password, out string told)
+        internal static Login LogIn(string password, out string told)
         {
             string caption = null;
             using (MainForm form = new MainForm())

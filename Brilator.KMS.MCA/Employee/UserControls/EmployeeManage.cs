@@ -30,6 +30,11 @@ namespace Brilator.KMS.MCA.Employee.UserControls
         /// </summary>
         public event EventHandler<BranchEmployeeChange_EventArgs> BranchEmployeeChanged;
 
+        /// <summary>
+        /// 列表所示的部门 (while the tree moves its focus there, the focused node is still the old one)
+        /// </summary>
+        private TreeListNode listNode;
+
         private OperateBranch operateBranch;
         private OperateEmployee operateEmployee;
 
@@ -102,6 +107,7 @@ namespace Brilator.KMS.MCA.Employee.UserControls
         public void AfterFocusNode_SetListView(TreeListNode node)
         {
             List<EmployeeInfo> list = new List<EmployeeInfo>();
+            this.listNode = node;
             if (node != null)
             {
                 Login.remoteServer.Employee_GetByBrchID(((BranchInfo)node.Tag).BrchID, true, false, false, out list, PublicStaticMethod.JudgeAdminType(MainForm.onlineUser));
@@ -138,7 +144,7 @@ namespace Brilator.KMS.MCA.Employee.UserControls
         /// </summary>
         public void SetOperateEmployee_ButtonEnable_BySelectPosition()
         {
-            TreeListNode node = this.depatTree1.treeList1.FocusedNode;
+            TreeListNode node = this.listNode;
             long brchID = node == null ? BranchInfo.NEW_BRCH_ID : ((BranchInfo)node.Tag).BrchID;
             bool selected = ((ListView)this.employeeListView1.listView3).SelectedIndices.Count > 0;
             bool recycle = brchID == BranchInfo.RECYCLE_ID;

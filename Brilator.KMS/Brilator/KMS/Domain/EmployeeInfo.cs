@@ -59,6 +59,17 @@ namespace Brilator.KMS.Domain
         {
             EmployeeID = NEW_Employee_ID;
             ListAdditionInfo = new List<EmployeeAdditionInfo>();
+            // a new employee's texts are empty and his dates today, as the screen shows and the exports write them;
+            // his attendance has no end
+            foreach (System.Reflection.PropertyInfo property in GetType().GetProperties())
+            {
+                if (property.PropertyType == typeof(string))
+                {
+                    property.SetValue(this, "", null);
+                }
+            }
+            Birthday = EnrollDate = Graduation = BeginAttDate = DateTime.Today;
+            EndAttDate = new DateTime(2099, 12, 31);
         }
     }
 }

@@ -1,0 +1,212 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList.Nodes;
+using Brilator.KMS;
+using Brilator.KMS.Domain;
+using Brilator.KMS.MCA;
+using Brilator.KMS.MCA.Employee.OperateBranchEmployee;
+using Brilator.KMS.MCA.Employee.UserControls;
+using Brilator.KMS.MCA.Login_Out;
+using Brilator.KMS.Server;
+using Xunit;
+
+namespace Brilator.Tests.MCA
+{
+    /// <summary>
+    /// The branch and employee screen after a log-in, driven through its ribbon handlers and operation classes
+    /// against the server stand-in; the dialogs they open are answered as a user would.
+    /// </summary>
+    public class EmployeeManageTests : IClassFixture<ServerFixture>, IDisposable
+    {
+        private readonly Form host = new Form();
+        private readonly EmployeeManage manage;
+
+        public EmployeeManageTests(ServerFixture server)
+        {
+            string told;
+            Assert.Equal(DialogResult.OK, LoginTests.LogIn("admin", out told).DialogResult);
+            this.manage = new EmployeeManage();
+            this.manage.Dock = DockStyle.Fill;
+            this.host.Controls.Add(this.manage);
+            this.host.Show();
+            this.manage.Init();
+        }
+
+        public void Dispose()
+        {
+            this.host.Close();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void ABranchIsAddedRenamedAndDeletedWithItsEmployeesMovedOutOrDeleted()
+        {
+            BaseOperateBranch operate = new BaseOperateBranch(this.manage);
+            TreeListNode sales = operate.Add(Node(BranchInfo.TOP_BRCH_ID), "Sales", Tree());
+            long salesID = ((BranchInfo)sales.Tag).BrchID;
+            operate.Update(sales, "Sales east", Tree());
+            Assert.Equal("Sales east", Branch(salesID).BrchName);
+
+            // Deleting with the default answer moves its employees to the unclassed branch.
+            long ann = AddEmployee("D1", salesID);
+            Focus(salesID);
+            Answering(form => Press(form, "button_OK"), () => Click("barButtonItem_DeleteBranch"));
+            Assert.Null(Branch(salesID));
+            Assert.Equal(BranchInfo.UNCLASSED_ID, Employee(ann).BrchID);
+
+            // Choosing to delete the employees too removes them.
+            long workshop = ((BranchInfo)operate.Add(Node(BranchInfo.TOP_BRCH_ID), "Workshop", Tree()).Tag).BrchID;
+            long bob = AddEmployee("D2", workshop);
+            Focus(workshop);
+            Answering(form =>
+            {
+                ((RadioButton)form.Controls.Find("radioButton_Delete", true)[0]).Checked = true;
+                Press(form, "button_OK");
+            }, () => Click("barButtonItem_DeleteBranch"));
+            Assert.Null(Branch(workshop));
+            Assert.Null(Employee(bob));
+        }
+
+        [Fact]
+        public void ABranchAdministratorSeesAndChangesOnlyHisBranches()
+        {
+            BaseOperateBranch operate = new BaseOperateBranch(this.manage);
+            long mine = ((BranchInfo)operate.Add(Node(BranchInfo.TOP_BRCH_ID), "Mine", Tree()).Tag).BrchID;
+            long other = ((BranchInfo)operate.Add(Node(BranchInfo.TOP_BRCH_ID), "Other", Tree()).Tag).BrchID;
+            long inMine = AddEmployee("P1", mine);
+            AddEmployee("P2", other);
+            long adminID = Db.Insert("INSERT INTO kqz_admin (adminname, privilege, branches, admin_module) VALUES ('P1',@p0,@p1,'')",
+                ADMIN_PRVG.AdminOwnBranch, mine.ToString());
+            MainForm.onlineUser = new AdminInfo { AdminID = adminID, AdminName = "P1", Privilege = ADMIN_PRVG.AdminOwnBranch, Branches = mine.ToString() };
+            try
+            {
+                this.manage.RefreshData();
+                Assert.Null(Node(other));
+                // The company above his branch is shown, but nothing in it may be changed and only his employees show.
+                Focus(BranchInfo.TOP_BRCH_ID);
+                Assert.False(this.manage.barButtonItem_AddBranch.Enabled);
+                Assert.False(this.manage.barButtonItem_AddEmployee.Enabled);
+                Assert.Equal(new[] { inMine }, this.manage.employeeListView1.employeeList.ConvertAll(e => e.EmployeeID));
+                Focus(mine);
+                Assert.True(this.manage.barButtonItem_AddEmployee.Enabled);
+            }
+            finally
+            {
+                MainForm.onlineUser.Privilege = ADMIN_PRVG.AdminSuper;
+            }
+        }
+
+        private DevExpress.XtraTreeList.TreeList Tree()
+        {
+            return this.manage.depatTree1.treeList1;
+        }
+
+        private TreeListNode Node(long brchID)
+        {
+            int id;
+            this.manage.depatTree1.ReSetAddTreeViewDic();
+            return this.manage.depatTree1.AddTreeViewDic.TryGetValue(brchID, out id) ? Tree().FindNodeByID(id) : null;
+        }
+
+        /// <summary>The user clicks the branch in the tree (its list is read anew).</summary>
+        private void Focus(long brchID)
+        {
+            Tree().SetFocusedNode(Node(brchID));
+            this.manage.AfterFocusNode_SetListView(Node(brchID));
+            Application.DoEvents();
+        }
+
+        private void Click(string ribbonButton)
+        {
+            typeof(EmployeeManage).GetMethod(ribbonButton + "_ItemClick", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(this.manage, new object[] { null, null });
+        }
+
+        private static void Press(Form form, string button)
+        {
+            ((Button)form.Controls.Find(button, true)[0]).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the action; a dialog it opens is answered (a message box is closed and its text told).
+        /// </summary>
+        private List<string> Answering(Action<Form> answer, Action action)
+        {
+            List<string> told = new List<string>();
+            List<Form> before = new List<Form>();
+            foreach (Form open in Application.OpenForms)
+            {
+                before.Add(open);
+            }
+            using (Timer timer = new Timer { Interval = 200 })
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form open in new List<Form>(ToList(Application.OpenForms)))
+                    {
+                        if (before.Contains(open) || !open.Visible)
+                        {
+                            continue;
+                        }
+                        if (open.GetType().Name == "MessageBoxForm")
+                        {
+                            // answered with its OK (or Yes) button
+                            Button[] buttons = (Button[])open.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
+                            Button ok = buttons == null ? null : Array.Find(buttons, b => b != null && (b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes));
+                            if (ok != null && !told.Contains(MessageText(open)))
+                            {
+                                told.Add(MessageText(open));
+                                ok.PerformClick();
+                            }
+                        }
+                        else if (answer != null)
+                        {
+                            answer(open);
+                        }
+                    }
+                };
+                timer.Start();
+                action();
+                timer.Stop();
+            }
+            return told;
+        }
+
+        private static List<Form> ToList(FormCollection forms)
+        {
+            List<Form> list = new List<Form>();
+            foreach (Form form in forms)
+            {
+                list.Add(form);
+            }
+            return list;
+        }
+
+        private static string MessageText(Form messageBox)
+        {
+            return (string)messageBox.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(messageBox);
+        }
+
+        private static long AddEmployee(string code, long brchID)
+        {
+            return Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code, EmployeeName = code, BrchID = brchID });
+        }
+
+        private static EmployeeInfo Employee(long employeeID)
+        {
+            List<EmployeeInfo> found;
+            Login.remoteServer.Employee_GetByID(new List<long> { employeeID }, out found);
+            return found.Count == 0 ? null : found[0];
+        }
+
+        private static BranchInfo Branch(long brchID)
+        {
+            List<BranchInfo> branches;
+            Login.remoteServer.Brch_GetAll(out branches);
+            return branches.Find(b => b.BrchID == brchID);
+        }
+
+    }
+}
