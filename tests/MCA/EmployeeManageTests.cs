@@ -1,11 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList.Nodes;
 using Brilator.KMS;
 using Brilator.KMS.Domain;
 using Brilator.KMS.MCA;
+using Brilator.KMS.MCA.Employee.ExportImport;
 using Brilator.KMS.MCA.Employee.OperateBranchEmployee;
 using Brilator.KMS.MCA.Employee.UserControls;
 using Brilator.KMS.MCA.Login_Out;
@@ -70,6 +72,86 @@ namespace Brilator.Tests.MCA
         }
 
         [Fact]
+        public void AnEmployeeAddedOnTheScreenIsSavedAndADuplicateCodeIsToldAndReplaced()
+        {
+            Focus(BranchInfo.TOP_BRCH_ID);
+            Answering(null, () => Click("barButtonItem_AddEmployee"));
+            this.manage.numericUpDown1.Text = "A1";
+            this.manage.txtEmployeeName.Text = "Ann";
+            Assert.Empty(Answering(null, () => this.manage.button_Save.PerformClick()));
+            List<EmployeeInfo> found;
+            Login.remoteServer.Employee_GetByEmployCode("A1", out found, false);
+            Assert.Equal("Ann", Assert.Single(found).EmployeeName);
+            Assert.Equal(BranchInfo.TOP_BRCH_ID, found[0].BrchID);
+
+            Answering(null, () => Click("barButtonItem_AddEmployee"));
+            this.manage.numericUpDown1.Text = "A1";
+            this.manage.txtEmployeeName.Text = "Bob";
+            List<string> told = Answering(null, () => this.manage.button_Save.PerformClick());
+            Assert.Equal(new[] { ResPub.EmployeeDao_SaveEmployee_Hint_EmployCodeDuplicate }, told);
+            Login.remoteServer.Employee_GetByEmployCode("A1", out found, false);
+            Assert.Equal("Ann", Assert.Single(found).EmployeeName);
+            Assert.Contains(this.manage.employeeListView1.employeeList, e => e.EmployeeName == "Bob" && e.EmployeeCode != "A1" && e.EmployeeID > 0);
+        }
+
+        [Fact]
+        public void ASeparatedEmployeeGoesToTheLeaversAndIsReEnrolledIntoTheChosenBranch()
+        {
+            long ann = AddEmployee("S1", BranchInfo.TOP_BRCH_ID);
+            Focus(BranchInfo.TOP_BRCH_ID);
+            Answering(null, () => Select(ann));
+            Answering(null, () => Click("barButtonItem_Separation"));
+            Assert.Equal(BranchInfo.RECYCLE_ID, Employee(ann).BrchID);
+
+            Focus(BranchInfo.RECYCLE_ID);
+            Answering(null, () => Select(ann));
+            Answering(form =>
+            {
+                TreeView tree = (TreeView)form.Controls.Find("treeView_Branch", true)[0];
+                tree.SelectedNode = tree.Nodes.Find(BranchInfo.UNCLASSED_ID.ToString(), true)[0];
+                Press(form, "button_OK");
+            }, () => Click("barButtonItem_ReEnroll"));
+            Assert.Equal(BranchInfo.UNCLASSED_ID, Employee(ann).BrchID);
+        }
+
+        [Fact]
+        public void ExportedBranchesAreImportedBackFromXmlAndExcel()
+        {
+            BaseOperateBranch operate = new BaseOperateBranch(this.manage);
+            operate.Add(operate.Add(Node(BranchInfo.TOP_BRCH_ID), "Plant", Tree()), "Line 1", Tree());
+            ExportBranch export = new ExportBranch(this.manage.branchPidDic, this.manage.branchIdDic);
+            string xml = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
+            string xls = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
+            try
+            {
+                typeof(ExportBranch).GetMethod("ExportXml", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(export, new object[] { xml });
+                Assert.True((bool)typeof(BaseExport).GetMethod("ExportExcel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(export, new object[] { xls }));
+                foreach (string file in new[] { xml, xls })
+                {
+                    Focus(Branch("Plant").BrchID);
+                    Answering(form => Press(form, "button_OK"), () => Click("barButtonItem_DeleteBranch"));
+                    Assert.Null(Branch("Line 1"));
+
+                    ImportBranch import = new ImportBranch(this.manage.branchPidDic, this.manage.branchIdDic, Tree(), this.manage);
+                    if (file == xml)
+                    {
+                        Answering(null, () => typeof(BaseImport).GetMethod("ImportXml", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(import, new object[] { file }));
+                    }
+                    else
+                    {
+                        Assert.DoesNotContain(ResPub.Import_Fail, Answering(null, () => import.ImportExcel(file)));
+                    }
+                    Assert.Equal(Branch("Plant").BrchID, Branch("Line 1").PID);
+                }
+            }
+            finally
+            {
+                File.Delete(xml);
+                File.Delete(xls);
+            }
+        }
+
+        [Fact]
         public void ABranchAdministratorSeesAndChangesOnlyHisBranches()
         {
             BaseOperateBranch operate = new BaseOperateBranch(this.manage);
@@ -118,6 +200,12 @@ namespace Brilator.Tests.MCA
             Application.DoEvents();
         }
 
+        private void Select(long employeeID)
+        {
+            ListView list = this.manage.employeeListView1.listView3;
+            list.Items[this.manage.employeeListView1.employeeList.FindIndex(e => e.EmployeeID == employeeID)].Selected = true;
+        }
+
         private void Click(string ribbonButton)
         {
             typeof(EmployeeManage).GetMethod(ribbonButton + "_ItemClick", BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
@@ -135,6 +223,7 @@ namespace Brilator.Tests.MCA
         private List<string> Answering(Action<Form> answer, Action action)
         {
             List<string> told = new List<string>();
+            List<Form> answered = new List<Form>();
             List<Form> before = new List<Form>();
             foreach (Form open in Application.OpenForms)
             {
@@ -152,13 +241,13 @@ namespace Brilator.Tests.MCA
                         }
                         if (open.GetType().Name == "MessageBoxForm")
                         {
-                            // answered with its OK (or Yes) button
+                            // answered with its first button: OK, or Yes
                             Button[] buttons = (Button[])open.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
-                            Button ok = buttons == null ? null : Array.Find(buttons, b => b != null && (b.DialogResult == DialogResult.OK || b.DialogResult == DialogResult.Yes));
-                            if (ok != null && !told.Contains(MessageText(open)))
+                            if (buttons != null && buttons[0] != null && !answered.Contains(open))
                             {
+                                answered.Add(open);
                                 told.Add(MessageText(open));
-                                ok.PerformClick();
+                                buttons[0].PerformClick();
                             }
                         }
                         else if (answer != null)
@@ -199,6 +288,13 @@ namespace Brilator.Tests.MCA
             List<EmployeeInfo> found;
             Login.remoteServer.Employee_GetByID(new List<long> { employeeID }, out found);
             return found.Count == 0 ? null : found[0];
+        }
+
+        private static BranchInfo Branch(string name)
+        {
+            List<BranchInfo> branches;
+            Login.remoteServer.Brch_GetAll(out branches);
+            return branches.Find(b => b.BrchName == name);
         }
 
         private static BranchInfo Branch(long brchID)
