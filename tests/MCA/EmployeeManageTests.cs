@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -7,6 +8,7 @@ using DevExpress.XtraTreeList.Nodes;
 using Brilator.KMS;
 using Brilator.KMS.Domain;
 using Brilator.KMS.MCA;
+using Brilator.KMS.MCA.Employee.DialogForms;
 using Brilator.KMS.MCA.Employee.ExportImport;
 using Brilator.KMS.MCA.Employee.OperateBranchEmployee;
 using Brilator.KMS.MCA.Employee.UserControls;
@@ -147,6 +149,47 @@ namespace Brilator.Tests.MCA
             finally
             {
                 File.Delete(xml);
+                File.Delete(xls);
+            }
+        }
+
+        [Fact]
+        public void ImportingEmployeesFromExcelAddsTheNewAndLeavesADuplicateCodeAsTheUserChooses()
+        {
+            long old = AddEmployee("I1", BranchInfo.TOP_BRCH_ID);
+            DataTable sheet = new DataTable();
+            sheet.Columns.Add("0");
+            sheet.Columns.Add("1");
+            sheet.Rows.Add("EmployeeCode", "EmployeeName");
+            sheet.Rows.Add("I1", "New name");
+            sheet.Rows.Add("I2", "Eve");
+            DataSet data = new DataSet();
+            data.Tables.Add(sheet);
+            string xls = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
+            try
+            {
+                Brilator.KMS.Utils.ExcelHelper.ExportDataSetToExcel(data, xls, "Sheet", false);
+                Focus(BranchInfo.TOP_BRCH_ID);
+                List<string> told = Answering(form =>
+                {
+                    if (form is ImportEmployeeSelectColumns)
+                    {
+                        Press(form, "button_finish");
+                    }
+                    else if (form is ImportEmployee_SameEmployeeCode)
+                    {
+                        Press(form, "button_Skip");
+                    }
+                }, () => new ImportEmployee(this.manage.branchPidDic, this.manage.branchIdDic, Tree(), this.manage).ImportExcel(xls));
+
+                Assert.Equal("I1", Employee(old).EmployeeName);
+                List<EmployeeInfo> found;
+                Login.remoteServer.Employee_GetByEmployCode("I2", out found, false);
+                Assert.Equal(BranchInfo.TOP_BRCH_ID, Assert.Single(found).BrchID);
+                Assert.Equal(new[] { ResPub.EmployeeDao_ImportEmployeeSuccess1 + 1 + ResPub.EmployeeDao_ImportEmployeeSuccess2 }, told);
+            }
+            finally
+            {
                 File.Delete(xls);
             }
         }

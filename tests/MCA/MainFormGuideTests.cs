@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Brilator.Tests.MCA
 {
-    public class MainFormGuideTests
+    public class MainFormGuideTests : IClassFixture<ServerFixture>
     {
         private static bool Shown(MainForm form, string field)
         {
@@ -20,6 +20,9 @@ namespace Brilator.Tests.MCA
         [Fact]
         public void FirstRunGuideMovesOnByHintClicksAndTheScreensSuccesses()
         {
+            // the screens the guide opens read the server
+            string told;
+            LoginTests.LogIn("admin", out told);
             MainForm.onlineUser = new AdminInfo { AdminID = 1, AdminName = "admin" };
             Login.userNativeInfo = new UserNativeInfo(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml"));
             using (MainForm form = new MainForm())
