@@ -195,6 +195,78 @@ namespace Brilator.Tests.MCA
         }
 
         [Fact]
+        public void BranchesMoveUpAndIntoTheBranchAbove()
+        {
+            BaseOperateBranch operate = new BaseOperateBranch(this.manage);
+            long first = ((BranchInfo)operate.Add(Node(BranchInfo.TOP_BRCH_ID), "First", Tree()).Tag).BrchID;
+            long second = ((BranchInfo)operate.Add(Node(BranchInfo.TOP_BRCH_ID), "Second", Tree()).Tag).BrchID;
+            Focus(second);
+            Answering(null, () => Click("barButtonItem_Degrade"));
+            Assert.Equal(first, Branch(second).PID);
+            Focus(second);
+            Answering(null, () => Click("barButtonItem_Upgrade"));
+            Assert.Equal(BranchInfo.TOP_BRCH_ID, Branch(second).PID);
+        }
+
+        [Fact]
+        public void EmployeesAreFoundTransferredEditedAndDeleted()
+        {
+            long target = ((BranchInfo)new BaseOperateBranch(this.manage).Add(Node(BranchInfo.TOP_BRCH_ID), "Target", Tree()).Tag).BrchID;
+            long ann = AddEmployee("T1", BranchInfo.TOP_BRCH_ID);
+            Focus(BranchInfo.TOP_BRCH_ID);
+            this.manage.barEditItem_FindEmployee_text.EditValue = "T1";
+            Click("barButtonItem_FindEmployee");
+            Assert.Equal(new[] { ann }, this.manage.employeeListView1.employeeList.ConvertAll(e => e.EmployeeID));
+
+            Answering(null, () => Select(ann));
+            Answering(form =>
+            {
+                TreeView tree = (TreeView)form.Controls.Find("treeView_Branch", true)[0];
+                tree.SelectedNode = tree.Nodes.Find(target.ToString(), true)[0];
+                Press(form, "button_OK");
+            }, () => Click("barButtonItem_ShiftEmployee"));
+            Assert.Equal(target, Employee(ann).BrchID);
+
+            Focus(target);
+            Answering(null, () => Select(ann));
+            Answering(null, () => Click("barButtonItem_ModifyEmployee"));
+            this.manage.txtEmployeeName.Text = "Ann Lee";
+            Answering(null, () => this.manage.button_Save.PerformClick());
+            Assert.Equal("Ann Lee", Employee(ann).EmployeeName);
+
+            Answering(null, () => Select(ann));
+            Answering(null, () => Click("barButtonItem_DeleteEmployee"));
+            Assert.Null(Employee(ann));
+        }
+
+        [Fact]
+        public void ACustomFieldIsDefinedAndItsValueSavedWithTheEmployee()
+        {
+            long ann = AddEmployee("C1", BranchInfo.TOP_BRCH_ID);
+            Focus(BranchInfo.TOP_BRCH_ID);
+            Answering(null, () => Select(ann));
+            Answering(null, () => Click("barButtonItem_ModifyEmployee"));
+            this.manage.tabControl1.SelectTab("addition");
+            Answering(form =>
+            {
+                if (form is EmployeeAddition)
+                {
+                    Control name = form.Controls.Find("hint_TextBox__DefName", true)[0];
+                    // entering the box clears its gray hint
+                    name.ForeColor = System.Drawing.SystemColors.WindowText;
+                    name.Text = "Shirt size";
+                    Press(form, "button_Add");
+                    Press(form, "button_OK");
+                }
+            }, () => this.manage.additionDefButton.PerformClick());
+            Assert.Equal("Shirt size", this.manage.additionDefLabel1.Text);
+            this.manage.additionDefTextBox1.Text = "L";
+            Answering(null, () => this.manage.button_Save.PerformClick());
+            EmployeeAdditionInfo saved = Assert.Single(Login.remoteServer.Employee_GetAdditionInfoList(ann));
+            Assert.Equal(new[] { "Shirt size", "L" }, new[] { saved.Def.DefName, saved.Details });
+        }
+
+        [Fact]
         public void ABranchAdministratorSeesAndChangesOnlyHisBranches()
         {
             BaseOperateBranch operate = new BaseOperateBranch(this.manage);
