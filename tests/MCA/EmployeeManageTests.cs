@@ -13,6 +13,7 @@ using Brilator.KMS.MCA.Employee.ExportImport;
 using Brilator.KMS.MCA.Employee.OperateBranchEmployee;
 using Brilator.KMS.MCA.Employee.UserControls;
 using Brilator.KMS.MCA.Login_Out;
+using Brilator.KMS.MCA.Shift;
 using Brilator.KMS.Server;
 using Xunit;
 
@@ -264,6 +265,57 @@ namespace Brilator.Tests.MCA
             Answering(null, () => this.manage.button_Save.PerformClick());
             EmployeeAdditionInfo saved = Assert.Single(Login.remoteServer.Employee_GetAdditionInfoList(ann));
             Assert.Equal(new[] { "Shirt size", "L" }, new[] { saved.Def.DefName, saved.Details });
+        }
+
+        [Fact]
+        public void TheLeaversPunchRecordsAreQueried()
+        {
+            long ann = AddEmployee("R1", BranchInfo.RECYCLE_ID);
+            AddEmployee("R2", BranchInfo.TOP_BRCH_ID);
+            foreach (string code in new[] { "R1", "R2" })
+            {
+                bool added;
+                Login.remoteServer.Rcd_Add(new RcdInfo { EmployeeCode = code, RcdTime = DateTime.Today.AddHours(8), DevID = 1 }, false, null, out added);
+                Assert.True(added);
+            }
+            int shown = -1;
+            Answering(form =>
+            {
+                DateTimePicker from = (DateTimePicker)form.Controls.Find("dateFrom", true)[0];
+                from.Value = DateTime.Today.AddDays(-1);
+                Press(form, "btnQuery");
+                DataGridView grid = (DataGridView)form.Controls.Find("gridRcd", true)[0];
+                shown = grid.Rows.Count - (grid.AllowUserToAddRows ? 1 : 0);
+                form.Close();
+            }, () => Click("barButtonItem_AttQuery"));
+            Assert.Equal(1, shown);
+        }
+
+        [Fact]
+        public void AnEmployeesShiftIsSetFromTheScreenAndSavedWithHim()
+        {
+            long day = Login.remoteServer.Shift_Add(new ShiftInfo { ShiftName = "Day", ShiftType = SHIFT_TYPE.NORMAL, Period = 1, PeriodUnit = PERIOD_UNIT.DAY });
+            long ann = AddEmployee("H1", BranchInfo.TOP_BRCH_ID);
+            Focus(BranchInfo.TOP_BRCH_ID);
+            Answering(null, () => Select(ann));
+            Answering(null, () => Click("barButtonItem_ModifyEmployee"));
+            this.manage.tabControl1.SelectTab("shift");
+            Answering(form =>
+            {
+                if (form is ArrangeFromEmployee)
+                {
+                    foreach (Control shift in form.Controls.Find("panelNormalShift", true)[0].Controls)
+                    {
+                        ((RadioButton)shift).Checked = ((ShiftInfoBase)shift.Tag).ShiftID == day;
+                    }
+                    Press(form, "btnSave");
+                }
+            }, () => this.manage.button_ShiftChange.PerformClick());
+            Assert.Equal("Day", this.manage.listView1.Items[0].Text);
+            Answering(null, () => this.manage.button_Save.PerformClick());
+            List<ArrangeInfo> arranged;
+            Login.remoteServer.Arr_GetByID(ann, StaticMetods.AttBeginTime, StaticMetods.AttBeginTime.AddDays(1), out arranged);
+            Assert.Equal(day, Assert.Single(arranged).ShiftID);
         }
 
         [Fact]
