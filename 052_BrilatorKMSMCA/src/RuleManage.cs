@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-
+using Brilator.KMS.MCA.Login_Out;
 
 using Brilator.KMS.Domain;
 using Brilator.KMS.Types;
 using Brilator.KMS.Types.Rules;
-using Brilator.KMS.ConstVariables.Rules;
-using Brilator.KMS.Types.Comm;
 namespace Brilator.KMS.MCA
 {
     public partial class RuleManage : UserControl
@@ -72,7 +70,7 @@ namespace Brilator.KMS.MCA
 
                 // Every visit reloads the shifts from the server. This replaces allPeriods and any
                 // local additions or edits made on an earlier visit.
-                Program.RemoteServer.Prd_GetAll(out allPeriods);
+                Login.remoteServer.Prd_GetAll(out allPeriods);
                 updateListView(allPeriods);
             }
             //非正常日设置
@@ -99,7 +97,7 @@ namespace Brilator.KMS.MCA
         private void SetCalendarDayOfWeek()
         {
             // Assumes the current rule holds at least one BasicInfo; only the first one is used.
-            BasicInfo basicInfo = Program.AttRuleInfo_Current.listBasicInfo[0];
+            BasicInfo basicInfo = MainForm.AttRules_Current.listBasicInfo[0];
             festivalAdjust.dateNavigatorExYearCanlendar.SetFirstDayOfWeek(basicInfo.BeginOfWeek);
         }
         #endregion
@@ -179,8 +177,8 @@ namespace Brilator.KMS.MCA
             p.PeriodName = FaceInRes.NewPeriod;
             // The new shift takes its default check-in and check-out margins from the first shift
             // rule, which must exist.
-            p.BeginSpanBegin = Program.AttRuleInfo_Current.listShiftRuleInfo[0].SigninTimeSpan;     //默认对班次的设置
-            p.EndSpanEnd = Program.AttRuleInfo_Current.listShiftRuleInfo[0].SignoutTimeSpan;
+            p.BeginSpanBegin = MainForm.AttRules_Current.listShiftRuleInfo[0].SigninTimeSpan;     //默认对班次的设置
+            p.EndSpanEnd = MainForm.AttRules_Current.listShiftRuleInfo[0].SignoutTimeSpan;
 
             // The dialog edits p in place. After OK, the same instance is shown, logged and
             // appended.
@@ -316,7 +314,7 @@ namespace Brilator.KMS.MCA
             {
                 Brilator.KMS.Domain.PeriodNormal p = (Brilator.KMS.Domain.PeriodNormal)periodlistView.SelectedItems[i].Tag;
                 allPeriods.Remove(p);                               //删除班次                
-                Program.RemoteServer.Prd_RemoveByID(p.PeriodID);
+                Login.remoteServer.Prd_RemoveByID(p.PeriodID);
 
                 AddLog(SysLogType.AttDelePrd,
                     string.Format(Brilator.KMS.ResPub.Prd_PrdLog_DelePrd, p.PeriodID, p.PeriodName,
@@ -336,7 +334,7 @@ namespace Brilator.KMS.MCA
         private void AddLog(SysLogType type, string logText)
         {
             //实时日志
-            Program.RemoteServer.Log_Add(new SysLogItem(type, logText));
+            Login.remoteServer.Log_Add(new SysLogItem(type, logText));
         }
         private void periodlistView_MouseDoubleClick(object sender, MouseEventArgs e)
         {
@@ -367,12 +365,12 @@ namespace Brilator.KMS.MCA
 
                 BasicInfo newInfo = new BasicInfo();
                 getBaseSet(ref newInfo);
-                newInfo.RuleID = Program.AttRuleInfo_Current.RuleID;
+                newInfo.RuleID = MainForm.AttRules_Current.RuleID;
                 basicInfo.Add(newInfo);
 
-                if (-1 < Program.RemoteServer.AttRule_BasicInfo_Change(basicInfo))
+                if (-1 < Login.remoteServer.AttRule_BasicInfo_Change(basicInfo))
                 {
-                    Program.RemoteServer.GetBasicInfoByRuleID(Program.AttRuleInfo_Current.RuleID, ref Program.AttRuleInfo_Current);
+                    Login.remoteServer.GetBasicInfoByRuleID(MainForm.AttRules_Current.RuleID, ref MainForm.AttRules_Current);
                     MessageBox.Show(FaceInRes.baseSetSaveSuccess, Brilator.KMS.ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     updataBaseSetUI();
                 }
@@ -403,7 +401,7 @@ namespace Brilator.KMS.MCA
         /// </summary>
         private void updataBaseSetUI()
         {
-            BasicInfo basicInfo = Program.AttRuleInfo_Current.listBasicInfo[0];
+            BasicInfo basicInfo = MainForm.AttRules_Current.listBasicInfo[0];
 
             switch (basicInfo.BeginOfWeek)
             {
@@ -606,10 +604,10 @@ namespace Brilator.KMS.MCA
             {
                 // The server resets the base settings to CHS_DEFAULT_VALUE, and the rule is then
                 // reloaded so the page shows the stored result.
-                if (-1 < Program.RemoteServer.AttRule_BasicInfo_ReSet(Program.AttRuleInfo_Current.RuleID,
+                if (-1 < Login.remoteServer.AttRule_BasicInfo_ReSet(MainForm.AttRules_Current.RuleID,
                     AttRuleInfo.CHS_DEFAULT_VALUE))
                 {
-                    Program.RemoteServer.GetBasicInfoByRuleID(Program.AttRuleInfo_Current.RuleID, ref Program.AttRuleInfo_Current);
+                    Login.remoteServer.GetBasicInfoByRuleID(MainForm.AttRules_Current.RuleID, ref MainForm.AttRules_Current);
                     MessageBox.Show(FaceInRes.isNormalSet, Brilator.KMS.ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     updataBaseSetUI();
                 }
@@ -657,17 +655,17 @@ namespace Brilator.KMS.MCA
                 {
                     tagNode = new UnNormalDayInfo();
                     tagNode.DayType = DAY_TYPE.WEEKEND;
-                    tagNode.RuleID = Program.AttRuleInfo_Current.RuleID;
+                    tagNode.RuleID = MainForm.AttRules_Current.RuleID;
                     tagNode.UnNormalDate = item;
                     listUnNormalDayInfo.Add(tagNode);
                 }
             }
-            if (-1 < Program.RemoteServer.AttRule_UnNormalDay_Add(listUnNormalDayInfo))
+            if (-1 < Login.remoteServer.AttRule_UnNormalDay_Add(listUnNormalDayInfo))
             {
 
                 // After the server accepts the batch, the non-normal days are reloaded into the
                 // current rule before Refresh, so the calendar shows the stored state.
-                Program.RemoteServer.GetUnnormalDayInfoByRuleID(Program.AttRuleInfo_Current.RuleID, ref Program.AttRuleInfo_Current);
+                Login.remoteServer.GetUnnormalDayInfoByRuleID(MainForm.AttRules_Current.RuleID, ref MainForm.AttRules_Current);
                 this.festivalAdjust.dateNavigatorExYearCanlendar.Refresh();
                 MessageBox.Show(FaceInRes.RelaxAdjustSuccess, Brilator.KMS.ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -681,9 +679,9 @@ namespace Brilator.KMS.MCA
             {
                 // Replaces the rule's non-normal days with the CHS_DEFAULT_VALUE set, then reloads
                 // and redraws the calendar.
-                if (-1 < Program.RemoteServer.AttRule_UnNormalDay_ReSet(Program.AttRuleInfo_Current.RuleID, AttRuleInfo.CHS_DEFAULT_VALUE))
+                if (-1 < Login.remoteServer.AttRule_UnNormalDay_ReSet(MainForm.AttRules_Current.RuleID, AttRuleInfo.CHS_DEFAULT_VALUE))
                 {
-                    Program.RemoteServer.GetUnnormalDayInfoByRuleID(Program.AttRuleInfo_Current.RuleID, ref Program.AttRuleInfo_Current);
+                    Login.remoteServer.GetUnnormalDayInfoByRuleID(MainForm.AttRules_Current.RuleID, ref MainForm.AttRules_Current);
                     this.festivalAdjust.dateNavigatorExYearCanlendar.Refresh();
                     MessageBox.Show(FaceInRes.RenewDefaultSettingSuccess, Brilator.KMS.ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -705,15 +703,15 @@ namespace Brilator.KMS.MCA
 
                     tagNode = new UnNormalDayInfo();
                     tagNode.DayType = DAY_TYPE.HOLIDAY;
-                    tagNode.RuleID = Program.AttRuleInfo_Current.RuleID;
+                    tagNode.RuleID = MainForm.AttRules_Current.RuleID;
                     tagNode.UnNormalDate = item;
                     listUnNormalDayInfo.Add(tagNode);
 
                 }
             }
-            if (listUnNormalDayInfo != null && -1 < Program.RemoteServer.AttRule_UnNormalDay_Add(listUnNormalDayInfo))
+            if (listUnNormalDayInfo != null && -1 < Login.remoteServer.AttRule_UnNormalDay_Add(listUnNormalDayInfo))
             {
-                Program.RemoteServer.GetUnnormalDayInfoByRuleID(Program.AttRuleInfo_Current.RuleID, ref Program.AttRuleInfo_Current);
+                Login.remoteServer.GetUnnormalDayInfoByRuleID(MainForm.AttRules_Current.RuleID, ref MainForm.AttRules_Current);
                 this.festivalAdjust.dateNavigatorExYearCanlendar.Refresh();
                 MessageBox.Show(FaceInRes.FestivalAdjustSuccess, Brilator.KMS.ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -733,14 +731,14 @@ namespace Brilator.KMS.MCA
                 {
                     tagNode = new UnNormalDayInfo();
                     tagNode.DayType = 0;
-                    tagNode.RuleID = Program.AttRuleInfo_Current.RuleID;
+                    tagNode.RuleID = MainForm.AttRules_Current.RuleID;
                     tagNode.UnNormalDate = item;
                     listUnNormalDayInfo.Add(tagNode);
                 }
             }
-            if (listUnNormalDayInfo != null && -1 < Program.RemoteServer.AttRule_UnNormalDay_Add(listUnNormalDayInfo))
+            if (listUnNormalDayInfo != null && -1 < Login.remoteServer.AttRule_UnNormalDay_Add(listUnNormalDayInfo))
             {
-                Program.RemoteServer.GetUnnormalDayInfoByRuleID(Program.AttRuleInfo_Current.RuleID, ref Program.AttRuleInfo_Current);
+                Login.remoteServer.GetUnnormalDayInfoByRuleID(MainForm.AttRules_Current.RuleID, ref MainForm.AttRules_Current);
                 festivalAdjust.dateNavigatorExYearCanlendar.Refresh();
                 MessageBox.Show(FaceInRes.WorkAdjustSuccess, Brilator.KMS.ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }

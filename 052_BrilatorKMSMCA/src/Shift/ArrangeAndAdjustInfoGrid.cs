@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Brilator.KMS.Types.Rules;
 using Brilator.KMS.Domain;
-using Brilator.KMS.Domain.EntityBase;
 using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.MCA;
 using Brilator.KMS.MCA.Login_Out;

@@ -9,13 +9,9 @@ using Brilator.KMS.MCA.Login_Out;
 
 using Brilator.KMS.Domain;
 using Brilator.KMS.Remoting;
-using Brilator.KMS.Remoting.Dao;
 using Brilator.KMS.Utils;
-using Brilator.KMS.Utils.AttendanceRuler;
-using Brilator.KMS.Utils.Message;
 
 using Brilator.KMS.MCA.Shift.UserInterface;
-using Brilator.KMS.MCA.Shift.Business;
 using Brilator.KMS.MCA.Shift.OperationShift;
 
 using Brilator.KMS.MCA.Arrange.Business;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SourceGrid;
 using SourceGrid.Cells;
 using Brilator.KMS.MCA.Shift;
-using Brilator.KMS.MCA.BaseInformation.People;
 namespace Brilator.KMS.MCA.Arrange.UserInterface
 {
     public partial class SymbolsUserControl : UserControl
