@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using Brilator.KMS.MCA.Guide;
 using Brilator.KMS.MCA.Login_Out;
+using Brilator.KMS.Utils;
 
 namespace Brilator.KMS.MCA
 {
@@ -209,6 +210,13 @@ namespace Brilator.KMS.MCA
                 Login.userNativeInfo["AdminID" + onlineUser.AdminID, GuideFinishedKey] = true.ToString();
                 return;
             }
+            if (GuideAt(Initial_Guide_TYPE.PrepareWork, (int)Initial_Guide_Prepare_TYPE.Set_Rules))
+            {
+                HideHint();
+                OpenRuleManage();
+                GuideNext();
+                return;
+            }
             UserControl screen = GuideScreen();
             if (screen == null)
             {
@@ -238,6 +246,27 @@ namespace Brilator.KMS.MCA
             this.hint.SetFormPosition();
             this.hint.Visible = true;
             this.hint.Invalidate();
+        }
+
+        /// <summary>
+        /// 考勤规则 (the other version's rules screen, modal): basic settings, the calendar's
+        /// abnormal days, and their defaults
+        /// </summary>
+        private void OpenRuleManage()
+        {
+            using (Hangul_Form form = new Hangul_Form())
+            {
+                RuleManage ruleManage = new RuleManage();
+                ruleManage.Dock = DockStyle.Fill;
+                form.Controls.Add(ruleManage);
+                form.ClientSize = new System.Drawing.Size(860, 600);
+                form.StartPosition = FormStartPosition.CenterParent;
+                form.Text = ResPub.Emp_Page_Rule;
+                // the first node (basic settings) shows its page
+                TreeView ruleTypes = (TreeView)ruleManage.Controls.Find("treeViewAttRuleType", true)[0];
+                ruleTypes.SelectedNode = ruleTypes.Nodes[0];
+                form.ShowDialog(this);
+            }
         }
 
         private void EndGuide()

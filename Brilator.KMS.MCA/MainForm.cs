@@ -286,6 +286,18 @@ namespace Brilator.KMS.MCA
                         current._employeeCtrl.barButtonItem_Separation_ItemClick(null, null);
                     }
                     break;
+                case "navbaritem_arrange_ShiftEmployee":
+                    using (Shift.Arrange arrange = new Shift.Arrange())
+                    {
+                        arrange.ShowDialog(current);
+                    }
+                    break;
+                case "navbaritem_arrange_ShiftBranch":
+                    using (ShiftBranch shiftBranch = new ShiftBranch())
+                    {
+                        shiftBranch.ShowDialog(current);
+                    }
+                    break;
                 default:
                     break;
             }

@@ -36,7 +36,7 @@ namespace Brilator.KMS.MCA.Shift
         private DateTime selecteTimeEnd;
         private bool isArrange;             //true为排班情况，false为考勤情况
 
-        private Arrange.Adjust.AttAdjustBusiness adjustBusiness = new Brilator.KMS.MCA.Arrange.Adjust.AttAdjustBusiness();
+        private AttAdjustBusiness adjustBusiness = new Brilator.KMS.MCA.Arrange.Adjust.AttAdjustBusiness();
 
         /// <summary>
         /// 当用户更改选中区域的时候很生器

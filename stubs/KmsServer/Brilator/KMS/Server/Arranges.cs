@@ -21,6 +21,35 @@ namespace Brilator.KMS.Server
                 + " AND employeeid" + Db.In(employeeIDs, args) + " ORDER BY employeeid, shiftbegintime, id", args.ToArray()));
         }
 
+        /// <summary>
+        /// 清除排班 of the employee within the range: an arrangement reaching outside it keeps those parts
+        /// (with its cycle still counted from where it was)
+        /// </summary>
+        internal static void Cut(long employeeID, DateTime begin, DateTime end)
+        {
+            foreach (ArrangeInfo old in Get(new List<long>(new long[] { employeeID }), begin, end))
+            {
+                Db.Execute("DELETE FROM kqz_arrange WHERE id = @p0", old.ID);
+                DateTime oldBegin = old.ShiftBeginTime;
+                DateTime oldEnd = old.ShiftEndTime;
+                if (old.BeginPeriodDate <= AttRuleInfoMin)
+                {
+                    old.BeginPeriodDate = oldBegin;
+                }
+                if (oldBegin < begin)
+                {
+                    old.ShiftEndTime = begin.AddSeconds(-1);
+                    DataMap.Insert("kqz_arrange", old, "ID");
+                }
+                if (oldEnd > end)
+                {
+                    old.ShiftBeginTime = end.AddSeconds(1);
+                    old.ShiftEndTime = oldEnd;
+                    DataMap.Insert("kqz_arrange", old, "ID");
+                }
+            }
+        }
+
         internal static Dictionary<long, EmployeeShortInfo> Employees(List<long> employeeIDs)
         {
             Dictionary<long, EmployeeShortInfo> employees = new Dictionary<long, EmployeeShortInfo>();

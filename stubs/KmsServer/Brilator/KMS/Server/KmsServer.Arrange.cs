@@ -10,17 +10,27 @@ namespace Brilator.KMS.Server
 {
     public partial class KmsServer
     {
+        /// <summary>
+        /// 新增排班: it replaces the employee's arrangements in its range
+        /// </summary>
         public long Arr_Add(ArrangeInfo arrange)
         {
-            DataMap.Insert("kqz_arrange", arrange, "ID");
-            return 0;
+            return Arr_Add(new List<ArrangeInfo>(new ArrangeInfo[] { arrange }));
         }
 
+        /// <summary>
+        /// 新增排班 (the shifts of an intelligent arrangement share one range): the old arrangements in
+        /// their ranges go first, so the new ones do not replace each other
+        /// </summary>
         public long Arr_Add(List<ArrangeInfo> arranges)
         {
             foreach (ArrangeInfo arrange in arranges)
             {
-                Arr_Add(arrange);
+                Arranges.Cut(arrange.EmployeeID, arrange.ShiftBeginTime, arrange.ShiftEndTime);
+            }
+            foreach (ArrangeInfo arrange in arranges)
+            {
+                DataMap.Insert("kqz_arrange", arrange, "ID");
             }
             return 0;
         }
@@ -145,11 +155,20 @@ namespace Brilator.KMS.Server
             rule.listUnNormalDayInfo = Rules.GetDays(ruleID);
         }
 
+        /// <summary>
+        /// 基础设置: the week's first day, the month's first day and the weekend, as the rules screen
+        /// edits them; the rule's other basic values stay
+        /// </summary>
         public long AttRule_BasicInfo_Change(List<BasicInfo> basicInfos)
         {
             foreach (BasicInfo basic in basicInfos)
             {
-                Rules.SaveBasic(basic);
+                List<BasicInfo> stored = Rules.GetBasic(basic.RuleID);
+                BasicInfo saved = stored.Count > 0 ? stored[0] : basic;
+                saved.BeginOfWeek = basic.BeginOfWeek;
+                saved.BeginOfMonth = basic.BeginOfMonth;
+                saved.Weekend = basic.Weekend;
+                Rules.SaveBasic(saved);
             }
             return 0;
         }
