@@ -8,7 +8,6 @@ using Brilator.KMS.MCA.Login_Out;
 using Brilator.KMS.Domain;
 using Brilator.KMS.Utils;
 using Brilator.KMS.MCA.Types;
-using Brilator.KMS.Utils.Debug;
 using Brilator.KMS.Controls;
 
 namespace Brilator.KMS.MCA.Shift

@@ -2850,5 +2850,285 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("ImportEmployeeColumns_File", resourceCulture); }
         }
+        /// <summary>
+        /// {0} imported, {1} skipped (a name already used, or refused by the checks).
+        /// </summary>
+        public static string Import_Result_Count
+        {
+            get { return ResourceManager.GetString("Import_Result_Count", resourceCulture); }
+        }
+        /// <summary>
+        /// Date
+        /// </summary>
+        public static string NotRegulShift_Date
+        {
+            get { return ResourceManager.GetString("NotRegulShift_Date", resourceCulture); }
+        }
+        /// <summary>
+        /// Days:
+        /// </summary>
+        public static string NotRegulShift_Days
+        {
+            get { return ResourceManager.GetString("NotRegulShift_Days", resourceCulture); }
+        }
+        /// <summary>
+        /// First day:
+        /// </summary>
+        public static string NotRegulShift_FirstDay
+        {
+            get { return ResourceManager.GetString("NotRegulShift_FirstDay", resourceCulture); }
+        }
+        /// <summary>
+        /// Please choose the employees.
+        /// </summary>
+        public static string NotRegulShift_NoEmployee
+        {
+            get { return ResourceManager.GetString("NotRegulShift_NoEmployee", resourceCulture); }
+        }
+        /// <summary>
+        /// Irregular shifts
+        /// </summary>
+        public static string NotRegulShift_Title
+        {
+            get { return ResourceManager.GetString("NotRegulShift_Title", resourceCulture); }
+        }
+        /// <summary>
+        /// Edit period
+        /// </summary>
+        public static string PeriodSet_Modify_Title
+        {
+            get { return ResourceManager.GetString("PeriodSet_Modify_Title", resourceCulture); }
+        }
+        /// <summary>
+        /// Shift of the chosen periods
+        /// </summary>
+        public static string Period_AddToShift
+        {
+            get { return ResourceManager.GetString("Period_AddToShift", resourceCulture); }
+        }
+        /// <summary>
+        /// Delete
+        /// </summary>
+        public static string Period_Delete
+        {
+            get { return ResourceManager.GetString("Period_Delete", resourceCulture); }
+        }
+        /// <summary>
+        /// Export to Excel
+        /// </summary>
+        public static string Period_ExportExcel
+        {
+            get { return ResourceManager.GetString("Period_ExportExcel", resourceCulture); }
+        }
+        /// <summary>
+        /// Export to XML
+        /// </summary>
+        public static string Period_ExportXml
+        {
+            get { return ResourceManager.GetString("Period_ExportXml", resourceCulture); }
+        }
+        /// <summary>
+        /// Export and import
+        /// </summary>
+        public static string Period_Group_ExportImport
+        {
+            get { return ResourceManager.GetString("Period_Group_ExportImport", resourceCulture); }
+        }
+        /// <summary>
+        /// Import from XML
+        /// </summary>
+        public static string Period_Import
+        {
+            get { return ResourceManager.GetString("Period_Import", resourceCulture); }
+        }
+        /// <summary>
+        /// Edit
+        /// </summary>
+        public static string Period_Modify
+        {
+            get { return ResourceManager.GetString("Period_Modify", resourceCulture); }
+        }
+        /// <summary>
+        /// Cycle:
+        /// </summary>
+        public static string ShiftNormal_Cycle
+        {
+            get { return ResourceManager.GetString("ShiftNormal_Cycle", resourceCulture); }
+        }
+        /// <summary>
+        /// Shift of the branch
+        /// </summary>
+        public static string ShiftUse_Branch
+        {
+            get { return ResourceManager.GetString("ShiftUse_Branch", resourceCulture); }
+        }
+        /// <summary>
+        /// Default shift of the branch
+        /// </summary>
+        public static string ShiftUse_BranchDefault
+        {
+            get { return ResourceManager.GetString("ShiftUse_BranchDefault", resourceCulture); }
+        }
+        /// <summary>
+        /// Branch
+        /// </summary>
+        public static string ShiftUse_Column_Branch
+        {
+            get { return ResourceManager.GetString("ShiftUse_Column_Branch", resourceCulture); }
+        }
+        /// <summary>
+        /// Where used
+        /// </summary>
+        public static string Shift_CheckUse
+        {
+            get { return ResourceManager.GetString("Shift_CheckUse", resourceCulture); }
+        }
+        /// <summary>
+        /// Remove its arrangements
+        /// </summary>
+        public static string Shift_ClearArrange
+        {
+            get { return ResourceManager.GetString("Shift_ClearArrange", resourceCulture); }
+        }
+        /// <summary>
+        /// Cycle
+        /// </summary>
+        public static string Shift_Column_Cycle
+        {
+            get { return ResourceManager.GetString("Shift_Column_Cycle", resourceCulture); }
+        }
+        /// <summary>
+        /// Shift
+        /// </summary>
+        public static string Shift_Column_Name
+        {
+            get { return ResourceManager.GetString("Shift_Column_Name", resourceCulture); }
+        }
+        /// <summary>
+        /// Type
+        /// </summary>
+        public static string Shift_Column_Type
+        {
+            get { return ResourceManager.GetString("Shift_Column_Type", resourceCulture); }
+        }
+        /// <summary>
+        /// Unit
+        /// </summary>
+        public static string Shift_Column_Unit
+        {
+            get { return ResourceManager.GetString("Shift_Column_Unit", resourceCulture); }
+        }
+        /// <summary>
+        /// Use
+        /// </summary>
+        public static string Shift_Column_Use
+        {
+            get { return ResourceManager.GetString("Shift_Column_Use", resourceCulture); }
+        }
+        /// <summary>
+        /// Add
+        /// </summary>
+        public static string Shift_DecPrd_Add
+        {
+            get { return ResourceManager.GetString("Shift_DecPrd_Add", resourceCulture); }
+        }
+        /// <summary>
+        /// Delete shift
+        /// </summary>
+        public static string Shift_Delete
+        {
+            get { return ResourceManager.GetString("Shift_Delete", resourceCulture); }
+        }
+        /// <summary>
+        /// Delete the shift {0}? Its arrangements are removed too.
+        /// </summary>
+        public static string Shift_Delete_Ask
+        {
+            get { return ResourceManager.GetString("Shift_Delete_Ask", resourceCulture); }
+        }
+        /// <summary>
+        /// Export arrangements
+        /// </summary>
+        public static string Shift_ExportArrange
+        {
+            get { return ResourceManager.GetString("Shift_ExportArrange", resourceCulture); }
+        }
+        /// <summary>
+        /// Export shifts
+        /// </summary>
+        public static string Shift_ExportXml
+        {
+            get { return ResourceManager.GetString("Shift_ExportXml", resourceCulture); }
+        }
+        /// <summary>
+        /// hours
+        /// </summary>
+        public static string Shift_Hours
+        {
+            get { return ResourceManager.GetString("Shift_Hours", resourceCulture); }
+        }
+        /// <summary>
+        /// Import shifts
+        /// </summary>
+        public static string Shift_Import
+        {
+            get { return ResourceManager.GetString("Shift_Import", resourceCulture); }
+        }
+        /// <summary>
+        /// minutes
+        /// </summary>
+        public static string Shift_Minutes
+        {
+            get { return ResourceManager.GetString("Shift_Minutes", resourceCulture); }
+        }
+        /// <summary>
+        /// Rest on holidays
+        /// </summary>
+        public static string Shift_RestOnHoliday
+        {
+            get { return ResourceManager.GetString("Shift_RestOnHoliday", resourceCulture); }
+        }
+        /// <summary>
+        /// Rest on weekends
+        /// </summary>
+        public static string Shift_RestOnWeekend
+        {
+            get { return ResourceManager.GetString("Shift_RestOnWeekend", resourceCulture); }
+        }
+        /// <summary>
+        /// Save the changes to the shift?
+        /// </summary>
+        public static string Shift_SaveChanges_Ask
+        {
+            get { return ResourceManager.GetString("Shift_SaveChanges_Ask", resourceCulture); }
+        }
+        /// <summary>
+        /// Another shift has this name.
+        /// </summary>
+        public static string Shift_ShiftVerify_NameSame_error
+        {
+            get { return ResourceManager.GetString("Shift_ShiftVerify_NameSame_error", resourceCulture); }
+        }
+        /// <summary>
+        /// Period
+        /// </summary>
+        public static string Shift_Signin_Period
+        {
+            get { return ResourceManager.GetString("Shift_Signin_Period", resourceCulture); }
+        }
+        /// <summary>
+        /// Work time (minutes, 0 = not set):
+        /// </summary>
+        public static string Shift_Signin_WorkTime
+        {
+            get { return ResourceManager.GetString("Shift_Signin_WorkTime", resourceCulture); }
+        }
+        /// <summary>
+        /// Work time a day:
+        /// </summary>
+        public static string Shift_Sum_WorkTime
+        {
+            get { return ResourceManager.GetString("Shift_Sum_WorkTime", resourceCulture); }
+        }
     }
 }

@@ -25,5 +25,17 @@ namespace Brilator.KMS.Remoting
         void Prd_GetAll(out List<PeriodNormal> periods);
         void Prd_GetUsedShiftByID(int periodID, out List<ShiftInfoBase> shifts);
         void Prd_RemoveByID(int periodID);
+        /// <summary>
+        /// 新增时段: the new PeriodID
+        /// </summary>
+        int Prd_Add(PeriodNormal period);
+        /// <summary>
+        /// 修改时段 (the shifts that use it take the change)
+        /// </summary>
+        void Prd_Modify(PeriodNormal period);
+        /// <summary>
+        /// 删除班次 with its arrangements
+        /// </summary>
+        void Shift_RemoveByID(SHIFT_TYPE shiftType, long shiftID);
     }
 }

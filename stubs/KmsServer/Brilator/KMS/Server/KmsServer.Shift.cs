@@ -84,5 +84,33 @@ namespace Brilator.KMS.Server
         {
             Db.Execute("DELETE FROM kqz_period WHERE periodid = @p0", periodID);
         }
+
+        public int Prd_Add(PeriodNormal period)
+        {
+            return (int)DataMap.Insert("kqz_period", period, "PeriodID");
+        }
+
+        /// <summary>
+        /// 修改时段: the stored period and its copies in the shifts that use it
+        /// </summary>
+        public void Prd_Modify(PeriodNormal period)
+        {
+            Db.Execute("DELETE FROM kqz_period WHERE periodid = @p0", period.PeriodID);
+            DataMap.Insert("kqz_period", period, null);
+            Db.Execute("UPDATE kqz_shiftprd SET periodname = @p1, periodbegin = @p2, periodend = @p3, periodbeginchk = @p4, periodendchk = @p5,"
+                + " beginspanbegin = @p6, beginspanend = @p7, endspanbegin = @p8, endspanend = @p9, periodlen = @p10 WHERE periodid = @p0 AND kind = 'PeriodNormal'",
+                period.PeriodID, period.PeriodName, period.PeriodBegin, period.PeriodEnd, period.PeriodBeginChk, period.PeriodEndChk,
+                period.BeginSpanBegin, period.BeginSpanEnd, period.EndSpanBegin, period.EndSpanEnd, period.PeriodLen);
+        }
+
+        /// <summary>
+        /// 删除班次, its periods and the arrangements that use it
+        /// </summary>
+        public void Shift_RemoveByID(SHIFT_TYPE shiftType, long shiftID)
+        {
+            Shift_RemoveArrangeByID(shiftType, shiftID);
+            Db.Execute("DELETE FROM kqz_shiftprd WHERE shiftid = @p0", shiftID);
+            Db.Execute("DELETE FROM kqz_shift WHERE shiftid = @p0", shiftID);
+        }
     }
 }
