@@ -379,7 +379,7 @@ namespace Brilator.Tests.MCA
                 .Invoke(this.manage, new object[] { null, null });
         }
 
-        private static void Press(Form form, string button)
+        internal static void Press(Form form, string button)
         {
             ((Button)form.Controls.Find(button, true)[0]).PerformClick();
         }
@@ -387,7 +387,7 @@ namespace Brilator.Tests.MCA
         /// <summary>
         /// Runs the action; a dialog it opens is answered (a message box is closed and its text told).
         /// </summary>
-        private List<string> Answering(Action<Form> answer, Action action)
+        internal static List<string> Answering(Action<Form> answer, Action action)
         {
             List<string> told = new List<string>();
             List<Form> answered = new List<Form>();

@@ -40,11 +40,17 @@ namespace Brilator.Tests.MCA
                 typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(FloatHintForm._FloatHintForm, new object[] { EventArgs.Empty });
                 Assert.True(Shown(form, "_employeeCtrl"));
 
-                // The branch and the employee are reported by the employee screen; the rules step has no
-                // screen here, so the period-shift flow follows on the period screen.
+                // The branch and the employee are reported by the employee screen; the rules step opens the
+                // rules screen, and once it is closed the period-shift flow follows on the period screen.
                 MainForm.Add_Branch_Success();
                 Assert.True(Shown(form, "_employeeCtrl"));
-                MainForm.Add_Employee_Success();
+                bool rules = false;
+                EmployeeManageTests.Answering(open =>
+                {
+                    rules = open.Controls.Count > 0 && open.Controls[0] is RuleManage;
+                    open.Close();
+                }, () => MainForm.Add_Employee_Success());
+                Assert.True(rules);
                 Assert.True(Shown(form, "_prdCtrl"));
                 Assert.False(Shown(form, "_employeeCtrl"));
                 form.Close();

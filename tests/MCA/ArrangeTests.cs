@@ -1,0 +1,298 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraTreeList;
+using Brilator.KMS;
+using Brilator.KMS.Domain;
+using Brilator.KMS.MCA;
+using Brilator.KMS.MCA.Arrange.UserInterface;
+using Brilator.KMS.MCA.Employee.UserControls;
+using Brilator.KMS.MCA.Login_Out;
+using Brilator.KMS.MCA.Shift;
+using Brilator.KMS.Types.Rules;
+using Xunit;
+using static Brilator.Tests.MCA.EmployeeManageTests;
+
+namespace Brilator.Tests.MCA
+{
+    /// <summary>
+    /// Arranging shifts after a log-in: the employee shifts screen with its grid, the branch and personal arrangement
+    /// dialogs and the rules screen, against the server stand-in; the dialogs are answered as a user would.
+    /// </summary>
+    public class ArrangeTests : IClassFixture<ServerFixture>, IDisposable
+    {
+        private readonly Form host = new Form();
+        private readonly long day;
+        private readonly long night;
+        private readonly long branch;
+
+        public ArrangeTests(ServerFixture server)
+        {
+            string told;
+            Assert.Equal(DialogResult.OK, LoginTests.LogIn("admin", out told).DialogResult);
+            this.host.Show();
+            string name = Guid.NewGuid().ToString("N").Substring(0, 8);
+            this.day = Login.remoteServer.Shift_Add(new ShiftInfo { ShiftName = "Day" + name, ShiftType = SHIFT_TYPE.NORMAL, Period = 1, PeriodUnit = PERIOD_UNIT.DAY });
+            this.night = Login.remoteServer.Shift_Add(new ShiftInfoSignin { ShiftName = "Sign" + name, ShiftType = SHIFT_TYPE.SIGNIN, Period = 1, PeriodUnit = PERIOD_UNIT.DAY });
+            this.branch = Login.remoteServer.Brch_Add(new BranchInfo { BrchName = "B" + name, PID = BranchInfo.TOP_BRCH_ID });
+        }
+
+        public void Dispose()
+        {
+            this.host.Close();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void TheChosenEmployeesArrangementIsShownAndTheirShiftArrangedFromTheScreen()
+        {
+            long ann = AddEmployee("E1");
+            long bob = AddEmployee("E2");
+            ShiftEmployeeManage screen = new ShiftEmployeeManage();
+            screen.Dock = DockStyle.Fill;
+            this.host.Controls.Add(screen);
+            screen.Init();
+            Application.DoEvents();
+            Choose(screen.publicBranchEmployee1, bob);
+            Answering(form =>
+            {
+                foreach (Control shift in form.Controls.Find("panelNormalShift", true)[0].Controls)
+                {
+                    ((RadioButton)shift).Checked = ((ShiftInfoBase)shift.Tag).ShiftID == this.day;
+                }
+                Press(form, "btnSave");
+            }, () => screen.ShiftEmployeeButton_ItemClick(null, null));
+            Assert.Equal(this.day, Assert.Single(Arranged(bob, StaticMetods.AttBeginTime)).ShiftID);
+
+            // nobody chosen: the branch's listed employees are shown
+            screen.publicBranchEmployee1.employeeListView1.listView3.SelectedIndices.Clear();
+            screen.btnSearch_ItemClick(null, null);
+            Assert.Equal(new List<long> { ann, bob }, screen.arrangeGrid.EmployeeIDs);
+        }
+
+        [Fact]
+        public void ABranchsDefaultShiftIsSavedAndANewEmployeeGetsIt()
+        {
+            long old = AddEmployee("D1");
+            Answering(form =>
+            {
+                if (!(form is ShiftBranch) || form.Tag != null)
+                {
+                    return;
+                }
+                form.Tag = "answered";
+                TreeViewComboBox branches = (TreeViewComboBox)form.Controls.Find("treeViewComboBoxBrch", true)[0];
+                branches.TvTreeView.SelectedNode = FindNode(branches.TvTreeView.Nodes, this.branch);
+                typeof(ShiftBranch).GetMethod("tvBranch_AfterSelectedNode", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { branches.TvTreeView.SelectedNode });
+                foreach (Control shift in form.Controls.Find("otherShiftPanel", true)[0].Controls)
+                {
+                    ((CheckBox)shift).Checked = ((ShiftInfoBase)shift.Tag).ShiftID == this.day;
+                }
+                Press(form, "insertButton");
+                ((ComboBox)form.Controls.Find("shiftListComboBox", true)[0]).SelectedIndex = 0;
+                Later(form, "btnSaveAndQuit");
+            }, () => new ShiftBranch().ShowDialog());
+
+            ArrangeBrchShift brchShift;
+            Login.remoteServer.Arr_Brch_GetByID(this.branch, out brchShift);
+            Assert.Equal(this.day, brchShift.ListShift[brchShift.IdxDefault].ShiftID);
+            // the employee without an arrangement was given the default when asked (answered yes)
+            Assert.Equal(this.day, Assert.Single(Arranged(old, StaticMetods.AttBeginTime)).ShiftID);
+
+            long added = AddEmployee("D2");
+            List<EmployeeInfo> employees;
+            Login.remoteServer.Employee_GetByID(new List<long> { added }, out employees);
+            Answering(null, () => ArrNewEmployee.ArrangeDefaultShift4Employee(employees, this.branch));
+            ArrangeInfo arranged = Assert.Single(Arranged(added, DateTime.Today));
+            Assert.Equal(this.day, arranged.ShiftID);
+            Assert.Equal(AttRuleInfo.MAXDAY, arranged.ShiftEndTime);
+        }
+
+        [Fact]
+        public void ChosenPeopleAreArrangedOverARangeAndTheOldArrangementGivesWay()
+        {
+            long ann = AddEmployee("P1");
+            DateTime monday = DateTime.Today.AddDays(7);
+            Login.remoteServer.Arr_Add(new ArrangeInfo { EmployeeID = ann, ShiftID = this.day, ShiftType = SHIFT_TYPE.NORMAL, ShiftBeginTime = monday.AddDays(-7), ShiftEndTime = AttRuleInfo.MAXDAY });
+            List<string> told = Answering(form =>
+            {
+                if (form.Tag != null)
+                {
+                    return;
+                }
+                form.Tag = "answered";
+                if (form is Arrange)
+                {
+                    Arrange arrange = (Arrange)form;
+                    Application.DoEvents();
+                    Choose(arrange.publicBranchEmployee1, ann);
+                    arrange.dateTimeBegin.Value = monday;
+                    arrange.dateTimeEnd.Value = monday.AddDays(2);
+                    Later(form, "btnOK");
+                }
+                else if (form is ChangeShiftList)
+                {
+                    foreach (Control shift in form.Controls.Find("panel1", true)[0].Controls)
+                    {
+                        ((CheckBox)shift).Checked = ((ShiftInfoBase)shift.Tag).ShiftID == this.night;
+                    }
+                    Later(form, "btnOK");
+                }
+            }, () => new Arrange().ShowDialog());
+            Assert.Equal(new[] { ResPub.Arrange_Add_DeleteOld_ask }, told);
+
+            Assert.Equal(this.day, Assert.Single(Arranged(ann, monday.AddDays(-1))).ShiftID);
+            Assert.Equal(this.night, Assert.Single(Arranged(ann, monday)).ShiftID);
+            Assert.Equal(this.night, Assert.Single(Arranged(ann, monday.AddDays(2))).ShiftID);
+            Assert.Equal(this.day, Assert.Single(Arranged(ann, monday.AddDays(3))).ShiftID);
+        }
+
+        [Fact]
+        public void ARangeChangedInTheGridChangesThoseDaysOfThatEmployeeOnly()
+        {
+            long ann = AddEmployee("G1");
+            long bob = AddEmployee("G2");
+            DateTime begin = DateTime.Today;
+            foreach (long employee in new[] { ann, bob })
+            {
+                Login.remoteServer.Arr_Add(new ArrangeInfo { EmployeeID = employee, ShiftID = this.day, ShiftType = SHIFT_TYPE.NORMAL, ShiftBeginTime = begin, ShiftEndTime = AttRuleInfo.MAXDAY });
+            }
+            ShiftEmployeeManage screen = new ShiftEmployeeManage();
+            screen.Dock = DockStyle.Fill;
+            this.host.Controls.Add(screen);
+            screen.Init();
+            screen.dateTimeBegin.Value = begin;
+            screen.dateTimeEnd.Value = begin.AddDays(6);
+            Application.DoEvents();
+            Choose(screen.publicBranchEmployee1, ann, bob);
+            screen.btnSearch_ItemClick(null, null);
+
+            // Ann's row, the third and fourth day (columns 4 and 5 are the first two days), then a right click there
+            ArrangeAndAdjustInfoGrid grid = screen.arrangeGrid;
+            Invoke(grid, "setAttInforByRange", new SourceGrid.Range(1, 6, 1, 7));
+            Answering(form =>
+            {
+                if (form is ChangeShiftList && form.Tag == null)
+                {
+                    form.Tag = "answered";
+                    foreach (Control shift in form.Controls.Find("panel1", true)[0].Controls)
+                    {
+                        ((CheckBox)shift).Checked = ((ShiftInfoBase)shift.Tag).ShiftID == this.night;
+                    }
+                    Later(form, "btnOK");
+                }
+            }, () => Invoke(grid, "gridArrange_RightButtonClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 40, 0)));
+
+            Assert.Equal(this.day, Assert.Single(Arranged(ann, begin.AddDays(1))).ShiftID);
+            Assert.Equal(this.night, Assert.Single(Arranged(ann, begin.AddDays(2))).ShiftID);
+            Assert.Equal(this.night, Assert.Single(Arranged(ann, begin.AddDays(3))).ShiftID);
+            Assert.Equal(this.day, Assert.Single(Arranged(ann, begin.AddDays(4))).ShiftID);
+            Assert.Equal(this.day, Assert.Single(Arranged(bob, begin.AddDays(2))).ShiftID);
+            // the grid shows the sign-in shift on those two days of Ann's row only
+            SourceGrid.Grid cells = (SourceGrid.Grid)typeof(ArrangeAndAdjustInfoGrid).GetField("gridArrange", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+            Assert.Equal(new[] { false, false, true, true, false, false, false }, Days(cells, 1, c => c == System.Drawing.Color.LightPink));
+            Assert.Equal(new[] { false, false, false, false, false, false, false }, Days(cells, 2, c => c == System.Drawing.Color.LightPink));
+        }
+
+        [Fact]
+        public void TheRulesScreenSavesTheWeekendMarksHolidaysAndRestoresTheDefaults()
+        {
+            int dayHour = MainForm.AttRules_Current.listBasicInfo[0].DayHour;
+            RuleManage rules = new RuleManage();
+            rules.Dock = DockStyle.Fill;
+            this.host.Controls.Add(rules);
+            Application.DoEvents();
+            TreeView types = (TreeView)rules.Controls.Find("treeViewAttRuleType", true)[0];
+            types.SelectedNode = types.Nodes[0];
+            ((CheckBox)rules.Controls.Find("checkBoxWeekend6", true)[0]).Checked = false;
+            Assert.Equal(new[] { FaceInRes.baseSetSaveSuccess }, Answering(null, () => Invoke(rules, "btnSaveSet_ItemClick", null, null)));
+            Assert.Equal(new List<DayOfWeek> { DayOfWeek.Sunday }, MainForm.AttRules_Current.listBasicInfo[0].Weekend.listWeekend);
+            Assert.Equal(dayHour, MainForm.AttRules_Current.listBasicInfo[0].DayHour);
+            Assert.False(MainForm.AttRules_Current.IsWeekend(NextSaturday()));
+
+            types.SelectedNode = types.Nodes[2];
+            DateNavigatorEx calendar = ((FestivalAdjust)rules.Controls.Find("festivalAdjust", true)[0]).dateNavigatorExYearCanlendar;
+            calendar.SetSelectionRange(NextSaturday(), NextSaturday().AddDays(1));
+            Answering(null, () => Invoke(rules, "btnFestivalAdjust_ItemClick", null, null));
+            Assert.True(MainForm.AttRules_Current.IsFesta(NextSaturday().AddDays(1)));
+            Answering(null, () => Invoke(rules, "btnNormalRenew_ItemClick", null, null));
+            Assert.False(MainForm.AttRules_Current.IsFesta(NextSaturday().AddDays(1)));
+
+            Answering(null, () => Invoke(rules, "btnNormalSet2_ItemClick", null, null));
+            Assert.True(MainForm.AttRules_Current.IsWeekend(NextSaturday()));
+        }
+
+        private long AddEmployee(string code)
+        {
+            return Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code + this.branch, EmployeeName = code, BrchID = this.branch });
+        }
+
+        private static List<ArrangeInfo> Arranged(long employeeID, DateTime day)
+        {
+            List<ArrangeInfo> arranged;
+            Login.remoteServer.Arr_GetByID(employeeID, day.Date, day.Date.AddDays(1).AddSeconds(-1), out arranged);
+            return arranged;
+        }
+
+        /// <summary>The user clicks the branch in the picker's tree and selects the employees in its list.</summary>
+        private void Choose(PublicBranchEmployee picker, params long[] employeeIDs)
+        {
+            TreeList tree = picker.depatTree1.treeList1;
+            picker.depatTree1.ReSetAddTreeViewDic();
+            picker.treeList1_AfterFocusNode(null, new NodeEventArgs(tree.FindNodeByID(picker.depatTree1.AddTreeViewDic[this.branch])));
+            foreach (long employeeID in employeeIDs)
+            {
+                picker.employeeListView1.listView3.Items[picker.employeeListView1.employeeList.FindIndex(e => e.EmployeeID == employeeID)].Selected = true;
+            }
+        }
+
+        private static TreeNode FindNode(TreeNodeCollection nodes, long brchID)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (((BranchInfo)node.Tag).BrchID == brchID)
+                {
+                    return node;
+                }
+                TreeNode found = FindNode(node.Nodes, brchID);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        private static bool[] Days(SourceGrid.Grid cells, int row, Func<System.Drawing.Color, bool> test)
+        {
+            List<bool> days = new List<bool>();
+            for (int column = 4; column < cells.ColumnsCount; column++)
+            {
+                days.Add(test(((SourceGrid.Cells.Views.Cell)cells[row, column].View).BackColor));
+            }
+            return days.ToArray();
+        }
+
+        private static DateTime NextSaturday()
+        {
+            DateTime day = DateTime.Today.AddDays(1);
+            while (day.DayOfWeek != DayOfWeek.Saturday)
+            {
+                day = day.AddDays(1);
+            }
+            return day;
+        }
+
+        /// <summary>The button is pressed once the answering returns (the dialogs it opens are answered in turn).</summary>
+        private static void Later(Form form, string button)
+        {
+            form.BeginInvoke((Action)(() => Press(form, button)));
+        }
+
+        private static void Invoke(object target, string method, params object[] args)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+    }
+}
