@@ -23,7 +23,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
         private NumericUpDown upDownPeriod;
         private ComboBox comboBoxPeriodUnit;
         private Button btnNewPeriod;
-        private ListBox listBoxDays;
+        private ListView listViewDays;
         private PeriodListCheckBox periodListCheckBox;
 
         private ShiftInfo shift;
@@ -42,7 +42,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
             this.upDownPeriod = new NumericUpDown();
             this.comboBoxPeriodUnit = new ComboBox();
             this.btnNewPeriod = new Button();
-            this.listBoxDays = new ListBox();
+            this.listViewDays = new ListView();
             this.periodListCheckBox = new PeriodListCheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.upDownPeriod)).BeginInit();
             this.SuspendLayout();
@@ -83,14 +83,19 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
             this.btnNewPeriod.UseVisualStyleBackColor = true;
             this.btnNewPeriod.Click += new EventHandler(this.btnNewPeriod_Click);
             // 
-            // listBoxDays
+            // listViewDays: 周期中的日子
             // 
-            this.listBoxDays.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
-            this.listBoxDays.IntegralHeight = false;
-            this.listBoxDays.Location = new Point(3, 34);
-            this.listBoxDays.Name = "listBoxDays";
-            this.listBoxDays.Size = new Size(130, 270);
-            this.listBoxDays.SelectedIndexChanged += new EventHandler(this.listBoxDays_SelectedIndexChanged);
+            this.listViewDays.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
+            this.listViewDays.Columns.Add(ResPub.Day, 110);
+            this.listViewDays.FullRowSelect = true;
+            this.listViewDays.HeaderStyle = ColumnHeaderStyle.None;
+            this.listViewDays.HideSelection = false;
+            this.listViewDays.Location = new Point(3, 34);
+            this.listViewDays.MultiSelect = false;
+            this.listViewDays.Name = "listViewDays";
+            this.listViewDays.Size = new Size(130, 270);
+            this.listViewDays.View = View.Details;
+            this.listViewDays.SelectedIndexChanged += new EventHandler(this.listViewDays_SelectedIndexChanged);
             // 
             // periodListCheckBox
             // 
@@ -107,7 +112,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
             this.Controls.Add(this.upDownPeriod);
             this.Controls.Add(this.comboBoxPeriodUnit);
             this.Controls.Add(this.btnNewPeriod);
-            this.Controls.Add(this.listBoxDays);
+            this.Controls.Add(this.listViewDays);
             this.Controls.Add(this.periodListCheckBox);
             this.Name = "ShiftNormalDetail";
             this.Size = new Size(632, 307);
@@ -294,8 +299,8 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
         /// </summary>
         private void fitDays()
         {
-            int selected = Math.Max(this.listBoxDays.SelectedIndex, 0);
-            this.listBoxDays.Items.Clear();
+            int selected = Math.Max(selectedDay(), 0);
+            this.listViewDays.Items.Clear();
             if (this.shift == null)
             {
                 showDay();
@@ -312,9 +317,9 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
             }
             for (int i = 0; i < count; i++)
             {
-                this.listBoxDays.Items.Add(dayName(i));
+                this.listViewDays.Items.Add(dayName(i));
             }
-            this.listBoxDays.SelectedIndex = Math.Min(selected, count - 1);
+            this.listViewDays.Items[Math.Min(selected, count - 1)].Selected = true;
         }
 
         /// <summary>
@@ -323,7 +328,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
         private void showDay()
         {
             List<PeriodNormal> checks = new List<PeriodNormal>();
-            int day = this.listBoxDays.SelectedIndex;
+            int day = selectedDay();
             if (this.shift != null && day >= 0 && day < this.shift.ListPrdList.Count)
             {
                 foreach (PeriodBase period in this.shift.ListPrdList[day])
@@ -360,7 +365,15 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
             }
         }
 
-        private void listBoxDays_SelectedIndexChanged(object sender, EventArgs e)
+        /// <summary>
+        /// 选中的日子 (-1: none)
+        /// </summary>
+        private int selectedDay()
+        {
+            return this.listViewDays.SelectedIndices.Count == 0 ? -1 : this.listViewDays.SelectedIndices[0];
+        }
+
+        private void listViewDays_SelectedIndexChanged(object sender, EventArgs e)
         {
             showDay();
         }
@@ -370,7 +383,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
         /// </summary>
         private void gridPeriod_Changed(object sender, EventArgs e)
         {
-            int day = this.listBoxDays.SelectedIndex;
+            int day = selectedDay();
             if (this.shift == null || day < 0 || !this.periodListCheckBox.Enabled)
             {
                 return;
