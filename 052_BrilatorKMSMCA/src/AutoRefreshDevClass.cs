@@ -147,7 +147,7 @@ namespace Brilator.KMS.MCA
 
                             if (lstRcds.Count > 0)
                             {
-                                refreshRcdDelegate(lstRcds.GetRcd4ShowList(item));
+                                refreshRcdDelegate(StaticMetods.GetRcd4ShowList(lstRcds, item));
                             }
                         }
                     }

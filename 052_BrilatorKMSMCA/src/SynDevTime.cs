@@ -9,7 +9,6 @@ using Brilator.KMS.Domain;
 using Brilator.KMS.Config;
 using Brilator.KMS.Types;
 using Brilator.FaceID.HWDeviceOperation;
-using Brilator.KMS.DAO;
 namespace Brilator.KMS.MCA
 {
     /// <summary>
@@ -105,9 +104,9 @@ namespace Brilator.KMS.MCA
             {
                 DeviceOperation.SetDeviceInfo(di, dt);
                 MessageBox.Show(ResPub.Dev_TimeSync + dt.ToString(),ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                Program.RemoteServer.Log_Add(new SysLogItem(SysLogType.SysLogType_24_DevSyncTime, 
+                Login_Out.Login.remoteServer.Log_Add(new SysLogItem(SysLogType.SysLogType_24_DevSyncTime, 
                     String.Format(ResPub.DevLog_SynTime, 
-                    di.DevID, di.DevName, di.IPAddress)));
+                    di.DevID, di.DevName, di.IPAddress), MainForm.onlineUser.AdminName));
             }
             catch (Exception ex)
             {

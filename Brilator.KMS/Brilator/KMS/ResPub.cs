@@ -504,7 +504,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("DevAdmin_Supervisor", resourceCulture); }
         }
         /// <summary>
-        /// Clock of device {0} ({1}) set to {2}
+        /// Clock of device {0} ({1}, {2}) set
         /// </summary>
         public static string DevLog_SynTime
         {
@@ -707,7 +707,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Dev_SynTimeError", resourceCulture); }
         }
         /// <summary>
-        /// Set clock
+        /// The device clock is set to 
         /// </summary>
         public static string Dev_TimeSync
         {
@@ -2233,7 +2233,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Tip_ProcData", resourceCulture); }
         }
         /// <summary>
-        /// The file could not be read.
+        /// Read error
         /// </summary>
         public static string Tip_ReadError
         {
@@ -2849,6 +2849,83 @@ namespace Brilator.KMS
         public static string ImportEmployeeColumns_File
         {
             get { return ResourceManager.GetString("ImportEmployeeColumns_File", resourceCulture); }
+        }
+        /// <summary>
+        /// Device ID
+        /// </summary>
+        public static string DevCol_ID
+        {
+            get { return ResourceManager.GetString("DevCol_ID", resourceCulture); }
+        }
+        /// <summary>
+        /// Device name
+        /// </summary>
+        public static string DevCol_Name
+        {
+            get { return ResourceManager.GetString("DevCol_Name", resourceCulture); }
+        }
+        /// <summary>
+        /// State
+        /// </summary>
+        public static string DevCol_State
+        {
+            get { return ResourceManager.GetString("DevCol_State", resourceCulture); }
+        }
+        /// <summary>
+        /// Connection
+        /// </summary>
+        public static string DevCol_CommType
+        {
+            get { return ResourceManager.GetString("DevCol_CommType", resourceCulture); }
+        }
+        /// <summary>
+        /// IP address
+        /// </summary>
+        public static string DevCol_IP
+        {
+            get { return ResourceManager.GetString("DevCol_IP", resourceCulture); }
+        }
+        /// <summary>
+        /// Employees
+        /// </summary>
+        public static string DevCol_Emp
+        {
+            get { return ResourceManager.GetString("DevCol_Emp", resourceCulture); }
+        }
+        /// <summary>
+        /// Records
+        /// </summary>
+        public static string DevCol_Rcd
+        {
+            get { return ResourceManager.GetString("DevCol_Rcd", resourceCulture); }
+        }
+        /// <summary>
+        /// Administrators
+        /// </summary>
+        public static string DevCol_Admin
+        {
+            get { return ResourceManager.GetString("DevCol_Admin", resourceCulture); }
+        }
+        /// <summary>
+        /// Version
+        /// </summary>
+        public static string DevCol_Edition
+        {
+            get { return ResourceManager.GetString("DevCol_Edition", resourceCulture); }
+        }
+        /// <summary>
+        /// Serial number
+        /// </summary>
+        public static string DevCol_Serial
+        {
+            get { return ResourceManager.GetString("DevCol_Serial", resourceCulture); }
+        }
+        /// <summary>
+        /// Photos
+        /// </summary>
+        public static string DevCol_Pic
+        {
+            get { return ResourceManager.GetString("DevCol_Pic", resourceCulture); }
         }
     }
 }
