@@ -2927,5 +2927,89 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("DevCol_Pic", resourceCulture); }
         }
+        /// <summary>
+        /// Another device has this ID.
+        /// </summary>
+        public static string DevTip_IDExist
+        {
+            get { return ResourceManager.GetString("DevTip_IDExist", resourceCulture); }
+        }
+        /// <summary>
+        /// Please enter the device name.
+        /// </summary>
+        public static string DevTip_NoName
+        {
+            get { return ResourceManager.GetString("DevTip_NoName", resourceCulture); }
+        }
+        /// <summary>
+        /// Password:
+        /// </summary>
+        public static string Dev_CommPassword
+        {
+            get { return ResourceManager.GetString("Dev_CommPassword", resourceCulture); }
+        }
+        /// <summary>
+        /// Device {0} ({1}, {2}) added
+        /// </summary>
+        public static string DevLog_AddDev
+        {
+            get { return ResourceManager.GetString("DevLog_AddDev", resourceCulture); }
+        }
+        /// <summary>
+        /// Device settings
+        /// </summary>
+        public static string Dev_Group_Settings
+        {
+            get { return ResourceManager.GetString("Dev_Group_Settings", resourceCulture); }
+        }
+        /// <summary>
+        /// Upload and U-disk
+        /// </summary>
+        public static string Dev_Group_UDisk
+        {
+            get { return ResourceManager.GetString("Dev_Group_UDisk", resourceCulture); }
+        }
+        /// <summary>
+        /// Device information
+        /// </summary>
+        public static string Btn_ReadDevInfo
+        {
+            get { return ResourceManager.GetString("Btn_ReadDevInfo", resourceCulture); }
+        }
+        /// <summary>
+        /// Device clock
+        /// </summary>
+        public static string Btn_SynTime
+        {
+            get { return ResourceManager.GetString("Btn_SynTime", resourceCulture); }
+        }
+        /// <summary>
+        /// Name table
+        /// </summary>
+        public static string Btn_NameTable
+        {
+            get { return ResourceManager.GetString("Btn_NameTable", resourceCulture); }
+        }
+        /// <summary>
+        /// New records
+        /// </summary>
+        public static string Dev_NewRecords
+        {
+            get { return ResourceManager.GetString("Dev_NewRecords", resourceCulture); }
+        }
+        /// <summary>
+        /// Punch time
+        /// </summary>
+        public static string RcdCol_Time
+        {
+            get { return ResourceManager.GetString("RcdCol_Time", resourceCulture); }
+        }
+        /// <summary>
+        /// New records stored: {0}
+        /// </summary>
+        public static string Dev_DownRcdNew
+        {
+            get { return ResourceManager.GetString("Dev_DownRcdNew", resourceCulture); }
+        }
     }
 }

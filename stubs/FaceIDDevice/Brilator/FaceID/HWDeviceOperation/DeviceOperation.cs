@@ -45,12 +45,14 @@ namespace Brilator.FaceID.HWDeviceOperation
         }
 
         /// <summary>
-        /// 检测设备: State 0 if the terminal answers, 1 (and an exception) if not.
+        /// 检测设备: State 0 and the counts the terminal reports if it answers, State 1 (and an
+        /// exception) if not.
         /// </summary>
         public static void DetectDevice(DevInfoEx di)
         {
             di.State = 1;
-            TerminalFolder.Open(di);
+            TerminalFolder t = TerminalFolder.Open(di);
+            t.ReadInfo(di);
             di.State = 0;
         }
 
