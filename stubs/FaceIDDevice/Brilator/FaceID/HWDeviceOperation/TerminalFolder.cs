@@ -81,8 +81,13 @@ namespace Brilator.FaceID.HWDeviceOperation
             s["Mask"] = "255.255.255.0";
             s["Gateway"] = dot > 0 ? ip.Substring(0, dot) + ".1" : "";
             s["Password"] = "";
-            s["Mac"] = "00:11:22:33:" + (Math.Abs(ip.GetHashCode()) % 256).ToString("X2") + ":" + (ip.Length % 256).ToString("X2");
-            s["Serial"] = "68" + (Math.Abs(ip.GetHashCode()) % 1000000).ToString("D6");
+            int sum = 0;
+            foreach (char ch in ip)
+            {
+                sum = (sum * 31 + ch) % 1000000;
+            }
+            s["Mac"] = "00:11:22:33:" + (sum % 256).ToString("X2") + ":" + (sum / 256 % 256).ToString("X2");
+            s["Serial"] = "68" + sum.ToString("D6");
             s["Edition"] = "1.0.0";
             s["ClockOffset"] = "0";
             s["EmpPermitted"] = "3000";
