@@ -504,7 +504,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("DevAdmin_Supervisor", resourceCulture); }
         }
         /// <summary>
-        /// Clock of device {0} ({1}) set to {2}
+        /// Clock of device {0} ({1}, {2}) set
         /// </summary>
         public static string DevLog_SynTime
         {
@@ -707,7 +707,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Dev_SynTimeError", resourceCulture); }
         }
         /// <summary>
-        /// Set clock
+        /// The device clock is set to 
         /// </summary>
         public static string Dev_TimeSync
         {
@@ -2233,7 +2233,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Tip_ProcData", resourceCulture); }
         }
         /// <summary>
-        /// The file could not be read.
+        /// Read error
         /// </summary>
         public static string Tip_ReadError
         {
@@ -3129,6 +3129,167 @@ namespace Brilator.KMS
         public static string Shift_Sum_WorkTime
         {
             get { return ResourceManager.GetString("Shift_Sum_WorkTime", resourceCulture); }
+        }
+        /// <summary>
+        /// Device ID
+        /// </summary>
+        public static string DevCol_ID
+        {
+            get { return ResourceManager.GetString("DevCol_ID", resourceCulture); }
+        }
+        /// <summary>
+        /// Device name
+        /// </summary>
+        public static string DevCol_Name
+        {
+            get { return ResourceManager.GetString("DevCol_Name", resourceCulture); }
+        }
+        /// <summary>
+        /// State
+        /// </summary>
+        public static string DevCol_State
+        {
+            get { return ResourceManager.GetString("DevCol_State", resourceCulture); }
+        }
+        /// <summary>
+        /// Connection
+        /// </summary>
+        public static string DevCol_CommType
+        {
+            get { return ResourceManager.GetString("DevCol_CommType", resourceCulture); }
+        }
+        /// <summary>
+        /// IP address
+        /// </summary>
+        public static string DevCol_IP
+        {
+            get { return ResourceManager.GetString("DevCol_IP", resourceCulture); }
+        }
+        /// <summary>
+        /// Employees
+        /// </summary>
+        public static string DevCol_Emp
+        {
+            get { return ResourceManager.GetString("DevCol_Emp", resourceCulture); }
+        }
+        /// <summary>
+        /// Records
+        /// </summary>
+        public static string DevCol_Rcd
+        {
+            get { return ResourceManager.GetString("DevCol_Rcd", resourceCulture); }
+        }
+        /// <summary>
+        /// Administrators
+        /// </summary>
+        public static string DevCol_Admin
+        {
+            get { return ResourceManager.GetString("DevCol_Admin", resourceCulture); }
+        }
+        /// <summary>
+        /// Version
+        /// </summary>
+        public static string DevCol_Edition
+        {
+            get { return ResourceManager.GetString("DevCol_Edition", resourceCulture); }
+        }
+        /// <summary>
+        /// Serial number
+        /// </summary>
+        public static string DevCol_Serial
+        {
+            get { return ResourceManager.GetString("DevCol_Serial", resourceCulture); }
+        }
+        /// <summary>
+        /// Photos
+        /// </summary>
+        public static string DevCol_Pic
+        {
+            get { return ResourceManager.GetString("DevCol_Pic", resourceCulture); }
+        }
+        /// <summary>
+        /// Another device has this ID.
+        /// </summary>
+        public static string DevTip_IDExist
+        {
+            get { return ResourceManager.GetString("DevTip_IDExist", resourceCulture); }
+        }
+        /// <summary>
+        /// Please enter the device name.
+        /// </summary>
+        public static string DevTip_NoName
+        {
+            get { return ResourceManager.GetString("DevTip_NoName", resourceCulture); }
+        }
+        /// <summary>
+        /// Password:
+        /// </summary>
+        public static string Dev_CommPassword
+        {
+            get { return ResourceManager.GetString("Dev_CommPassword", resourceCulture); }
+        }
+        /// <summary>
+        /// Device {0} ({1}, {2}) added
+        /// </summary>
+        public static string DevLog_AddDev
+        {
+            get { return ResourceManager.GetString("DevLog_AddDev", resourceCulture); }
+        }
+        /// <summary>
+        /// Device settings
+        /// </summary>
+        public static string Dev_Group_Settings
+        {
+            get { return ResourceManager.GetString("Dev_Group_Settings", resourceCulture); }
+        }
+        /// <summary>
+        /// Upload and U-disk
+        /// </summary>
+        public static string Dev_Group_UDisk
+        {
+            get { return ResourceManager.GetString("Dev_Group_UDisk", resourceCulture); }
+        }
+        /// <summary>
+        /// Device information
+        /// </summary>
+        public static string Btn_ReadDevInfo
+        {
+            get { return ResourceManager.GetString("Btn_ReadDevInfo", resourceCulture); }
+        }
+        /// <summary>
+        /// Device clock
+        /// </summary>
+        public static string Btn_SynTime
+        {
+            get { return ResourceManager.GetString("Btn_SynTime", resourceCulture); }
+        }
+        /// <summary>
+        /// Name table
+        /// </summary>
+        public static string Btn_NameTable
+        {
+            get { return ResourceManager.GetString("Btn_NameTable", resourceCulture); }
+        }
+        /// <summary>
+        /// New records
+        /// </summary>
+        public static string Dev_NewRecords
+        {
+            get { return ResourceManager.GetString("Dev_NewRecords", resourceCulture); }
+        }
+        /// <summary>
+        /// Punch time
+        /// </summary>
+        public static string RcdCol_Time
+        {
+            get { return ResourceManager.GetString("RcdCol_Time", resourceCulture); }
+        }
+        /// <summary>
+        /// New records stored: {0}
+        /// </summary>
+        public static string Dev_DownRcdNew
+        {
+            get { return ResourceManager.GetString("Dev_DownRcdNew", resourceCulture); }
         }
     }
 }
