@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Brilator.KMS.Domain;
 using Brilator.KMS.MCA;
+using Brilator.KMS.MCA.Dev;
 using Brilator.KMS.MCA.Guide;
 using Brilator.KMS.MCA.Login_Out;
 using Xunit;
@@ -36,8 +37,25 @@ namespace Brilator.Tests.MCA
                 MainForm.Add_Employee_Success();
                 Assert.True(Shown(form, "_devManage"));
 
-                // Clicking the hint runs the step's action and moves on: new branch, on the employee screen.
-                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(FloatHintForm._FloatHintForm, new object[] { EventArgs.Empty });
+                // Clicking the hint runs the step's action (the add-device dialog, cancelled here) and moves on:
+                // new branch, on the employee screen.
+                using (Timer cancel = new Timer { Interval = 200 })
+                {
+                    cancel.Tick += delegate
+                    {
+                        foreach (Form open in Application.OpenForms)
+                        {
+                            if (open is AddDevForm)
+                            {
+                                open.Close();
+                                break;
+                            }
+                        }
+                    };
+                    cancel.Start();
+                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(FloatHintForm._FloatHintForm, new object[] { EventArgs.Empty });
+                    cancel.Stop();
+                }
                 Assert.True(Shown(form, "_employeeCtrl"));
 
                 // The branch and the employee are reported by the employee screen; the rules step has no
