@@ -13,7 +13,6 @@ using Brilator.KMS.Domain;
 using Brilator.KMS.MCA.Employee.UserControls;
 using Brilator.KMS.Types;
 using Brilator.KMS.Utils;
-using Brilator.KMS.Utils.WindowHandler;
 
 #endregion
 

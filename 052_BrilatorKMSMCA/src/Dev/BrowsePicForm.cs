@@ -8,7 +8,6 @@ using Brilator.KMS.Types;
 using System.Text.RegularExpressions;
 using Brilator.KMS.Domain;
 using Brilator.KMS.Config;
-using KMS.Controls;
 using Brilator.KMS.MCA.Properties;
 using DevExpress.XtraNavBar;
 

@@ -5,18 +5,12 @@ using KGui2 = Brilator.KMS.Controls.Controls;
 using System.Drawing;
 using System.Windows.Forms;
 using Login = Brilator.KMS.MCA.Login_Out.Login;
-using Msg = Brilator.KMS.Utils.OprMessage;
-using DataBase = Brilator.SCF.Net.SysException;
 using ResMCA =  Brilator.KMS.MCA.Properties.Resources;
 using Domain = Brilator.KMS.Domain;
-using Dev = Brilator.KMS.Device;
 using CC = Brilator.KMS.Utils.PublicStaticMethod;
-using Lang = Brilator.KMS.LanguageResource.LanguageResource;
-using Method = Brilator.KMS.Utils.OprType.OprMethod;
 using Res = Brilator.KMS.ResPub;
 using Server = Brilator.KMS.Remoting;
 using Type = Brilator.KMS.Types;
-using Utils = Brilator.KMS.Utils.ConstUtils;
 
 namespace Brilator.KMS.MCA.Dev
 {

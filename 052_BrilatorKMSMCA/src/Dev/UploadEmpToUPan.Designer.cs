@@ -179,7 +179,7 @@ namespace Brilator.KMS.MCA.Dev
                     return;
                 }
                 EmpWithoutModuleWhenUp2DevTip EmpWithoutModuleWhenUp2DevTipForm = new EmpWithoutModuleWhenUp2DevTip(emplistNoMdl);
-                if (EmpWithoutModuleWhenUp2DevTipForm.ShowDialog() == System.Windows.Forms.DialogResult.OK)
+                if (EmpWithoutModuleWhenUp2DevTipForm.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                     return;
             }
 

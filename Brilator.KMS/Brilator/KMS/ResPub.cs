@@ -2850,5 +2850,103 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("ImportEmployeeColumns_File", resourceCulture); }
         }
-    }
+            /// <summary>
+        /// {0} of the chosen employees have no face template and are left out. Go on with the others?
+        /// </summary>
+        public static string Dev_EmpNoMdlTip
+        {
+            get { return ResourceManager.GetString("Dev_EmpNoMdlTip", resourceCulture); }
+        }
+        /// <summary>
+        /// Administrator code
+        /// </summary>
+        public static string Dev_AdmCode
+        {
+            get { return ResourceManager.GetString("Dev_AdmCode", resourceCulture); }
+        }
+        /// <summary>
+        /// Administrator name
+        /// </summary>
+        public static string Dev_AdmName
+        {
+            get { return ResourceManager.GetString("Dev_AdmName", resourceCulture); }
+        }
+        /// <summary>
+        /// Role
+        /// </summary>
+        public static string Dev_AdmType
+        {
+            get { return ResourceManager.GetString("Dev_AdmType", resourceCulture); }
+        }
+        /// <summary>
+        /// Device ID
+        /// </summary>
+        public static string Dev_DevID
+        {
+            get { return ResourceManager.GetString("Dev_DevID", resourceCulture); }
+        }
+        /// <summary>
+        /// Device name
+        /// </summary>
+        public static string Dev_DevName
+        {
+            get { return ResourceManager.GetString("Dev_DevName", resourceCulture); }
+        }
+        /// <summary>
+        /// Templates
+        /// </summary>
+        public static string Dev_ModelCount
+        {
+            get { return ResourceManager.GetString("Dev_ModelCount", resourceCulture); }
+        }
+        /// <summary>
+        /// Check type
+        /// </summary>
+        public static string Dev_CheckType
+        {
+            get { return ResourceManager.GetString("Dev_CheckType", resourceCulture); }
+        }
+        /// <summary>
+        /// Select all
+        /// </summary>
+        public static string Dev_SelectAll
+        {
+            get { return ResourceManager.GetString("Dev_SelectAll", resourceCulture); }
+        }
+        /// <summary>
+        /// Save to database
+        /// </summary>
+        public static string Dev_Save2DB
+        {
+            get { return ResourceManager.GetString("Dev_Save2DB", resourceCulture); }
+        }
+        /// <summary>
+        /// Check the employees to save. A new code is added to the unclassed employees; a stored employee takes the template from the file.
+        /// </summary>
+        public static string Dev_ChooseEmp2DBHint
+        {
+            get { return ResourceManager.GetString("Dev_ChooseEmp2DBHint", resourceCulture); }
+        }
+        /// <summary>
+        /// Check the administrators to save. An administrator whose code is stored replaces the stored one.
+        /// </summary>
+        public static string Dev_ChooseAdm2DBHint
+        {
+            get { return ResourceManager.GetString("Dev_ChooseAdm2DBHint", resourceCulture); }
+        }
+        /// <summary>
+        /// {0} employees added, {1} stored employees updated.
+        /// </summary>
+        public static string Dev_EmpSaved
+        {
+            get { return ResourceManager.GetString("Dev_EmpSaved", resourceCulture); }
+        }
+        /// <summary>
+        /// {0} administrators saved.
+        /// </summary>
+        public static string Dev_AdmSaved
+        {
+            get { return ResourceManager.GetString("Dev_AdmSaved", resourceCulture); }
+        }
+}
 }

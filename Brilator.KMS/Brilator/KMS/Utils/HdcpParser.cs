@@ -142,6 +142,39 @@ namespace Brilator.KMS.Utils
         }
 
         /// <summary>
+        /// 读管理员文件 (SetAdministrator lines; other lines are passed over). The administrators are
+        /// of the given device type; an unknown type name reads as an enroller.
+        /// </summary>
+        public static List<DevAdminInfo> ParseFileToAdmInfoList(string fileName, string devType, ProgressbarForm progress)
+        {
+            List<DevAdminInfo> admins = new List<DevAdminInfo>();
+            string[] lines = ReadLines(fileName);
+            for (int i = 0; i < lines.Length; i++)
+            {
+                if (progress != null && progress.Cancel)
+                {
+                    break;
+                }
+                Dictionary<string, string> args = ParseLine(lines[i], AdminCmd);
+                if (args == null)
+                {
+                    continue;
+                }
+                DevAdminInfo admin = new DevAdminInfo();
+                admin.DevAdminCode = Arg(args, "id");
+                admin.DevAdminName = Arg(args, "name");
+                admin.DevAdminType = Arg(args, "type") == Manager_TYPE.MANAGER_SUPERVISOR.ToString() ? Manager_TYPE.MANAGER_SUPERVISOR : Manager_TYPE.MANAGER_ENROLLER;
+                admin.DevType = devType;
+                admins.Add(admin);
+                if (progress != null)
+                {
+                    progress.FuncProgress((uint)lines.Length, (uint)(i + 1), (i + 1) + "/" + lines.Length, admin.DevAdminCode + " " + admin.DevAdminName);
+                }
+            }
+            return admins;
+        }
+
+        /// <summary>
         /// 读记录文件 (Record lines; a line whose time does not read is passed over)
         /// </summary>
         public static List<RcdInfo> ParseFileToRcdInfoList(long devID, string devType, string fileName, ProgressbarForm progress)

@@ -38,5 +38,29 @@ namespace Brilator.KMS.Server
             Db.Execute("INSERT OR REPLACE INTO kqz_dev (" + string.Join(",", DevColumns) + ") VALUES (" + Db.Names(0, DevColumns.Length) + ")",
                 Db.Values(device, DevColumns));
         }
+
+        /// <summary>
+        /// kqz_devadmin 的列, each a DevAdminInfo property
+        /// </summary>
+        static readonly string[] DevAdminColumns = new string[] { "devadmincode", "devadminname", "devadmintype", "devtype" };
+
+        /// <summary>
+        /// 设备管理员 whose code or name contains the text (case ignored), by code
+        /// </summary>
+        public void DevAdmin_GetByStr(string condition, out List<DevAdminInfo> admins)
+        {
+            string text = "%" + (condition ?? "").Trim().ToLowerInvariant() + "%";
+            admins = Db.Read<DevAdminInfo>(Db.Query("SELECT * FROM kqz_devadmin WHERE lower(devadmincode) LIKE @p0 OR lower(devadminname) LIKE @p0"
+                + " ORDER BY devadmincode", text));
+        }
+
+        /// <summary>
+        /// 保存设备管理员 under its code (a stored one with this code is replaced)
+        /// </summary>
+        public void DevAdmin_Modify(DevAdminInfo admin)
+        {
+            Db.Execute("INSERT OR REPLACE INTO kqz_devadmin (" + string.Join(",", DevAdminColumns) + ") VALUES (" + Db.Names(0, DevAdminColumns.Length) + ")",
+                Db.Values(admin, DevAdminColumns));
+        }
     }
 }

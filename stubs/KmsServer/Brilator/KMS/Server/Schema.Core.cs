@@ -31,6 +31,8 @@ namespace Brilator.KMS.Server
             @"CREATE TABLE IF NOT EXISTS kqz_dev (
                 devid INTEGER PRIMARY KEY, devname TEXT, devtype TEXT, devpwd TEXT, ipaddress TEXT, mask TEXT, gateway TEXT,
                 mac TEXT, serial TEXT, edition TEXT, commtype INTEGER, state INTEGER, lastrcdtime DATETIME)",
+            @"CREATE TABLE IF NOT EXISTS kqz_devadmin (
+                devadmincode TEXT PRIMARY KEY, devadminname TEXT, devadmintype INTEGER, devtype TEXT)",
             @"CREATE TABLE IF NOT EXISTS kqz_rcd (
                 rcdid INTEGER PRIMARY KEY, employeeid INTEGER NOT NULL, employeecode TEXT NOT NULL, rcdtime DATETIME NOT NULL,
                 rcdtype INTEGER, devid INTEGER, imgid INTEGER)",
