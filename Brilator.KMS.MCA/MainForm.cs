@@ -286,6 +286,30 @@ namespace Brilator.KMS.MCA
                         current._employeeCtrl.barButtonItem_Separation_ItemClick(null, null);
                     }
                     break;
+                case "nbidownup_barBtnUpEmp2U":
+                    if (current.ShowPlace(current._devManage))
+                    {
+                        current._devManage.barBtnUpEmp2U_ItemClick(null, null);
+                    }
+                    break;
+                case "nbidownup_barBtnUpAdm2U":
+                    if (current.ShowPlace(current._devManage))
+                    {
+                        current._devManage.barBtnUpAdm2U_ItemClick(null, null);
+                    }
+                    break;
+                case "nbidownup_barBtnUpAdmMod":
+                    if (current.ShowPlace(current._devManage))
+                    {
+                        current._devManage.barBtnUpAdmMod_ItemClick(null, null);
+                    }
+                    break;
+                case "nbidownup_barBtnBrowsePic":
+                    if (current.ShowPlace(current._devManage))
+                    {
+                        current._devManage.barBtnBrowsePic_ItemClick(null, null);
+                    }
+                    break;
                 default:
                     break;
             }

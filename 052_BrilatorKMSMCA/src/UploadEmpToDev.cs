@@ -307,7 +307,7 @@ namespace Brilator.KMS.MCA
             {
 
             string[] names;
-            ChooseDevType cdt;
+            Dev.EmpChooseDevType cdt;
             string type;
             List<EmployeeInfo> filteredEmplist;
             FolderBrowserDialog fbd;
@@ -327,7 +327,7 @@ namespace Brilator.KMS.MCA
                 }
                 // empList holds at least one employee here, because the all-without-HdcpInfo case
                 // returned earlier. Its first entry's DevType is what ChooseDevType receives.
-                cdt = new ChooseDevType(empList[0].DevType, names);
+                cdt = new Dev.EmpChooseDevType(empList[0].DevType);
                 cdt.ShowDialog();
                 // A null selection means the operator closed the type dialog without choosing a
                 // type, so nothing is exported.
@@ -653,7 +653,7 @@ namespace Brilator.KMS.MCA
                     // The success log line uses emps.Count, but the message box uses successCount.
                     // These differ when the upload was cancelled or stopped early with no errors
                     // recorded.
-                    Program.RemoteServer.Log_Add(new SysLogItem(SysLogType.服务端_设备_上传用户, string.Format(ResNew.Dev_UpEmpSuccess, di.DevID, emps.Count)));
+                    Login_Out.Login.remoteServer.Log_Add(new SysLogItem(SysLogType.服务端_设备_上传用户, string.Format(ResNew.Dev_UpEmpSuccess, di.DevID, emps.Count), MainForm.onlineUser.AdminName));
                     MessageBox.Show(String.Format(ResNew.Dev_UpEmpSuccess, di.DevID,  successCount), ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
@@ -661,10 +661,10 @@ namespace Brilator.KMS.MCA
                     string res = errorInfo.ToString();
                     // The fail count is emps.Count minus successCount, so employees never reached
                     // because of a break, cancel or missing photo are counted as failed too.
-                    Program.RemoteServer.Log_Add(new SysLogItem(SysLogType.服务端_设备_上传用户,
+                    Login_Out.Login.remoteServer.Log_Add(new SysLogItem(SysLogType.服务端_设备_上传用户,
                                                       String.Format(ResNew.Dev_UpEmpFail, di.DevID,
                                                                     emps.Count, successCount, emps.Count - successCount,
-                                                                   res)));
+                                                                   res), MainForm.onlineUser.AdminName));
                 MessageBox.Show(String.Format(ResNew.Dev_UpEmpFail, di.DevID, emps.Count, successCount, emps.Count - successCount, res), ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             }

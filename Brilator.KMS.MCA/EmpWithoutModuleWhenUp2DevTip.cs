@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using Brilator.KMS.Domain;
 using Brilator.KMS.Utils;
 
-namespace Brilator.KMS.MCA.Dev
+namespace Brilator.KMS.MCA
 {
     /// <summary>
     /// 无模板员工提示 (employees without a face template are left out of an upload or export):
