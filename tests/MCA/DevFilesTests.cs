@@ -4,8 +4,10 @@ using System.IO;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
+using Brilator.FaceID.HWDeviceOperation;
 using Brilator.KMS;
 using Brilator.KMS.Domain;
+using Brilator.KMS.MCA;
 using Brilator.KMS.MCA.Dev;
 using Brilator.KMS.MCA.Login_Out;
 using Brilator.KMS.Types;
@@ -139,6 +141,45 @@ namespace Brilator.Tests.MCA
             List<RcdInfo> rcds;
             Login.remoteServer.Rcd_GetByEmployeeIDs(new List<long> { Stored("R1").EmployeeID }, new DateTime(2024, 3, 1), new DateTime(2024, 3, 2), out rcds);
             Assert.Equal(2, rcds.Count);
+        }
+
+        [Fact]
+        public void AnUploadToATerminalWritesTheChosenEmployeesWithTemplatesToIt()
+        {
+            AddEmployee("9101", "Ann", "t1");
+            AddEmployee("9102", "Bob", "t2");
+            AddEmployee("9103", "Cid", null);
+            AddEmployee("9104", "Dan", "t4");
+            DeviceOperation.DataDir = this.folder;
+            string terminal = Directory.CreateDirectory(Path.Combine(this.folder, "10.0.9.1")).FullName;
+            DevInfoEx di = Devices()[0];
+            di.IPAddress = "10.0.9.1";
+            di.CommType = COMMUNICATE_TYPE.IP;
+            di.DevPwd = "";
+
+            List<string> told;
+            using (UploadEmpToDev upload = new UploadEmpToDev(di))
+            {
+                upload.Show();
+                Press(upload, "btnSearch");
+                ListView list = (ListView)upload.Controls.Find("listView3", true)[0];
+                foreach (ListViewItem lvi in list.Items)
+                {
+                    lvi.Selected = ((EmployeeInfo)lvi.Tag).EmployeeCode != "9104";
+                }
+                // Cid has no template: the tip is answered "go on", and Ann and Bob are uploaded.
+                told = Answering(form => Press(form, "button_OK"), () => Press(upload, "btnOK"));
+            }
+            Assert.Equal(new[] { string.Format(ResNew.Dev_UpEmpSuccess, di.DevID, 2) }, told);
+            List<string> held = new List<string>();
+            foreach (string line in File.ReadAllLines(Path.Combine(terminal, "employees.txt")))
+            {
+                if (!line.StartsWith("#"))
+                {
+                    held.Add(line.Split('\t')[0] + " " + line.Split('\t')[1]);
+                }
+            }
+            Assert.Equal(new[] { "9101 Ann", "9102 Bob" }, held);
         }
 
         /// <summary>
