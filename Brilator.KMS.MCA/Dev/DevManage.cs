@@ -39,6 +39,7 @@ namespace Brilator.KMS.MCA.Dev
         public DevManage()
         {
             InitializeComponent();
+            InitializeFilesGroup();
         }
 
         #region ISubForm
