@@ -292,6 +292,12 @@ namespace Brilator.KMS.MCA
                         arrange.ShowDialog(current);
                     }
                     break;
+                case "nbiattrecadjust_Att_IntelligentShiftMatch":
+                    if (current.ShowPlace(current._attAdjust))
+                    {
+                        current._attAdjust.btnIntelligentShiftMatch_ItemClick(null, null);
+                    }
+                    break;
                 case "navbaritem_arrange_ShiftBranch":
                     using (ShiftBranch shiftBranch = new ShiftBranch())
                     {

@@ -3130,5 +3130,117 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("Shift_Sum_WorkTime", resourceCulture); }
         }
+        /// <summary>
+        /// Adjustment of employee {0} added: {1} {2} to {3}
+        /// </summary>
+        public static string NewAtt_AddAttLogInfo
+        {
+            get { return ResourceManager.GetString("NewAtt_AddAttLogInfo", resourceCulture); }
+        }
+        /// <summary>
+        /// {0} adjustments saved.
+        /// </summary>
+        public static string NewAtt_Added
+        {
+            get { return ResourceManager.GetString("NewAtt_Added", resourceCulture); }
+        }
+        /// <summary>
+        /// The adjustments could not be saved.
+        /// </summary>
+        public static string NewAtt_AddFailed
+        {
+            get { return ResourceManager.GetString("NewAtt_AddFailed", resourceCulture); }
+        }
+        /// <summary>
+        /// Adjustment for {0} employees
+        /// </summary>
+        public static string NewAtt_Employees
+        {
+            get { return ResourceManager.GetString("NewAtt_Employees", resourceCulture); }
+        }
+        /// <summary>
+        /// Missed punch
+        /// </summary>
+        public static string NewAtt_MissedPunch
+        {
+            get { return ResourceManager.GetString("NewAtt_MissedPunch", resourceCulture); }
+        }
+        /// <summary>
+        /// Kind:
+        /// </summary>
+        public static string NewAtt_Type
+        {
+            get { return ResourceManager.GetString("NewAtt_Type", resourceCulture); }
+        }
+        /// <summary>
+        /// From:
+        /// </summary>
+        public static string NewAtt_Begin
+        {
+            get { return ResourceManager.GetString("NewAtt_Begin", resourceCulture); }
+        }
+        /// <summary>
+        /// To:
+        /// </summary>
+        public static string NewAtt_End
+        {
+            get { return ResourceManager.GetString("NewAtt_End", resourceCulture); }
+        }
+        /// <summary>
+        /// New adjustment
+        /// </summary>
+        public static string NewAtt_Title
+        {
+            get { return ResourceManager.GetString("NewAtt_Title", resourceCulture); }
+        }
+        /// <summary>
+        /// Delete adjustments
+        /// </summary>
+        public static string AttAdjust_DeleteAdjust
+        {
+            get { return ResourceManager.GetString("AttAdjust_DeleteAdjust", resourceCulture); }
+        }
+        /// <summary>
+        /// Overtime audit
+        /// </summary>
+        public static string AttAdjust_OverTimeAudit
+        {
+            get { return ResourceManager.GetString("AttAdjust_OverTimeAudit", resourceCulture); }
+        }
+        /// <summary>
+        /// No overtime of the chosen employees and days waits for confirmation.
+        /// </summary>
+        public static string AttAdjust_NoOverTimeToAudit
+        {
+            get { return ResourceManager.GetString("AttAdjust_NoOverTimeToAudit", resourceCulture); }
+        }
+        /// <summary>
+        /// Shift
+        /// </summary>
+        public static string AttAdjust_Result_Shift
+        {
+            get { return ResourceManager.GetString("AttAdjust_Result_Shift", resourceCulture); }
+        }
+        /// <summary>
+        /// Periods [sign-in - sign-out]
+        /// </summary>
+        public static string AttAdjust_Result_Periods
+        {
+            get { return ResourceManager.GetString("AttAdjust_Result_Periods", resourceCulture); }
+        }
+        /// <summary>
+        /// Adjustments
+        /// </summary>
+        public static string AttAdjust_Result_Adjusts
+        {
+            get { return ResourceManager.GetString("AttAdjust_Result_Adjusts", resourceCulture); }
+        }
+        /// <summary>
+        /// --
+        /// </summary>
+        public static string AttAdjust_Result_NoPunch
+        {
+            get { return ResourceManager.GetString("AttAdjust_Result_NoPunch", resourceCulture); }
+        }
     }
 }

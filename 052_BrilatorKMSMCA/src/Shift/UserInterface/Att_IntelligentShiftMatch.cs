@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Brilator.KMS.Utils;
-using Brilator.KMS.MCA.Log;
 using Brilator.KMS.Remoting;
 using Brilator.KMS.Domain;
 using Brilator.KMS.MCA.Login_Out;
@@ -58,7 +57,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
         {
             base.OnLoad(e);
 
-            this.MainForm.PopUpForm_LinkClicked(new DevExpress.XtraNavBar.NavBarItem("nbiattrecadjust_Att_IntelligentShiftMatch"), null);
+            MainForm.PopUpForm_LinkClicked(new DevExpress.XtraNavBar.NavBarItem("nbiattrecadjust_Att_IntelligentShiftMatch"), null);
         }
 
         /// <summary>

@@ -104,14 +104,14 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                         if (periodFromListPeriod.PrdType == PRD_TYPE.PT_VACATION)
                         {
                             bool hasTranslate = false;
-                            for (int i = 0; i < MCA.Shift.MainForm.AttRules_Current.listVacationShiftRatio.Count; i++)
+                            for (int i = 0; i < MainForm.AttRules_Current.listVacationShiftRatio.Count; i++)
                             {
                                 // REST periods are cast to PeriodRest, and their RestType is
                                 // matched against the current rules' vacation types. The first
                                 // matching rule supplies the display name.
-                                if (((PeriodRest)periodFromListPeriod).RestType.Equals((int)MCA.Shift.MainForm.AttRules_Current.listVacationShiftRatio[i].VacaType))
+                                if (((PeriodRest)periodFromListPeriod).RestType.Equals((int)MainForm.AttRules_Current.listVacationShiftRatio[i].VacaType))
                                 {
-                                    item.SubItems.Add(MCA.Shift.MainForm.AttRules_Current.listVacationShiftRatio[i].AbItemName);
+                                    item.SubItems.Add(MainForm.AttRules_Current.listVacationShiftRatio[i].AbItemName);
                                     hasTranslate = true;
                                     break;
                                 }
@@ -126,13 +126,13 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                         else if (periodFromListPeriod.PrdType == PRD_TYPE.PT_OUT)
                         {
                             bool hasOuttype=false;
-                            for (int i = 0; i < MCA.Shift.MainForm.AttRules_Current.listOutShiftRatio.Count; i++)
+                            for (int i = 0; i < MainForm.AttRules_Current.listOutShiftRatio.Count; i++)
                             {
                                 // OUT periods are also read as PeriodRest, and their RestType is
                                 // matched against the out types.
-                                if (((PeriodRest)periodFromListPeriod).RestType.Equals((int)MCA.Shift.MainForm.AttRules_Current.listOutShiftRatio[i].OutType))
+                                if (((PeriodRest)periodFromListPeriod).RestType.Equals((int)MainForm.AttRules_Current.listOutShiftRatio[i].OutType))
                                 {
-                                    item.SubItems.Add(MCA.Shift.MainForm.AttRules_Current.listOutShiftRatio[i].AbItemName);
+                                    item.SubItems.Add(MainForm.AttRules_Current.listOutShiftRatio[i].AbItemName);
                                     hasOuttype = true;
                                     break;
                                 }
@@ -212,7 +212,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                     ISysLogDao sldao = MCA.Login_Out.Login.remoteServer;
                     SysLogItem logInfo = new SysLogItem(SysLogType.DELETE_ADJUST, string.Format(ResPub.NewAtt_DelAttLogInfo, listEmp[0].EmployeeCode.ToString(),
                     OperationShift.OperateString.GetAdjustType(periodDel), periodDel.PeriodBegin.ToString("yyyy-MM-dd HH:mm"), periodDel.PeriodEnd.ToString("yyyy-MM-dd HH:mm"))
-                    , MCA.Shift.MainForm.onlineUser.AdminName);
+                    , MainForm.onlineUser.AdminName);
                     sldao.Log_Add(logInfo);
                 }
 

@@ -33,6 +33,10 @@ namespace Brilator.KMS.Remoting
         /// 0 = ok
         /// </summary>
         long Adjust_Remove(PeriodBase adjust);
+        /// <summary>
+        /// 新增调整: the list comes back with the adjustments stored, PeriodID filled in; 0 = ok
+        /// </summary>
+        long Adjust_Add(ref List<PeriodBase> adjusts);
         long Adjust_ModifyOverTimePrdStatus(List<PeriodBase> overtimes, OVERTIMESTATUS status);
         // 考勤结果: each employee's shift of each day with its periods matched to the punches, and the day's adjustments
         void AttendInfo_GetByEmpIDList(List<long> employeeIDs, DateTime begin, DateTime end, out List<AttendInfo> infos);

@@ -34,6 +34,7 @@ namespace Brilator.KMS.Server
                 info.Rules = employee;
                 info.ListShift = views.FindAll(delegate(ArrangeShift v) { return v.employeeShortInfo.EmployeeID == employee.EmployeeID && v.Shift != null; });
                 List<RcdInfo> punches = Punches(employee, begin.Date.AddDays(-1), end.Date.AddDays(2));
+                AddMissedPunches(punches, employee, adjusts);
                 for (DateTime day = begin.Date; day <= end.Date; day = day.AddDays(1))
                 {
                     ArrangeShift view = DayArrange(info.ListShift, day);
@@ -62,6 +63,41 @@ namespace Brilator.KMS.Server
             punches = punches.FindAll(delegate(RcdInfo r) { return r.RcdTime >= begin && r.RcdTime < end; });
             punches.Sort(delegate(RcdInfo a, RcdInfo b) { return a.RcdTime.CompareTo(b.RcdTime); });
             return punches;
+        }
+
+        /// <summary>
+        /// 缺卡调整 (PT_CASUALADDITIONAL): its begin and end stand for the punches the employee missed, so the periods
+        /// match them as punches. Their RcdID (above MissedPunchID, from the adjustment's PeriodID) tells them apart.
+        /// </summary>
+        static void AddMissedPunches(List<RcdInfo> punches, EmployeeInfo employee, List<PeriodBase> adjusts)
+        {
+            foreach (PeriodBase adjust in adjusts)
+            {
+                PeriodWork work = adjust as PeriodWork;
+                if (work == null || work.EmployeeID != employee.EmployeeID || adjust.PrdType != PRD_TYPE.PT_CASUALADDITIONAL)
+                {
+                    continue;
+                }
+                punches.Add(MissedPunch(employee, adjust.PeriodBegin, MissedPunchID + adjust.PeriodID * 2L));
+                if (adjust.PeriodEnd != adjust.PeriodBegin)
+                {
+                    punches.Add(MissedPunch(employee, adjust.PeriodEnd, MissedPunchID + adjust.PeriodID * 2L + 1));
+                }
+            }
+            punches.Sort(delegate(RcdInfo a, RcdInfo b) { return a.RcdTime.CompareTo(b.RcdTime); });
+        }
+
+        internal const long MissedPunchID = 1L << 40;
+
+        static RcdInfo MissedPunch(EmployeeInfo employee, DateTime time, long id)
+        {
+            RcdInfo punch = new RcdInfo();
+            punch.RcdID = id;
+            punch.EmployeeCode = employee.EmployeeCode;
+            punch.EmployeeName = employee.EmployeeName;
+            punch.BrchName = employee.BranchName;
+            punch.RcdTime = time;
+            return punch;
         }
 
         /// <summary>

@@ -116,6 +116,18 @@ namespace Brilator.KMS.Server
             return 0;
         }
 
+        /// <summary>
+        /// 新增调整 (overtime, missed punch, absence, out, trip, leave): each stored as its own row
+        /// </summary>
+        public long Adjust_Add(ref List<PeriodBase> adjusts)
+        {
+            foreach (PeriodBase adjust in adjusts)
+            {
+                adjust.PeriodID = (int)DataMap.Insert("kqz_adjust", adjust, "PeriodID", "kind", adjust.GetType().Name);
+            }
+            return 0;
+        }
+
         public long Adjust_ModifyOverTimePrdStatus(List<PeriodBase> overtimes, OVERTIMESTATUS status)
         {
             foreach (PeriodBase overtime in overtimes)
