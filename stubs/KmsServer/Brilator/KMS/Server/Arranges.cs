@@ -80,7 +80,7 @@ namespace Brilator.KMS.Server
                 List<ArrangeInfo> own = arranges.FindAll(delegate(ArrangeInfo a) { return a.EmployeeID == employeeID; });
                 foreach (ArrangeInfo arrange in own)
                 {
-                    ShiftInfoBase shift = Shift(shifts, arrange.ShiftID);
+                    ShiftInfoBase shift = arrange.ShiftType == SHIFT_TYPE.INTEL ? IntelShift(arrange.ShiftID) : Shift(shifts, arrange.ShiftID);
                     if (shift != null)
                     {
                         views.Add(View(employee, shift, arrange.ShiftBeginTime, arrange.ShiftEndTime,
@@ -132,6 +132,19 @@ namespace Brilator.KMS.Server
                 shifts[shiftID] = shiftID == 0 ? null : Shifts.Get(shiftID);
             }
             return shifts[shiftID];
+        }
+
+        /// <summary>
+        /// 智能排班的班次: a copy of the shift marked INTEL, as the arrangement holds it among the others of its range
+        /// </summary>
+        static ShiftInfoBase IntelShift(long shiftID)
+        {
+            ShiftInfoBase shift = Shifts.Get(shiftID);
+            if (shift != null)
+            {
+                shift.ShiftType = SHIFT_TYPE.INTEL;
+            }
+            return shift;
         }
 
         static ArrangeShift View(EmployeeShortInfo employee, ShiftInfoBase shift, DateTime begin, DateTime end, DateTime periodDate, bool isDefault)
