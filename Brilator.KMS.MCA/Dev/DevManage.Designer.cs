@@ -59,6 +59,7 @@ namespace Brilator.KMS.MCA.Dev
             this.ribbonPage1.Groups.Add(this.ribbonPageGroupDevSet);
             this.ribbonPage1.Groups.Add(this.ribbonPageGroupUDisk);
             this.ribbonControl1.Pages.Add(this.ribbonPage1);
+            this.ribbonControl1.Height = 120;
             this.ribbonControl1.Dock = DockStyle.Top;
             // 
             // splitContainer1: the terminals above, the records downloaded below
