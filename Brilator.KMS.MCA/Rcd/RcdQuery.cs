@@ -7,12 +7,13 @@ using System.Windows.Forms;
 
 using Brilator.KMS.Domain;
 using Brilator.KMS.Utils;
+using Brilator.KMS.Utils.RcdImExport;
 using Brilator.KMS.MCA.Login_Out;
 
 namespace Brilator.KMS.MCA.Rcd
 {
     /// <summary>
-    /// 打卡记录查询 (punch records of a branch or one employee over a date range)
+    /// 打卡记录查询 (punch records of a branch or one employee over a date range, and their import and export)
     /// </summary>
     public class RcdQuery : UserControl
     {
@@ -26,10 +27,13 @@ namespace Brilator.KMS.MCA.Rcd
         private Label labelTo;
         private DateTimePicker dateTo;
         private Button btnQuery;
+        private Button btnImport;
+        private Button btnExport;
         private DataGridView gridRcd;
 
         private List<BranchInfo> branchList = new List<BranchInfo>();
         private List<EmployeeInfo> employeeList = new List<EmployeeInfo>();
+        private List<RcdExpStruct> rcdList = new List<RcdExpStruct>();
         private bool isRecycle_Branch = false;
         private DateTime attStartTimePreset = DateTime.MinValue;
 
@@ -78,6 +82,8 @@ namespace Brilator.KMS.MCA.Rcd
             this.labelTo = new Label();
             this.dateTo = new DateTimePicker();
             this.btnQuery = new Button();
+            this.btnImport = new Button();
+            this.btnExport = new Button();
             this.gridRcd = new DataGridView();
             this.panelCondition.SuspendLayout();
             ((ISupportInitialize)(this.gridRcd)).BeginInit();
@@ -153,6 +159,24 @@ namespace Brilator.KMS.MCA.Rcd
             this.btnQuery.Text = ResPub.Btn_Search;
             this.btnQuery.Click += new EventHandler(this.btnQuery_Click);
             // 
+            // btnImport
+            // 
+            this.btnImport.Location = new System.Drawing.Point(524, 6);
+            this.btnImport.Name = "btnImport";
+            this.btnImport.Size = new System.Drawing.Size(90, 24);
+            this.btnImport.TabIndex = 5;
+            this.btnImport.Text = ResPub.RcdQuery_Import;
+            this.btnImport.Click += new EventHandler(this.btnImport_Click);
+            // 
+            // btnExport
+            // 
+            this.btnExport.Location = new System.Drawing.Point(620, 6);
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new System.Drawing.Size(90, 24);
+            this.btnExport.TabIndex = 6;
+            this.btnExport.Text = ResPub.RcdQuery_Export;
+            this.btnExport.Click += new EventHandler(this.btnExport_Click);
+            // 
             // panelCondition
             // 
             this.panelCondition.Controls.Add(this.labelBranch);
@@ -164,6 +188,8 @@ namespace Brilator.KMS.MCA.Rcd
             this.panelCondition.Controls.Add(this.labelTo);
             this.panelCondition.Controls.Add(this.dateTo);
             this.panelCondition.Controls.Add(this.btnQuery);
+            this.panelCondition.Controls.Add(this.btnImport);
+            this.panelCondition.Controls.Add(this.btnExport);
             this.panelCondition.Dock = DockStyle.Top;
             this.panelCondition.Name = "panelCondition";
             this.panelCondition.Size = new System.Drawing.Size(640, 72);
@@ -178,7 +204,7 @@ namespace Brilator.KMS.MCA.Rcd
             this.gridRcd.ReadOnly = true;
             this.gridRcd.RowHeadersVisible = false;
             this.gridRcd.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.gridRcd.TabIndex = 5;
+            this.gridRcd.TabIndex = 7;
             // 
             // RcdQuery
             // 
@@ -254,13 +280,64 @@ namespace Brilator.KMS.MCA.Rcd
                     employeeIDs.Add(employee.EmployeeID);
                 }
             }
-            this.gridRcd.DataSource = GetRcdTable(employeeIDs, this.dateFrom.Value.Date, this.dateTo.Value.Date.AddDays(1));
+            this.rcdList = GetRcdList(employeeIDs, this.dateFrom.Value.Date, this.dateTo.Value.Date.AddDays(1));
+            this.gridRcd.DataSource = GetRcdTable(this.rcdList);
+        }
+
+        /// <summary>
+        /// 导入记录: an XML record file chosen by the user; the server leaves out the records it holds already
+        /// </summary>
+        private void btnImport_Click(object sender, EventArgs e)
+        {
+            new RcdImExport(null, true, this.ParentForm);
+            this.btnQuery_Click(sender, e);
+        }
+
+        /// <summary>
+        /// 导出记录: the records shown, to an XML, Excel or NC file chosen by the user
+        /// </summary>
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            new RcdImExport(this.rcdList, false, this.ParentForm);
+        }
+
+        /// <summary>
+        /// 查询记录: the punches as the record files write them, the time as yyyy-MM-dd HH:mm:ss
+        /// </summary>
+        private List<RcdExpStruct> GetRcdList(List<long> employeeIDs, DateTime begin, DateTime end)
+        {
+            List<RcdExpStruct> list = new List<RcdExpStruct>();
+            if (employeeIDs.Count == 0)
+            {
+                return list;
+            }
+            Dictionary<string, string> realCodes = new Dictionary<string, string>();
+            foreach (EmployeeInfo employee in this.employeeList)
+            {
+                realCodes[employee.EmployeeCode] = employee.RealEmployeeCode;
+            }
+            List<RcdInfo> rcds;
+            Login.remoteServer.Rcd_GetByEmployeeIDs(employeeIDs, begin, end, out rcds);
+            foreach (RcdInfo rcd in rcds)
+            {
+                RcdExpStruct item = new RcdExpStruct();
+                item.EmployeeCode = rcd.EmployeeCode;
+                realCodes.TryGetValue(rcd.EmployeeCode, out item.RealEmployeeCode);
+                item.EmployeeName = rcd.EmployeeName;
+                item.BrchName = rcd.BrchName;
+                item.RcdTime = rcd.RcdTime.ToString("yyyy-MM-dd HH:mm:ss");
+                item.RcdTypeId = ((int)rcd.RcdType).ToString();
+                item.DevID = rcd.DevID.ToString();
+                item.ImgId = rcd.ImgID.ToString();
+                list.Add(item);
+            }
+            return list;
         }
 
         /// <summary>
         /// 打卡记录表: the columns of the record export (ResPub.RcdImEx_Excelheader) but the image
         /// </summary>
-        private DataTable GetRcdTable(List<long> employeeIDs, DateTime begin, DateTime end)
+        private DataTable GetRcdTable(List<RcdExpStruct> rcds)
         {
             string[] header = ResPub.RcdImEx_Excelheader.Split(new string[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries);
             DataTable table = new DataTable();
@@ -268,18 +345,10 @@ namespace Brilator.KMS.MCA.Rcd
             {
                 table.Columns.Add(header[i], typeof(string));
             }
-            if (employeeIDs.Count == 0)
+            foreach (RcdExpStruct rcd in rcds)
             {
-                return table;
-            }
-
-            List<RcdInfo> rcds;
-            Login.remoteServer.Rcd_GetByEmployeeIDs(employeeIDs, begin, end, out rcds);
-            foreach (RcdInfo rcd in rcds)
-            {
-                table.Rows.Add(rcd.EmployeeCode, rcd.EmployeeName, rcd.BrchName,
-                    rcd.RcdTime.ToString("yyyy-MM-dd"), rcd.RcdTime.ToString("HH:mm:ss"),
-                    rcd.RcdType == RCD_TYPE.OUT ? ResPub.RCDTYPE_OUT : "", rcd.DevID.ToString());
+                table.Rows.Add(rcd.EmployeeCode, rcd.RealEmployeeCode, rcd.EmployeeName, rcd.BrchName, rcd.RcdTime,
+                    rcd.RcdTypeId == ((int)RCD_TYPE.OUT).ToString() ? ResPub.RCDTYPE_OUT : "", rcd.DevID);
             }
             return table;
         }

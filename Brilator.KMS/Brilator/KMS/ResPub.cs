@@ -1813,14 +1813,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("RcdExp_Message", resourceCulture); }
         }
         /// <summary>
-        /// Code Name Branch Date Time Type Device Image
+        /// Code RealCode Name Branch Time Type Device Image
         /// </summary>
         public static string RcdImEx_Excelheader
         {
             get { return ResourceManager.GetString("RcdImEx_Excelheader", resourceCulture); }
         }
         /// <summary>
-        /// Code RealCode Name Branch Date Times Device Image
+        /// Code RealCode Name Branch Date Times
         /// </summary>
         public static string RcdImEx_ExcelheaderDaily
         {
@@ -3542,6 +3542,21 @@ namespace Brilator.KMS
         public static string AttAdjust_Result_NoPunch
         {
             get { return ResourceManager.GetString("AttAdjust_Result_NoPunch", resourceCulture); }
+        }
+
+        /// <summary>
+        /// Import records
+        /// </summary>
+        public static string RcdQuery_Import
+        {
+            get { return ResourceManager.GetString("RcdQuery_Import", resourceCulture); }
+        }
+        /// <summary>
+        /// Export records
+        /// </summary>
+        public static string RcdQuery_Export
+        {
+            get { return ResourceManager.GetString("RcdQuery_Export", resourceCulture); }
         }
     }
 }
