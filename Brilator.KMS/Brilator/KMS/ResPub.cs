@@ -1316,7 +1316,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Export_Fail", resourceCulture); }
         }
         /// <summary>
-        /// |NC N800 files (*.txt)|*.txt
+        /// |NC N800 files (*.nc)|*.nc
         /// </summary>
         public static string FileFilter_NCFilter
         {
