@@ -1806,7 +1806,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("RCDTYPE_OUT", resourceCulture); }
         }
         /// <summary>
-        /// {0} records read, {1} with bad times, {2} repeated, {3} stored
+        /// {0} records read, {1} with bad times, {2} already stored, {3} valid
         /// </summary>
         public static string RcdExp_Message
         {
