@@ -42,6 +42,66 @@ namespace Brilator.KMS.MCA
         /// <returns></returns>
         public int ImportFromObj(string fileName, ref int totalCount, ref int successCount, ProgressbarForm progress)
         {
+            // The sheet as ExportListToObj writes it: the header row of RcdImEx_Excelheader, then one
+            // row a record (code, real code, name, branch, time, type, device, image).
+            DataTable sheet = ExcelHelper.ImportDataSetFromExcel(fileName, 0).Tables[0];
+            string[] header = ResPub.RcdImEx_Excelheader.Split(new string[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries);
+            totalCount = (sheet.Rows.Count > 0 && Convert.ToString(sheet.Rows[0][0]) == header[0]) ? sheet.Rows.Count - 1 : 0;
+            if (totalCount == 0)
+            {
+                System.Windows.Forms.MessageBox.Show(ResPub.Rcd_ErrorRcdFile, ResPub.Hint, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                return 0;
+            }
+            int errorTimeCount = 0;	// 解析时间出错打卡记录数量
+            int colNum = 0;
+            int repeatCount = 0;	// 重复打卡记录数量
+            uint progressCount = 0;
+            for (int ri = 1; ri < sheet.Rows.Count; ri++)
+            {
+                DataRow row = sheet.Rows[ri];
+                RcdInfo rcdModel = new RcdInfo();
+                rcdModel.EmployeeCode = Convert.ToString(row[0]);
+                rcdModel.EmployeeName = Convert.ToString(row[2]);
+
+                // 进度条处理
+                string strAbove = string.Format(ResPub.RcdImp_MessageAbove, progressCount, totalCount);
+                string strDown = string.Format(ResPub.RcdImp_MessageDown, rcdModel.EmployeeName, errorTimeCount, repeatCount, colNum);
+                if (progress != null)
+                {
+                    if (progress.Cancel)
+                        return -1;
+                    progress.FuncProgress((uint)totalCount, progressCount, strAbove, strDown);
+                }
+                progressCount++;
+
+                DateTime cardTime;
+                int devID, imgID;
+                if (!DateTime.TryParse(Convert.ToString(row[4]), out cardTime)
+                    || !int.TryParse(Convert.ToString(row[6]), out devID) || !int.TryParse(Convert.ToString(row[7]), out imgID))
+                {
+                    errorTimeCount++;
+                    continue;
+                }
+                rcdModel.RcdTime = cardTime;
+                rcdModel.RcdType = (RCD_TYPE)Enum.Parse(typeof(RCD_TYPE), Convert.ToString(row[5]));
+                rcdModel.DevID = devID;
+                rcdModel.ImgID = imgID;
+                successCount = successCount + 1;
+
+                // 添加打卡记录入库
+                bool isAddSuccessfully;
+                ((Brilator.KMS.Remoting.IRcdDao)Login_Out.Login.remoteServer).Rcd_Add(rcdModel, false, MainForm.onlineUser, out isAddSuccessfully);
+                if (!isAddSuccessfully)
+                {
+                    repeatCount++;
+                }
+            }
+            if (progress != null)
+            {
+                progress.FuncProgress((uint)totalCount, progressCount, "", "");
+            }
+            string message = string.Format(ResPub.RcdExp_Message, totalCount, errorTimeCount, repeatCount, successCount);
+            System.Windows.Forms.MessageBox.Show(message, ResPub.Hint, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return 0;
         }
 

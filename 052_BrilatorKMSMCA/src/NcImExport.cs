@@ -40,6 +40,66 @@ namespace Brilator.KMS.MCA
         /// <returns></returns>
         public int ImportFromObj(string fileName, ref int totalCount, ref int successCount, ProgressbarForm progress)
         {
+            // The lines as ExportListToObj writes them: employee code, date and time, separated by tabs.
+            List<string> lines = new List<string>();
+            foreach (string line in File.ReadAllLines(fileName, Encoding.UTF8))
+            {
+                if (line.Trim() != "")
+                {
+                    lines.Add(line);
+                }
+            }
+            totalCount = lines.Count;
+            if (totalCount == 0)
+            {
+                System.Windows.Forms.MessageBox.Show(ResPub.Rcd_ErrorRcdFile, ResPub.Hint, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                return 0;
+            }
+            int errorTimeCount = 0;	// 解析时间出错打卡记录数量
+            int colNum = 0;
+            int repeatCount = 0;	// 重复打卡记录数量
+            uint progressCount = 0;
+            foreach (string line in lines)
+            {
+                string[] fields = line.Split('\t');
+                // The employee is found by his code, as the XML import finds him.
+                RcdInfo rcdModel = new RcdInfo();
+                rcdModel.EmployeeCode = fields[0];
+
+                // 进度条处理
+                string strAbove = string.Format(ResPub.RcdImp_MessageAbove, progressCount, totalCount);
+                string strDown = string.Format(ResPub.RcdImp_MessageDown, rcdModel.EmployeeCode, errorTimeCount, repeatCount, colNum);
+                if (progress != null)
+                {
+                    if (progress.Cancel)
+                        return -1;
+                    progress.FuncProgress((uint)totalCount, progressCount, strAbove, strDown);
+                }
+                progressCount++;
+
+                DateTime cardTime;
+                if (fields.Length < 3 || !DateTime.TryParse(fields[1] + " " + fields[2], out cardTime))
+                {
+                    errorTimeCount++;
+                    continue;
+                }
+                rcdModel.RcdTime = cardTime;
+                successCount = successCount + 1;
+
+                // 添加打卡记录入库
+                bool isAddSuccessfully;
+                ((Brilator.KMS.Remoting.IRcdDao)Login_Out.Login.remoteServer).Rcd_Add(rcdModel, false, MainForm.onlineUser, out isAddSuccessfully);
+                if (!isAddSuccessfully)
+                {
+                    repeatCount++;
+                }
+            }
+            if (progress != null)
+            {
+                progress.FuncProgress((uint)totalCount, progressCount, "", "");
+            }
+            string message = string.Format(ResPub.RcdExp_Message, totalCount, errorTimeCount, repeatCount, successCount);
+            System.Windows.Forms.MessageBox.Show(message, ResPub.Hint, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
             return 0;
         }
 

@@ -58,8 +58,7 @@ namespace Brilator.KMS.MCA
             //判断后缀名是不是对应格式，不对文件在后面
             int format = fileDialog.FilterIndex;
             // FilterIndex is 1-based: 1 XML, 2 Excel, 3 the NC filter from the resource; the
-            // matching extension is appended when it is missing. An import dialog has only the XML
-            // filter.
+            // matching extension is appended when it is missing.
             switch (format)
             {
                 case 1:
@@ -122,6 +121,8 @@ namespace Brilator.KMS.MCA
                 fileDialog.Title = ResPub.EmployeeDao_Import_SelectFile;
                 fileDialog.Filter = "XML files (*.xml)|*.xml";
                 fileDialog.CheckPathExists = false;
+                fileDialog.Filter += "|Excel files (*.xls)|*.xls";
+                fileDialog.Filter += ResPub.FileFilter_NCFilter;
             }
             else
             {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
@@ -29,6 +30,7 @@ namespace Brilator.KMS.MCA.Rcd
         private Button btnQuery;
         private Button btnImport;
         private Button btnExport;
+        private Button btnDailyExport;
         private DataGridView gridRcd;
 
         private List<BranchInfo> branchList = new List<BranchInfo>();
@@ -84,6 +86,7 @@ namespace Brilator.KMS.MCA.Rcd
             this.btnQuery = new Button();
             this.btnImport = new Button();
             this.btnExport = new Button();
+            this.btnDailyExport = new Button();
             this.gridRcd = new DataGridView();
             this.panelCondition.SuspendLayout();
             ((ISupportInitialize)(this.gridRcd)).BeginInit();
@@ -177,6 +180,15 @@ namespace Brilator.KMS.MCA.Rcd
             this.btnExport.Text = ResPub.RcdQuery_Export;
             this.btnExport.Click += new EventHandler(this.btnExport_Click);
             // 
+            // btnDailyExport
+            // 
+            this.btnDailyExport.Location = new System.Drawing.Point(716, 6);
+            this.btnDailyExport.Name = "btnDailyExport";
+            this.btnDailyExport.Size = new System.Drawing.Size(90, 24);
+            this.btnDailyExport.TabIndex = 7;
+            this.btnDailyExport.Text = ResPub.RcdQuery_DailyExport;
+            this.btnDailyExport.Click += new EventHandler(this.btnDailyExport_Click);
+            // 
             // panelCondition
             // 
             this.panelCondition.Controls.Add(this.labelBranch);
@@ -190,6 +202,7 @@ namespace Brilator.KMS.MCA.Rcd
             this.panelCondition.Controls.Add(this.btnQuery);
             this.panelCondition.Controls.Add(this.btnImport);
             this.panelCondition.Controls.Add(this.btnExport);
+            this.panelCondition.Controls.Add(this.btnDailyExport);
             this.panelCondition.Dock = DockStyle.Top;
             this.panelCondition.Name = "panelCondition";
             this.panelCondition.Size = new System.Drawing.Size(640, 72);
@@ -204,7 +217,7 @@ namespace Brilator.KMS.MCA.Rcd
             this.gridRcd.ReadOnly = true;
             this.gridRcd.RowHeadersVisible = false;
             this.gridRcd.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.gridRcd.TabIndex = 7;
+            this.gridRcd.TabIndex = 8;
             // 
             // RcdQuery
             // 
@@ -299,6 +312,64 @@ namespace Brilator.KMS.MCA.Rcd
         private void btnExport_Click(object sender, EventArgs e)
         {
             new RcdImExport(this.rcdList, false, this.ParentForm);
+        }
+
+        /// <summary>
+        /// 日记录导出: the records shown, one row an employee and day holding the day's times, to an Excel file chosen by the user
+        /// </summary>
+        private void btnDailyExport_Click(object sender, EventArgs e)
+        {
+            SaveFileDialog fileDialog = new SaveFileDialog();
+            fileDialog.Title = ResPub.EmployeeDao_Export_SelectFilePosition;
+            fileDialog.Filter = "Excel files (*.xls)|*.xls";
+            if (fileDialog.ShowDialog() != DialogResult.OK)
+            {
+                return;
+            }
+            string fileName = fileDialog.FileName;
+            if (Path.GetExtension(fileName).ToLower() != ".xls")
+            {
+                fileName = fileName + ".xls";
+            }
+            ProgressbarForm progress = MainForm.GetProgressbarForm(this.ParentForm, "");
+            try
+            {
+                RcdImExport.ProcDailyExport(GetDailyList(this.rcdList), fileName, ImExObjType.EXCEL, progress);
+            }
+            finally
+            {
+                MainForm.Dispose_ProgressbarForm(this.ParentForm, progress);
+            }
+        }
+
+        /// <summary>
+        /// 日记录: the records (in code and time order) grouped per employee and day, the times joined by two spaces
+        /// </summary>
+        private List<RcdDailyExp> GetDailyList(List<RcdExpStruct> rcds)
+        {
+            List<RcdDailyExp> list = new List<RcdDailyExp>();
+            Dictionary<string, RcdDailyExp> days = new Dictionary<string, RcdDailyExp>();
+            foreach (RcdExpStruct rcd in rcds)
+            {
+                string date = rcd.RcdTime.Substring(0, 10);
+                string time = rcd.RcdTime.Substring(11);
+                RcdDailyExp day;
+                if (days.TryGetValue(rcd.EmployeeCode + "\t" + date, out day))
+                {
+                    day.RcdTime = day.RcdTime + "  " + time;
+                    continue;
+                }
+                day = new RcdDailyExp();
+                day.EmployeeCode = rcd.EmployeeCode;
+                day.RealEmployeeCode = rcd.RealEmployeeCode;
+                day.EmployeeName = rcd.EmployeeName;
+                day.BrchName = rcd.BrchName;
+                day.RcdDate = date;
+                day.RcdTime = time;
+                days.Add(rcd.EmployeeCode + "\t" + date, day);
+                list.Add(day);
+            }
+            return list;
         }
 
         /// <summary>

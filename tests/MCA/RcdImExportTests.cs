@@ -17,7 +17,7 @@ namespace Brilator.Tests.MCA
 {
     /// <summary>
     /// Punch records after a log-in: queried in the record query (as the employee screen opens it for the leavers),
-    /// exported to each file kind and read back through 052's RcdImExport.
+    /// exported to each file kind and read back through 052's RcdImExport, and the daily export.
     /// </summary>
     public class RcdImExportTests : IClassFixture<ServerFixture>, IDisposable
     {
@@ -74,17 +74,49 @@ namespace Brilator.Tests.MCA
             Assert.Equal(new[] { Day.AddHours(8), Day.AddHours(17) }, Stored("X1"));
         }
 
-        [Fact]
-        public void AnExcelFileHoldsTheHeaderAndARowForEachRecord()
+        [Theory]
+        [InlineData(ImExObjType.EXCEL, "records.xls", 1)]
+        [InlineData(ImExObjType.NC, "records.nc", 2)]
+        public void AnExcelOrNcFileIsReadBackThroughTheImportDialog(ImExObjType kind, string name, int filter)
         {
-            string file = Path.Combine(this.folder, "records.xls");
-            RcdImExport.ProcImEx(new List<RcdExpStruct> { Punch("E1", Day.AddHours(8)) }, file, false, ImExObjType.EXCEL, null);
+            string code = "B" + filter;
+            AddEmployee(code, BranchInfo.UNCLASSED_ID);
+            string file = Path.Combine(this.folder, name);
+            RcdImExport.ProcImEx(new List<RcdExpStruct> { Punch(code, Day.AddHours(8)), Punch(code, Day.AddHours(17)) }, file, false, kind, null);
+            using (AttQueryFrom form = new AttQueryFrom())
+            {
+                form.Show();
+                List<string> told = EmployeeManageTests.Answering(dialog => AnswerFile(dialog, file, filter), () => EmployeeManageTests.Press(form, "btnImport"));
+                Assert.Equal(new[] { string.Format(ResPub.RcdExp_Message, 2, 0, 0, 2) }, told);
+            }
+            Assert.Equal(new[] { Day.AddHours(8), Day.AddHours(17) }, Stored(code));
+        }
 
-            DataTable sheet = ExcelHelper.ImportDataSetFromExcel(file, 0).Tables[0];
-            Assert.Equal(2, sheet.Rows.Count);
-            Assert.Equal(ResPub.RcdImEx_Excelheader.Split(' '), Array.ConvertAll(sheet.Rows[0].ItemArray, Convert.ToString));
-            Assert.Equal(new[] { "E1", "R-E1", "E1", "Sales", "2024-03-04 08:00:00", "0", "7", "0" },
-                Array.ConvertAll(sheet.Rows[1].ItemArray, Convert.ToString));
+        [Fact]
+        public void TheDailyExportWritesARowForEachEmployeeAndDayHoldingTheDaysTimes()
+        {
+            DateTime day = Day.AddDays(20);
+            AddEmployee("D1", BranchInfo.RECYCLE_ID);
+            AddEmployee("D2", BranchInfo.RECYCLE_ID);
+            Store("D1", day.AddHours(8), day.AddHours(12), day.AddDays(1).AddHours(9));
+            Store("D2", day.AddHours(8.5));
+            string file = Path.Combine(this.folder, "daily");
+            using (AttQueryFrom form = new AttQueryFrom())
+            {
+                form.Show();
+                ((DateTimePicker)form.Controls.Find("dateFrom", true)[0]).Value = day;
+                ((DateTimePicker)form.Controls.Find("dateTo", true)[0]).Value = day.AddDays(1);
+                EmployeeManageTests.Press(form, "btnQuery");
+                EmployeeManageTests.Answering(dialog => AnswerFile(dialog, file, 0), () => EmployeeManageTests.Press(form, "btnDailyExport"));
+            }
+            DataTable sheet = ExcelHelper.ImportDataSetFromExcel(file + ".xls", 0).Tables[0];
+            Assert.Equal(ResPub.RcdImEx_ExcelheaderDaily.Split(' '), Array.ConvertAll(sheet.Rows[0].ItemArray, Convert.ToString));
+            List<string> rows = new List<string>();
+            for (int i = 1; i < sheet.Rows.Count; i++)
+            {
+                rows.Add(sheet.Rows[i][0] + "|" + sheet.Rows[i][4] + "|" + sheet.Rows[i][5]);
+            }
+            Assert.Equal(new[] { "D1|2024-03-24|08:00:00  12:00:00", "D1|2024-03-25|09:00:00", "D2|2024-03-24|08:30:00" }, rows);
         }
 
         private static RcdExpStruct Punch(string code, DateTime time)

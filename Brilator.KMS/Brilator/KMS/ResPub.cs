@@ -3558,5 +3558,12 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("RcdQuery_Export", resourceCulture); }
         }
+        /// <summary>
+        /// Daily export
+        /// </summary>
+        public static string RcdQuery_DailyExport
+        {
+            get { return ResourceManager.GetString("RcdQuery_DailyExport", resourceCulture); }
+        }
     }
 }
