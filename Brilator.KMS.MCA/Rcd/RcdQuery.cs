@@ -182,7 +182,7 @@ namespace Brilator.KMS.MCA.Rcd
             // 
             // btnDailyExport
             // 
-            this.btnDailyExport.Location = new System.Drawing.Point(716, 6);
+            this.btnDailyExport.Location = new System.Drawing.Point(620, 38);
             this.btnDailyExport.Name = "btnDailyExport";
             this.btnDailyExport.Size = new System.Drawing.Size(90, 24);
             this.btnDailyExport.TabIndex = 7;
