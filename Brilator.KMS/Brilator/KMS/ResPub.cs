@@ -1316,7 +1316,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Export_Fail", resourceCulture); }
         }
         /// <summary>
-        /// |NC N800 files (*.txt)|*.txt
+        /// |NC N800 files (*.nc)|*.nc
         /// </summary>
         public static string FileFilter_NCFilter
         {
@@ -1806,21 +1806,21 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("RCDTYPE_OUT", resourceCulture); }
         }
         /// <summary>
-        /// {0} records read, {1} with bad times, {2} repeated, {3} stored
+        /// {0} records read, {1} with bad times, {2} already stored, {3} valid
         /// </summary>
         public static string RcdExp_Message
         {
             get { return ResourceManager.GetString("RcdExp_Message", resourceCulture); }
         }
         /// <summary>
-        /// Code Name Branch Date Time Type Device Image
+        /// Code RealCode Name Branch Time Type Device Image
         /// </summary>
         public static string RcdImEx_Excelheader
         {
             get { return ResourceManager.GetString("RcdImEx_Excelheader", resourceCulture); }
         }
         /// <summary>
-        /// Code RealCode Name Branch Date Times Device Image
+        /// Code RealCode Name Branch Date Times
         /// </summary>
         public static string RcdImEx_ExcelheaderDaily
         {
@@ -3542,6 +3542,28 @@ namespace Brilator.KMS
         public static string AttAdjust_Result_NoPunch
         {
             get { return ResourceManager.GetString("AttAdjust_Result_NoPunch", resourceCulture); }
+        }
+
+        /// <summary>
+        /// Import records
+        /// </summary>
+        public static string RcdQuery_Import
+        {
+            get { return ResourceManager.GetString("RcdQuery_Import", resourceCulture); }
+        }
+        /// <summary>
+        /// Export records
+        /// </summary>
+        public static string RcdQuery_Export
+        {
+            get { return ResourceManager.GetString("RcdQuery_Export", resourceCulture); }
+        }
+        /// <summary>
+        /// Daily export
+        /// </summary>
+        public static string RcdQuery_DailyExport
+        {
+            get { return ResourceManager.GetString("RcdQuery_DailyExport", resourceCulture); }
         }
     }
 }
