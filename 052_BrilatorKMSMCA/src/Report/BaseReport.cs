@@ -18,13 +18,7 @@ using DevExpress.XtraGrid.Export;
 using Brilator.KMS.Domain;
 using Brilator.KMS.MCA.Report.Business;
 using Brilator.KMS.Types.Arrange;
-using Brilator.KMS.Base;
 using Brilator.KMS.Types;
-using Brilator.KMS.Domain.Exception;
-using Brilator.KMS.Domain.AttendanceExport;
-using Brilator.KMS.Domain.Shifts;
-using Brilator.KMS.Domain.Arrange;
-using Brilator.KMS.Domain.ReportFormat;
 using System.Runtime.CompilerServices;
 using Brilator.KMS.MCA.Employee.DialogForms;
 using Brilator.KMS.Controls;
@@ -500,7 +494,7 @@ namespace Brilator.KMS.MCA.Report
                     // the first matching default wins. Otherwise the first matching shift of type
                     // Non is kept. Later Non entries never replace it, but a later real or default
                     // one still does. The result is null when nothing matches.
-                    if (arrShift.Shift.ShiftType != ShiftType.Non)
+                    if (arrShift.Shift.ShiftType != SHIFT_TYPE.NONE)
                     {
                         shift = arrShift.Shift;
                         break;

@@ -4,14 +4,10 @@ using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraVerticalGrid;
-using Brilator.KMS.Utility;
 using Brilator.KMS.Domain;
-using Brilator.KMS.Calculate;
 using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.MCA;
-using Brilator.KMS.Domain.Common;
 using Brilator.KMS.Types.Rules;
-using Brilator.KMS.Calculate.Utilities;
 using Brilator.KMS.MCA.Report.Business;
 
 namespace Brilator.KMS.MCA.Report
@@ -139,7 +135,7 @@ namespace Brilator.KMS.MCA.Report
                         {
                             // The cutoff is 179 minutes rather than 180, so a workday logged at
                             // 2h59m still counts as a three-hour day.
-                            if (ReportUtils.GetTimeByUnit(retNormal.Overtime, ReportUnit.Minute) >= 179.0)
+                            if (ReportUtils.GetTimeByUnit(retNormal.Overtime, ReportUnit.Minute, 0) >= 179.0)
                             {
                                 brchOvertimeRow.NormalOvertime += 1;
                             }
@@ -147,7 +143,7 @@ namespace Brilator.KMS.MCA.Report
                         }
                         else if (daytype == DAY_TYPE.WEEKEND)
                         {
-                            double tmpOvertime = ReportUtils.GetTimeByUnit(retNormal.Overtime, ReportUnit.Minute);
+                            double tmpOvertime = ReportUtils.GetTimeByUnit(retNormal.Overtime, ReportUnit.Minute, 0);
 
                             // The 2h and 6h bands are exclusive: 120–359 minutes adds a half
                             // allowance, and 360 or more adds a full one. For example, 300 minutes
@@ -180,7 +176,7 @@ namespace Brilator.KMS.MCA.Report
                         }
                         else if (daytype == DAY_TYPE.HOLIDAY)
                         {
-                            double tmpOvertime = ReportUtils.GetTimeByUnit(retNormal.Overtime, ReportUnit.Minute);
+                            double tmpOvertime = ReportUtils.GetTimeByUnit(retNormal.Overtime, ReportUnit.Minute, 0);
 
                             if (tmpOvertime >= 120 && tmpOvertime < 360)
                             {

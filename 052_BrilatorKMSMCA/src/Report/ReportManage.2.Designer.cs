@@ -6,12 +6,10 @@ using System.Windows.Forms;
 
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using Brilator.Kms.Controls;
 using Brilator.KMS.Controls;
 
 using DevExpress.XtraBars;
 
-using Brilator.KMS.MCA.Helper;
 using Brilator.KMS.MCA.Types;
 
 

@@ -14,7 +14,6 @@ using Brilator.KMS.MCA.Employee;
 using Brilator.KMS.MCA.Report.Business;
 using Brilator.KMS.Types;
 using Brilator.KMS.Types.Rules;
-using Brilator.KMS.Util;
 
 namespace Brilator.KMS.MCA.Report
 {
@@ -47,11 +46,11 @@ namespace Brilator.KMS.MCA.Report
         /// the last refresh. The tips are rebuilt every time.
         /// </summary>
         public void RefreshData() {
-            if (_change_Type != OperateBranchEmployee.Change_TYPE.NoChange) {
+            if (_change_Type != Employee.OperateBranchEmployee.Change_TYPE.NoChange) {
                 LoadBranchInfo();
                 // The flag is reset after the reload, so the next refresh skips it unless another
                 // change arrives.
-                _change_Type = OperateBranchEmployee.Change_TYPE.NoChange;
+                _change_Type = Employee.OperateBranchEmployee.Change_TYPE.NoChange;
             }
             initReportTip();
         }
@@ -141,7 +140,7 @@ namespace Brilator.KMS.MCA.Report
         }
 
         //接收用户考勤组修改事件
-        public void _employeeCtrl_BranchEmployeeChanged(object sender, OperateBranchEmployee.BranchEmployeeChange_EventArgs e)
+        public void _employeeCtrl_BranchEmployeeChanged(object sender, Employee.OperateBranchEmployee.BranchEmployeeChange_EventArgs e)
         {
             // Only records the kind of change. The reload happens later in RefreshData.
             this._change_Type = e.change_TYPE;

@@ -12,7 +12,6 @@ namespace Brilator.KMS.MCA.Report
 	using DevExpress.XtraTab;
 	using DevExpress.XtraTreeList;
     using Brilator.KMS.MCA.Types;
-    using System.ServiceProcess;
     using DevExpress.XtraGrid.Views.BandedGrid;
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid;

@@ -11,21 +11,12 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 
 using Brilator.KMS.MCA.Types;
-using Brilator.KMS.MCA.Const;
-using Brilator.KMS.MCA.Base;
-using Brilator.KMS.MCA.Entity;
 using Brilator.KMS.Common;
-using Brilator.KMS.MCA.UtilityTools.Tips;
-using Brilator.KMS.MCA.UI.ControlEx.Dialogs;
 
 using DevExpress.XtraTab;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPrinting;
 using DevExpress.Data;
-using KMS.Controls;
-using HwDevOp;
-using Brilator.KMS.MCA.Service;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Brilator.KMS.MCA.Report
 {

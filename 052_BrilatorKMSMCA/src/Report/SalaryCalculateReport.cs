@@ -19,8 +19,6 @@ using Brilator.KMS.Types;
 using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.MCA.Report.Business;
 using Brilator.KMS.Types.Rules;
-using Brilator.KMS.Types.Constant;
-using Brilator.KMS.MCA.Report.Visitor;
 
 namespace Brilator.KMS.MCA.Report
 {

@@ -1,14 +1,5 @@
-using Brilator.KMS.Client.Cmd.WcfHelper;
-using Brilator.KMS.Common.ClientData;
 using Brilator.KMS.Common.ReportDefine;
 using Brilator.KMS.MCA.Employee.OperateBranchEmployee;
-using Brilator.KMS.MCA.Employee.UserControls.BranchListTree;
-using Brilator.KMS.MCA.Employee.UserControls.SelectEmployee;
-using Brilator.KMS.MCA.Language;
-using Brilator.KMS.MCA.Report.DimensionManage;
-using Brilator.KMS.MCA.Report.Utils;
-using Brilator.KMS.MCA.ReportDefine;
-using Brilator.KMS.MCA.Utils.Forget;
 using System;
 using System.Windows.Forms;
 

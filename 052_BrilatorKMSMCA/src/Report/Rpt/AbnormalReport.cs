@@ -6,7 +6,6 @@ using System.Runtime.Remoting.Channels.Tcp;
 using Brilator.KMS.MCA.Report.Business;
 using Brilator.KMS.MCA.Login_Out;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using Brilator.KMS.Utility;
 using Brilator.KMS.Types.Rules;
 
 namespace Brilator.KMS.MCA.Report.Rpt {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using DevExpress.XtraReports.UI;
 
-using Brilator.KMS.Types.Attend;
 using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.MCA.Report;
 using Brilator.KMS.MCA.Report.Business;

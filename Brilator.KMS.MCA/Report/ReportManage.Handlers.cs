@@ -1,0 +1,453 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using Brilator.KMS.Domain;
+using Brilator.KMS.Remoting;
+using Brilator.KMS.Types.Arrange;
+using Brilator.KMS.Types.Rules;
+using Brilator.KMS.Utils;
+using Brilator.KMS.MCA.Login_Out;
+using Brilator.KMS.MCA.Arrange.Business;
+
+namespace Brilator.KMS.MCA.Report
+{
+    /// <summary>
+    /// 报表管理: the members the 052 pieces call and do not hold
+    /// </summary>
+    public partial class ReportManage
+    {
+        /// <summary>
+        /// 当前报表类型 (the guide places its hint by it)
+        /// </summary>
+        public ReportType ReportType
+        {
+            get { return this._reportType; }
+        }
+
+        /// <summary>
+        /// 当前报表
+        /// </summary>
+        internal BaseReport CurrentReport
+        {
+            get { return this._currentReport; }
+        }
+
+        /// <summary>
+        /// 汇总/查计工时: the server computes the chosen branch's employees over the range, and the current
+        /// report is made from the results
+        /// </summary>
+        public void ibtnRecordHandle_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (this.tvBranch.SelectedNode == null)
+            {
+                return;
+            }
+            DateTime begin = ((DateTime)this.iDateBegin.EditValue).Date;
+            DateTime end = ((DateTime)this.iDateEnd.EditValue).Date;
+            if (begin > end)
+            {
+                MessageBox.Show(ResPub.TimeSpan_Error, ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            List<EmployeeInfo> employees;
+            Login.remoteServer.Employee_GetByBrchID(((BranchInfo)this.tvBranch.SelectedNode.Tag).BrchID, true, false, false, out employees, PublicStaticMethod.JudgeAdminType(MainForm.onlineUser));
+            List<long> ids = new List<long>();
+            foreach (EmployeeInfo employee in employees)
+            {
+                ids.Add(employee.EmployeeID);
+            }
+            List<AttendInfo> infos;
+            this.Cursor = Cursors.WaitCursor;
+            ((IArrangeDao)Login.remoteServer).AttendInfo_GetByEmpIDList(ids, begin, end, out infos);
+            this.Cursor = Cursors.Default;
+            this.listAttInfo = infos;
+            this.lbc_dataChange.Visible = false;
+            this.tabReportType_SelectedPageChanged(this.tabReportType, null);
+            MainForm.Set_Report_Success();
+        }
+
+        /// <summary>
+        /// 加载部门树 (each node's Tag is its BranchInfo)
+        /// </summary>
+        private void LoadBranchInfo()
+        {
+            List<BranchInfo> branches;
+            Login.remoteServer.Brch_GetAll(out branches);
+            Dictionary<long, TreeNode> nodes = new Dictionary<long, TreeNode>();
+            foreach (BranchInfo branch in branches)
+            {
+                TreeNode node = new TreeNode(branch.BrchName);
+                node.Tag = branch;
+                nodes[branch.BrchID] = node;
+            }
+            this.tvBranch.BeginUpdate();
+            this.tvBranch.Nodes.Clear();
+            foreach (BranchInfo branch in branches)
+            {
+                if (nodes.ContainsKey(branch.PID) && branch.PID != branch.BrchID)
+                {
+                    nodes[branch.PID].Nodes.Add(nodes[branch.BrchID]);
+                }
+                else
+                {
+                    this.tvBranch.Nodes.Add(nodes[branch.BrchID]);
+                }
+            }
+            this.tvBranch.ExpandAll();
+            this.tvBranch.EndUpdate();
+            if (this.tvBranch.Nodes.Count > 0)
+            {
+                this.tvBranch.SelectedNode = this.tvBranch.Nodes[0];
+            }
+        }
+
+        /// <summary>
+        /// 年份选择 (this year and the four before it)
+        /// </summary>
+        private void InitYearControl()
+        {
+            this.repositoryItemComboBoxYear.Items.Clear();
+            for (int year = DateTime.Today.Year; year > DateTime.Today.Year - 5; year--)
+            {
+                this.repositoryItemComboBoxYear.Items.Add(year);
+            }
+            this.iYear.EditValue = DateTime.Today.Year;
+        }
+
+        /// <summary>
+        /// 显示当前报表的工具栏 (the column and filter menus of the current report)
+        /// </summary>
+        private void UpdateBarItem()
+        {
+            bool daily = this._reportType == ReportType.PersonDailyReport;
+            this.iMenuColumns_persondaily.Visibility = daily ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.iMenuColumns_personmonthly.Visibility = this._reportType == ReportType.PersonMonthlyReport ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.iMenuColumns_Signin.Visibility = this._reportType == ReportType.SigninReport ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.iMenuColumns_SalaryCalculate.Visibility = this._reportType == ReportType.SalaryCalculateReport ? BarItemVisibility.Always : BarItemVisibility.Never;
+            if (this._reportType == ReportType.VacationReport)
+            {
+                this.iYear.Visibility = BarItemVisibility.Always;
+            }
+        }
+
+        /// <summary>
+        /// 报表提示 (the item names the reports show)
+        /// </summary>
+        private List<string> GetReportListStr()
+        {
+            List<string> strs = new List<string>();
+            if (MainForm.AttRules_Current != null)
+            {
+                foreach (ReportItemInfo item in MainForm.AttRules_Current.listReportItem)
+                {
+                    strs.Add(item.ItemName);
+                }
+            }
+            return strs;
+        }
+
+        /// <summary>
+        /// 打印时的报表提示
+        /// </summary>
+        public static string GetReportTips()
+        {
+            List<string> strs = new List<string>();
+            if (MainForm.AttRules_Current != null)
+            {
+                foreach (ReportItemInfo item in MainForm.AttRules_Current.listReportItem)
+                {
+                    strs.Add(item.ItemName);
+                }
+            }
+            return string.Join("  ", strs.ToArray());
+        }
+
+        /// <summary>
+        /// 报表显示/隐藏 (a report's tab, as its menu item is checked)
+        /// </summary>
+        private void iReport_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            BarCheckItem item = (BarCheckItem)e.Item;
+            string name = item.Name.Substring(1).ToLower();
+            if (this.dicReportXtraTab.ContainsKey(name))
+            {
+                this.dicReportXtraTab[name].PageVisible = item.Checked;
+                if (this.dicReportProperty.ContainsKey(name))
+                {
+                    this.dicReportProperty[name].Visible = item.Checked;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 报表菜单弹出: each report's item shows whether its tab is shown
+        /// </summary>
+        private void iMenuReportType_Popup(object sender, EventArgs e)
+        {
+            foreach (LinkPersistInfo link in this.iMenuReportType.LinksPersistInfo)
+            {
+                BarCheckItem item = link.Item as BarCheckItem;
+                if (item != null && this.dicReportXtraTab.ContainsKey(item.Name.Substring(1).ToLower()))
+                {
+                    item.Checked = this.dicReportXtraTab[item.Name.Substring(1).ToLower()].PageVisible;
+                }
+            }
+        }
+
+        /// <summary>
+        /// 显示/隐藏列: the item's name ends with the column's field name (iMonthlyCol_Branch: Branch)
+        /// </summary>
+        private void ichkDisplay1_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            BarCheckItem item = (BarCheckItem)e.Item;
+            GridColumn column = this.FindColumn(item.Name);
+            if (column != null && column.Visible != item.Checked)
+            {
+                this._currentReport.SetColumnVisibility(column.FieldName, item.Checked);
+            }
+        }
+
+        /// <summary>
+        /// 列菜单弹出: each column's item shows whether the column is shown
+        /// </summary>
+        private void iMenuColumns_Popup(object sender, EventArgs e)
+        {
+            foreach (LinkPersistInfo link in ((BarSubItem)sender).LinksPersistInfo)
+            {
+                BarCheckItem item = link.Item as BarCheckItem;
+                GridColumn column = item == null ? null : this.FindColumn(item.Name);
+                if (column != null)
+                {
+                    item.Checked = column.Visible;
+                }
+            }
+        }
+
+        private GridColumn FindColumn(string itemName)
+        {
+            if (this._currentReport == null || this._currentReport.printControl == null || itemName.IndexOf('_') < 0)
+            {
+                return null;
+            }
+            return ((GridView)this._currentReport.printControl.MainView).Columns[itemName.Substring(itemName.IndexOf('_') + 1)];
+        }
+
+        /// <summary>
+        /// 筛选: an unchecked item hides the rows that have its column (ichkFilter_WorkLate: WorkLate)
+        /// </summary>
+        private void ichkFilter_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            BarCheckItem item = (BarCheckItem)e.Item;
+            GridColumn column = this.FindColumn(item.Name);
+            if (column != null)
+            {
+                this._currentReport.UpdateFilter(item.Name, item.Checked ? null : "([" + column.FieldName + "] IS NULL OR Convert([" + column.FieldName + "], 'System.String') = '')");
+            }
+        }
+
+        /// <summary>
+        /// 筛选正常班次 (rows of normal shifts: System_ShiftType 0)
+        /// </summary>
+        private void ichkFilter_NormalShift_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            this.FilterShiftType(this.ichkFilter_NormalShift, SHIFT_TYPE.NORMAL);
+        }
+
+        /// <summary>
+        /// 筛选智能班次
+        /// </summary>
+        private void ichkFilter_IntelligenceShift_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            this.FilterShiftType(this.ichkFilter_IntelligenceShift, SHIFT_TYPE.INTEL);
+        }
+
+        private void FilterShiftType(BarCheckItem item, SHIFT_TYPE type)
+        {
+            if (this.FindColumn("_System_ShiftType") != null)
+            {
+                this._currentReport.UpdateFilter(item.Name, item.Checked ? null : "[System_ShiftType] <> " + (int)type);
+            }
+        }
+
+        /// <summary>
+        /// 筛选正常记录 (rows marked good)
+        /// </summary>
+        private void ichkFilter_IsGoodRecord_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            if (this.FindColumn("_System_IsGoodRecord") != null)
+            {
+                this._currentReport.UpdateFilter(this.ichkFilter_IsGoodRecord.Name, this.ichkFilter_IsGoodRecord.Checked ? null : "[System_IsGoodRecord] = false");
+            }
+        }
+
+        /// <summary>
+        /// 专项筛选: an unchecked kind of leave or outing hides its rows (by the caption the item shows)
+        /// </summary>
+        private void iSpecialFilter_CheckedChanged(object sender, ItemClickEventArgs e)
+        {
+            BarCheckItem item = (BarCheckItem)e.Item;
+            if (this._currentReport == this._specialReport && this._specialReport != null)
+            {
+                this._specialReport.UpdateFilter(item.Name, item.Checked ? null : "[SpecialName] <> '" + (item.Caption ?? "").Replace("'", "''") + "'");
+            }
+        }
+
+        /// <summary>
+        /// 导出 (the item's Tag names the format: XLS, XLSX, HTML, PDF)
+        /// </summary>
+        private void Export_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this._currentReport.Export(Convert.ToString(e.Item.Tag));
+        }
+
+        private void tvBranch_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            this.isltBranch.EditValue = e.Node.Text;
+        }
+
+        /// <summary>
+        /// 双击部门: compute it
+        /// </summary>
+        private void tvBranch_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            this.tvBranch.SelectedNode = e.Node;
+            this.ibtnRecordHandle_ItemClick(sender, null);
+        }
+
+        /// <summary>
+        /// 单位改变: the current report shows its data in the chosen unit
+        /// </summary>
+        private void iReportUnit_EditValueChanged(object sender, EventArgs e)
+        {
+            if (this._currentReport != null)
+            {
+                this.tabReportType_SelectedPageChanged(this.tabReportType, null);
+            }
+        }
+
+        private void iDateBegin_EditValueChanged(object sender, EventArgs e)
+        {
+            this.lbc_dataChange.Visible = this.listAttInfo != null;
+        }
+
+        private void iDateEnd_EditValueChanged(object sender, EventArgs e)
+        {
+            this.lbc_dataChange.Visible = this.listAttInfo != null;
+        }
+
+        /// <summary>
+        /// 上月
+        /// </summary>
+        private void btnLastMonth_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.SetMonth(-1);
+        }
+
+        /// <summary>
+        /// 下月
+        /// </summary>
+        private void btnNextMonth_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.SetMonth(1);
+        }
+
+        private void SetMonth(int months)
+        {
+            DateTime begin = ((DateTime)this.iDateBegin.EditValue).AddMonths(months);
+            begin = new DateTime(begin.Year, begin.Month, 1);
+            this.iDateBegin.EditValue = begin;
+            this.iDateEnd.EditValue = begin.AddMonths(1).AddDays(-1);
+        }
+
+        /// <summary>
+        /// 查找 (rows whose code or name holds the keyword)
+        /// </summary>
+        private void ibtnSearch_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            string keyword = Convert.ToString(this.itxtKeyword.EditValue).Replace("'", "''");
+            if (this.FindColumn("_EmployeeName") != null)
+            {
+                this._currentReport.UpdateFilter("keyword", keyword.Length == 0 ? null : "([EmployeeCode] LIKE '%" + keyword + "%' OR [EmployeeName] LIKE '%" + keyword + "%')");
+            }
+        }
+
+        private void itxtKeyword_EditValueChanged(object sender, EventArgs e)
+        {
+            this.ibtnSearch_ItemClick(sender, null);
+        }
+
+        /// <summary>
+        /// 清除筛选
+        /// </summary>
+        private void ibtnClear_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.itxtKeyword.EditValue = "";
+            this._currentReport.ClearFilter();
+        }
+
+        /// <summary>
+        /// 自定义报表: the custom-reports issue writes it
+        /// </summary>
+        private void reportDefineBarButton_ItemClick(object sender, ItemClickEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// 补卡、补加班 and the card panel's links: adjustments are made on the adjustment screen, so these
+        /// do nothing here
+        /// </summary>
+        private void lkb_addcard_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void lkb_addovertime_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void linkLblCancelCardOP_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void lkb_allCheck_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void lkb_itemCheck_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+        }
+
+        private void tabReportType_Leave(object sender, EventArgs e)
+        {
+            ReportToolTipHelper.HideMessage();
+        }
+
+        private void tabReportType_MouseLeave(object sender, EventArgs e)
+        {
+            ReportToolTipHelper.HideMessage();
+        }
+
+        private void ReportManage_Resize(object sender, EventArgs e)
+        {
+            if (this.treelisttip.Width > 0 && this.treelisttip.Items.Count > 0)
+            {
+                this.initReportTip();
+            }
+        }
+
+        private void ribbonControl_ShowCustomizationMenu(object sender, DevExpress.XtraBars.Ribbon.RibbonCustomizationMenuEventArgs e)
+        {
+            e.ShowCustomizationMenu = false;
+        }
+
+        /// <summary>
+        /// 考勤调整后: the results shown are out of date until computed again
+        /// </summary>
+        private void reportDataChange(object sender, AfterArrangeEventArgs args)
+        {
+            this.lbc_dataChange.Visible = this.listAttInfo != null;
+        }
+    }
+}
