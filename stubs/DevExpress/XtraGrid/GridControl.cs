@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraGrid.GridControl (v9.3 API as the client calls it): a DataGridView that binds a
-// DataSet (its first table, or DataMember), DataTable, DataView or list, and lets its MainView lay out the columns,
+// DataSet (DataMember, else the table holding most of the view's fields, else its first table), DataTable, DataView or list, and lets its MainView lay out the columns,
 // filter, format and colour the cells.
 using System;
 using System.Collections.Generic;
@@ -53,7 +53,7 @@ namespace DevExpress.XtraGrid
             set
             {
                 dataSource = value;
-                base.DataSource = ResolveList(value, dataMember);
+                base.DataSource = ResolveList(value, dataMember, mainView as ColumnView);
                 if (mainView != null)
                     mainView.Bind();
             }
@@ -74,17 +74,42 @@ namespace DevExpress.XtraGrid
         // The list the rows come from: a DataView for ADO.NET sources, else the list itself.
         internal object BoundList { get { return base.DataSource; } }
 
-        private static object ResolveList(object source, string member)
+        private static object ResolveList(object source, string member, ColumnView view)
         {
             DataSet set = source as DataSet;
             if (set != null)
             {
                 if (set.Tables.Count == 0)
                     return null;
-                source = !string.IsNullOrEmpty(member) && set.Tables.Contains(member) ? set.Tables[member] : set.Tables[0];
+                source = !string.IsNullOrEmpty(member) && set.Tables.Contains(member) ? set.Tables[member] : BestTable(set, view);
             }
             DataTable table = source as DataTable;
             return table != null ? table.DefaultView : source;
+        }
+
+        // The table of a DataSet that holds the most of the view's column fields (the first table on a tie).
+        private static DataTable BestTable(DataSet set, ColumnView view)
+        {
+            DataTable best = set.Tables[0];
+            int most = 0;
+            foreach (DataTable table in set.Tables)
+            {
+                int count = 0;
+                if (view != null)
+                {
+                    foreach (GridColumn column in view.Columns)
+                    {
+                        if (column.FieldName != null && table.Columns.Contains(column.FieldName))
+                            count++;
+                    }
+                }
+                if (count > most)
+                {
+                    most = count;
+                    best = table;
+                }
+            }
+            return best;
         }
 
         private GridView GridView { get { return mainView as GridView; } }

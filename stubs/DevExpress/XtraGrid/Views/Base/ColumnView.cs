@@ -81,7 +81,12 @@ namespace DevExpress.XtraGrid.Views.Base
         internal abstract void Bind();
 
         void ISupportInitialize.BeginInit() { }
-        void ISupportInitialize.EndInit() { }
+        // A DataSet bound without DataMember is looked at again once the view's columns are all named.
+        void ISupportInitialize.EndInit()
+        {
+            if (gridControl != null && gridControl.DataSource is DataSet && string.IsNullOrEmpty(gridControl.DataMember))
+                gridControl.DataSource = gridControl.DataSource;
+        }
     }
 
     public class ColumnView : BaseView
@@ -191,7 +196,7 @@ namespace DevExpress.XtraGrid.Views.Base
             StringBuilder sort = new StringBuilder();
             foreach (GridColumnSortInfo info in sortInfo)
             {
-                if (info.Column == null || !table.Columns.Contains(info.Column.FieldName) || info.SortOrder == ColumnSortOrder.None)
+                if (info.Column == null || info.Column.FieldName == null || !table.Columns.Contains(info.Column.FieldName) || info.SortOrder == ColumnSortOrder.None)
                     continue;
                 if (sort.Length > 0)
                     sort.Append(", ");
