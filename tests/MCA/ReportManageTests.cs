@@ -5,6 +5,9 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
 using Brilator.KMS.Domain;
+using Brilator.KMS.Remoting;
+using Brilator.KMS.Types.Arrange;
+using Brilator.KMS.MCA;
 using Brilator.KMS.MCA.Login_Out;
 using Brilator.KMS.MCA.Report;
 using Brilator.KMS.Types.Rules;
@@ -20,7 +23,7 @@ namespace Brilator.Tests.MCA
     public class ReportManageTests : IClassFixture<ServerFixture>, IDisposable
     {
         private readonly Form host = new Form();
-        private readonly DateTime begin = DateTime.Today.AddDays(-3);
+        private string branchName;
 
         public ReportManageTests(ServerFixture server)
         {
@@ -34,52 +37,125 @@ namespace Brilator.Tests.MCA
             Application.DoEvents();
         }
 
+        /// <summary>Mon 2 March 2026: on time, late 20 minutes, early 30, no punch, the holiday Friday, overtime 10:00-14:00 on Saturday.</summary>
+        private static readonly DateTime Monday = new DateTime(2026, 3, 2);
+
+        /// <summary>
+        /// The week's results as the program joins them: the server's results for the employee (arranged periods matched
+        /// to the stored punches) and each day counted by AttRetNormal under the current rules.
+        /// </summary>
         [Fact]
-        public void TheChosenBranchIsComputedAndShownOnTheSalaryPage()
+        public void ADayCountsItsLateEarlyAbsentHolidayAndOvertimeMinutes()
+        {
+            long ann = this.Week("Ann");
+            List<AttendInfo> infos;
+            ((IArrangeDao)Login.remoteServer).AttendInfo_GetByEmpIDList(new List<long> { ann }, Monday, Monday.AddDays(6), out infos);
+            AttendInfo info = Assert.Single(infos);
+
+            AttRetNormal day = Day(info, 0);
+            Assert.Equal(ABSENT_TYPE.PRESENT, day.Absent);
+            Assert.Equal(0, day.LateInfo.LackTime + day.LeaveInfo.LackTime + day.LackTime);
+            day = Day(info, 1);
+            Assert.Equal(20, day.LateInfo.LackTime);
+            Assert.Equal(ABSENT_TYPE.PRESENT, day.Absent);
+            Assert.Equal(30, Day(info, 2).LeaveInfo.LackTime);
+            day = Day(info, 3);
+            Assert.Equal(540, day.LackTime);
+            Assert.Equal(ABSENT_TYPE.ABSENT2DAY, day.Absent);
+            // the holiday: no shift that day, so nothing is counted
+            Assert.Equal(-1, new AttRetNormal(info, Monday.AddDays(4)).CalculateDayRet());
+            Assert.Equal(240, Day(info, 5).Overtime);
+        }
+
+        /// <summary>
+        /// Compute from the main window's report centre: the chosen branch over the range, summed a row an employee on
+        /// the salary page (a 20-minute late is a level-1 late, a whole day's absence one absent day, 4 hours of
+        /// weekend overtime half a day).
+        /// </summary>
+        [Fact]
+        public void TheChosenBranchIsComputedAndSummedOnTheSalaryPage()
+        {
+            this.Week("Ann");
+            ReportManage screen = this.Computed();
+            DataTable table = Rows(screen);
+            Assert.Single(table.Rows);
+            DataRow row = table.Rows[0];
+            Assert.Equal("Ann", row["EMPLOYEENAME"]);
+            Assert.Equal(new object[] { 4.0, 4.0, 1.0, 1.0, 1.0, 0.5 }, new object[] { Convert.ToDouble(row["TOTALDAYS"]), Convert.ToDouble(row["SHOULDDAYS"]),
+                Convert.ToDouble(row["LATERS_LEVEL1"]), Convert.ToDouble(row["EARLY_TIMES"]), Convert.ToDouble(row["KGDAYS"]), Convert.ToDouble(row["OVERTIMES_WEEKDAY"]) });
+        }
+
+        /// <summary>
+        /// An employee of a new branch on a day shift 09:00-18:00 (rest at weekends and holidays) from Monday, with that
+        /// week's punches, Saturday's overtime and Friday a holiday.
+        /// </summary>
+        private long Week(string employeeName)
         {
             string name = Guid.NewGuid().ToString("N").Substring(0, 8);
-            long branch = Login.remoteServer.Brch_Add(new BranchInfo { BrchName = "R" + name, PID = BranchInfo.TOP_BRCH_ID });
+            this.branchName = "R" + name;
+            long branch = Login.remoteServer.Brch_Add(new BranchInfo { BrchName = this.branchName, PID = BranchInfo.TOP_BRCH_ID });
             PeriodNormal period = new PeriodNormal { PeriodName = name, PeriodBegin = AttRuleInfo.TODAY.AddHours(9), PeriodEnd = AttRuleInfo.TODAY.AddHours(18),
                 PeriodLen = 540, PeriodBeginChk = true, PeriodEndChk = true };
             period.PeriodID = Login.remoteServer.Prd_Add(period);
-            ShiftInfo shift = new ShiftInfo { ShiftName = name, ShiftType = SHIFT_TYPE.NORMAL, Period = 1, PeriodUnit = PERIOD_UNIT.DAY };
+            ShiftInfo shift = new ShiftInfo { ShiftName = name, ShiftType = SHIFT_TYPE.NORMAL, Period = 1, PeriodUnit = PERIOD_UNIT.DAY, WeekendID = 1, FestaID = 1,
+                Absent2HalfDay = 240, Absent2Day = 480 };
             shift.ListPrdList.Add(new List<PeriodBase> { period });
             long shiftID = Login.remoteServer.Shift_Add(shift);
-            long ann = Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = "A" + name, EmployeeName = "Ann", BrchID = branch, IsCheck = true });
-            Login.remoteServer.Arr_Add(new ArrangeInfo { EmployeeID = ann, ShiftID = shiftID, ShiftType = SHIFT_TYPE.NORMAL, ShiftBeginTime = this.begin, ShiftEndTime = AttRuleInfo.MAXDAY });
-            List<RcdInfo> rcds = new List<RcdInfo>
+            string code = "A" + name;
+            long id = Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code, EmployeeName = employeeName, BrchID = branch, IsCheck = true });
+            Login.remoteServer.Arr_Add(new ArrangeInfo { EmployeeID = id, ShiftID = shiftID, ShiftType = SHIFT_TYPE.NORMAL, ShiftBeginTime = Monday, ShiftEndTime = AttRuleInfo.MAXDAY });
+            List<RcdInfo> rcds = new List<RcdInfo>();
+            foreach (double hours in new double[] { 8.9, 18.1, 24 + 9 + 20 / 60.0, 24 + 18.02, 48 + 9, 48 + 17.5, 5 * 24 + 9.97, 5 * 24 + 14.03 })
             {
-                new RcdInfo { EmployeeCode = "A" + name, RcdTime = this.begin.AddHours(8).AddMinutes(55), DevID = 1 },
-                new RcdInfo { EmployeeCode = "A" + name, RcdTime = this.begin.AddHours(18).AddMinutes(5), DevID = 1 },
-                new RcdInfo { EmployeeCode = "A" + name, RcdTime = this.begin.AddDays(1).AddHours(9).AddMinutes(20), DevID = 1 },
-                new RcdInfo { EmployeeCode = "A" + name, RcdTime = this.begin.AddDays(1).AddHours(18).AddMinutes(1), DevID = 1 },
-            };
+                rcds.Add(new RcdInfo { EmployeeCode = code, RcdTime = Monday.AddMinutes(Math.Round(hours * 60)), DevID = 1 });
+            }
             Login.remoteServer.Rcd_AddList(ref rcds);
+            List<PeriodBase> overtime = new List<PeriodBase>
+            {
+                new PeriodWork { EmployeeID = id, PrdType = PRD_TYPE.PT_OVERTIME, PeriodName = "OT", OverSetType = OVER_SETTYPE.EMPLOYEE, PrdStatus = OVERTIMESTATUS.VALID,
+                    IsCheck = ADJUSTSOURCE.APPLICATION, PeriodBeginChk = true, PeriodEndChk = true, PeriodBegin = Monday.AddDays(5).AddHours(10), PeriodEnd = Monday.AddDays(5).AddHours(14) }
+            };
+            ((IArrangeDao)Login.remoteServer).Adjust_Add(ref overtime);
+            ((IArrangeDao)Login.remoteServer).AttRule_UnNormalDay_Add(new List<UnNormalDayInfo>
+            {
+                new UnNormalDayInfo { RuleID = AttRuleInfo.CURRENT_VALUE, UnNormalDate = Monday.AddDays(4), DayType = DAY_TYPE.HOLIDAY }
+            });
+            ((IArrangeDao)Login.remoteServer).AttRule_GetByID(AttRuleInfo.CURRENT_VALUE, out MainForm.AttRules_Current);
+            return id;
+        }
 
+        private static AttRetNormal Day(AttendInfo info, int day)
+        {
+            AttRetNormal ret = new AttRetNormal(info, Monday.AddDays(day));
+            Assert.Equal(0, ret.CalculateDayRet());
+            return ret;
+        }
+
+        /// <summary>The report centre shown, the branch chosen in the tree, the week set, computed, the salary page shown from the reports menu.</summary>
+        private ReportManage Computed()
+        {
             ReportManage screen = new ReportManage();
             screen.Dock = DockStyle.Fill;
             this.host.Controls.Add(screen);
             this.host.Show();
             screen.Init();
             TreeView tree = (TreeView)Field(screen, "tvBranch");
-            tree.SelectedNode = Find(tree.Nodes, "R" + name);
-            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateBegin")).EditValue = this.begin;
-            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateEnd")).EditValue = this.begin.AddDays(1);
+            tree.SelectedNode = Find(tree.Nodes, this.branchName);
+            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateBegin")).EditValue = Monday;
+            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateEnd")).EditValue = Monday.AddDays(6);
             screen.ibtnRecordHandle_ItemClick(null, null);
-
-            XtraTabControl tabs = (XtraTabControl)Field(screen, "tabReportType");
             // the salary page is hidden until its item in the reports menu is checked
             DevExpress.XtraBars.BarCheckItem item = (DevExpress.XtraBars.BarCheckItem)Field(screen, "iSalaryCalculateReport");
             item.Checked = false;
             item.Checked = true;
-            tabs.SelectedTabPage = (XtraTabPage)Field(screen, "pgSalaryCalculateReport");
+            ((XtraTabControl)Field(screen, "tabReportType")).SelectedTabPage = (XtraTabPage)Field(screen, "pgSalaryCalculateReport");
             Assert.Equal(ReportType.SalaryCalculateReport, screen.ReportType);
-            DataTable table = ((DataView)screen.CurrentReport.printControl.MainView.DataSource).Table;
-            Assert.Single(table.Rows);
-            DataRow row = table.Rows[0];
-            Assert.Equal("Ann", row["EMPLOYEENAME"]);
-            Assert.Equal(2.0, Convert.ToDouble(row["SHOULDDAYS"]));
-            Assert.Equal(0.0, Convert.ToDouble(row["KGDAYS"]));
+            return screen;
+        }
+
+        private static DataTable Rows(ReportManage screen)
+        {
+            return ((DataView)screen.CurrentReport.printControl.MainView.DataSource).Table;
         }
 
         private static object Field(object target, string name)

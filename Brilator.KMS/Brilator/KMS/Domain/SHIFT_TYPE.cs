@@ -18,10 +18,11 @@ namespace Brilator.KMS.Domain
         /// <summary>Kinds read by the report code of another version; no shift of this version carries them</summary>
         ATTEND,
         SIGNIN_NOTIME_WORKE,
-        WORK,
-        HOLIDAY,
-        ARRIVE_NOLIMIT,
-        HURRYUP,
+        /// <summary>the report code's names for a normal shift (the salary page's working days, AttRetNormal's arrangement)</summary>
+        WORK = NORMAL,
+        HOLIDAY = 6,
+        ARRIVE_NOLIMIT = NORMAL,
+        HURRYUP = 8,
         NONE
     }
 }

@@ -8,8 +8,9 @@ namespace Brilator.KMS.Types.Rules
     public enum ABSENT_TYPE
     {
         NONE = 0,
-        PRESENT,
-        ABSENT2HALFDAY,
+        /// <summary>present: no absence, as the salary page reads it (NONE)</summary>
+        PRESENT = NONE,
+        ABSENT2HALFDAY = 2,
         ABSENT2DAY
     }
 }
