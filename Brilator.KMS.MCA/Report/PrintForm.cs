@@ -45,12 +45,16 @@ namespace Brilator.KMS.MCA.Report
         {
             this.grid = printControl;
             this.Text = this.ReportOptions.Header;
-            this.document.DefaultPageSettings.Landscape = this.ReportOptions.Landscape;
-            foreach (PaperSize size in this.document.PrinterSettings.PaperSizes)
+            // without a printer the page settings can't be read: the preview keeps the default page
+            if (this.document.PrinterSettings.IsValid)
             {
-                if (size.Kind == this.ReportOptions.PaperKind)
+                this.document.DefaultPageSettings.Landscape = this.ReportOptions.Landscape;
+                foreach (PaperSize size in this.document.PrinterSettings.PaperSizes)
                 {
-                    this.document.DefaultPageSettings.PaperSize = size;
+                    if (size.Kind == this.ReportOptions.PaperKind)
+                    {
+                        this.document.DefaultPageSettings.PaperSize = size;
+                    }
                 }
             }
             this.previewControl.InvalidatePreview();

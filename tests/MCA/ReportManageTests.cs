@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
@@ -86,6 +89,78 @@ namespace Brilator.Tests.MCA
         }
 
         /// <summary>
+        /// Preview builds the page's pages (PrintForm, from the ribbon's Preview).
+        /// </summary>
+        [Fact]
+        public void APageIsPreviewed()
+        {
+            this.Week("Ann");
+            ReportManage screen = this.Computed();
+            int pages = 0;
+            EmployeeManageTests.Answering(form =>
+            {
+                if (form is PrintForm)
+                {
+                    pages = 0;
+                    // the pages as the preview draws them (this machine has no printer to run the preview's controller)
+                    using (Bitmap page = new Bitmap(850, 1100))
+                    using (Graphics graphics = Graphics.FromImage(page))
+                    {
+                        PrintPageEventArgs args;
+                        do
+                        {
+                            args = new PrintPageEventArgs(graphics, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
+                            Invoke(form, "document_PrintPage", null, args);
+                            pages++;
+                        }
+                        while (args.HasMorePages);
+                    }
+                    form.Close();
+                }
+            }, () => screen.ibtnPrint_ItemClick(null, null));
+            Assert.Equal(1, pages);
+        }
+
+        /// <summary>
+        /// The ribbon's find narrows the rows and clear shows them again; a column hidden from its menu and shown again;
+        /// the page's layout saved from its context menu and loaded back.
+        /// </summary>
+        [Fact]
+        public void RowsAreFoundAndColumnsHiddenAndTheLayoutSavedAndLoaded()
+        {
+            this.Week("Ann");
+            ReportManage screen = this.Computed();
+            DevExpress.XtraGrid.GridControl grid = screen.CurrentReport.printControl;
+            Assert.Equal(1, grid.Rows.Count);
+            ((DevExpress.XtraBars.BarEditItem)Field(screen, "itxtKeyword")).EditValue = "nobody";
+            Invoke(screen, "ibtnSearch_ItemClick", null, null);
+            Assert.Equal(0, grid.Rows.Count);
+            Invoke(screen, "ibtnClear_ItemClick", null, null);
+            Assert.Equal(1, grid.Rows.Count);
+
+            DevExpress.XtraBars.BarCheckItem kg = (DevExpress.XtraBars.BarCheckItem)Field(screen, "iBrchMonthCol_KGDAYS");
+            DevExpress.XtraGrid.Columns.GridColumn column = ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).Columns["KGDAYS"];
+            kg.Checked = false;
+            Assert.False(column.Visible);
+            // saved hidden, shown, then the saved layout loaded hides it again
+            ClickMenu(screen.CurrentReport, "SaveConfigToolStrip");
+            kg.Checked = true;
+            Assert.True(column.Visible);
+            ClickMenu(screen.CurrentReport, "LoadConfigToolStrip");
+            Assert.False(((DevExpress.XtraGrid.Views.Grid.GridView)screen.CurrentReport.printControl.MainView).Columns["KGDAYS"].Visible);
+        }
+
+        private static void ClickMenu(BaseReport report, string name)
+        {
+            ((ToolStripMenuItem)Field(report, name)).PerformClick();
+        }
+
+        private static void Invoke(object target, string name, params object[] args)
+        {
+            target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(target, args);
+        }
+
+        /// <summary>
         /// An employee of a new branch on a day shift 09:00-18:00 (rest at weekends and holidays) from Monday, with that
         /// week's punches, Saturday's overtime and Friday a holiday.
         /// </summary>
@@ -160,7 +235,12 @@ namespace Brilator.Tests.MCA
 
         private static object Field(object target, string name)
         {
-            return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(target);
+            Type type = target.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public) == null)
+            {
+                type = type.BaseType;
+            }
+            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(target);
         }
 
         private static TreeNode Find(TreeNodeCollection nodes, string text)
