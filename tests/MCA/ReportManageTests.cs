@@ -1,0 +1,263 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraTab;
+using Brilator.KMS.Domain;
+using Brilator.KMS.Remoting;
+using Brilator.KMS.Types.Arrange;
+using Brilator.KMS.MCA;
+using Brilator.KMS.MCA.Login_Out;
+using Brilator.KMS.MCA.Report;
+using Brilator.KMS.Types.Rules;
+using Xunit;
+
+namespace Brilator.Tests.MCA
+{
+    /// <summary>
+    /// The report centre after a log-in, against the server stand-in: an employee of a new branch arranged on a day
+    /// shift (09:00-18:00) with punches; the branch chosen in the tree, the range set, the results computed and a
+    /// report page shown, as a user does it.
+    /// </summary>
+    public class ReportManageTests : IClassFixture<ServerFixture>, IDisposable
+    {
+        private readonly Form host = new Form();
+        private string branchName;
+
+        public ReportManageTests(ServerFixture server)
+        {
+            string told;
+            Assert.Equal(DialogResult.OK, LoginTests.LogIn("admin", out told).DialogResult);
+        }
+
+        public void Dispose()
+        {
+            this.host.Close();
+            Application.DoEvents();
+        }
+
+        /// <summary>Mon 2 March 2026: on time, late 20 minutes, early 30, no punch, the holiday Friday, overtime 10:00-14:00 on Saturday.</summary>
+        private static readonly DateTime Monday = new DateTime(2026, 3, 2);
+
+        /// <summary>
+        /// The week's results as the program joins them: the server's results for the employee (arranged periods matched
+        /// to the stored punches) and each day counted by AttRetNormal under the current rules.
+        /// </summary>
+        [Fact]
+        public void ADayCountsItsLateEarlyAbsentHolidayAndOvertimeMinutes()
+        {
+            long ann = this.Week("Ann");
+            List<AttendInfo> infos;
+            ((IArrangeDao)Login.remoteServer).AttendInfo_GetByEmpIDList(new List<long> { ann }, Monday, Monday.AddDays(6), out infos);
+            AttendInfo info = Assert.Single(infos);
+
+            AttRetNormal day = Day(info, 0);
+            Assert.Equal(ABSENT_TYPE.PRESENT, day.Absent);
+            Assert.Equal(0, day.LateInfo.LackTime + day.LeaveInfo.LackTime + day.LackTime);
+            day = Day(info, 1);
+            Assert.Equal(20, day.LateInfo.LackTime);
+            Assert.Equal(ABSENT_TYPE.PRESENT, day.Absent);
+            Assert.Equal(30, Day(info, 2).LeaveInfo.LackTime);
+            day = Day(info, 3);
+            Assert.Equal(540, day.LackTime);
+            Assert.Equal(ABSENT_TYPE.ABSENT2DAY, day.Absent);
+            // the holiday: no shift that day, so nothing is counted
+            Assert.Equal(-1, new AttRetNormal(info, Monday.AddDays(4)).CalculateDayRet());
+            Assert.Equal(240, Day(info, 5).Overtime);
+        }
+
+        /// <summary>
+        /// Compute from the main window's report centre: the chosen branch over the range, summed a row an employee on
+        /// the salary page (a 20-minute late is a level-1 late, a whole day's absence one absent day, 4 hours of
+        /// weekend overtime half a day).
+        /// </summary>
+        [Fact]
+        public void TheChosenBranchIsComputedAndSummedOnTheSalaryPage()
+        {
+            this.Week("Ann");
+            ReportManage screen = this.Computed();
+            DataTable table = Rows(screen);
+            Assert.Single(table.Rows);
+            DataRow row = table.Rows[0];
+            Assert.Equal("Ann", row["EMPLOYEENAME"]);
+            Assert.Equal(new object[] { 4.0, 4.0, 1.0, 1.0, 1.0, 0.5 }, new object[] { Convert.ToDouble(row["TOTALDAYS"]), Convert.ToDouble(row["SHOULDDAYS"]),
+                Convert.ToDouble(row["LATERS_LEVEL1"]), Convert.ToDouble(row["EARLY_TIMES"]), Convert.ToDouble(row["KGDAYS"]), Convert.ToDouble(row["OVERTIMES_WEEKDAY"]) });
+        }
+
+        /// <summary>
+        /// Preview builds the page's pages (PrintForm, from the ribbon's Preview).
+        /// </summary>
+        [Fact]
+        public void APageIsPreviewed()
+        {
+            this.Week("Ann");
+            ReportManage screen = this.Computed();
+            int pages = 0;
+            EmployeeManageTests.Answering(form =>
+            {
+                if (form is PrintForm)
+                {
+                    pages = 0;
+                    // the pages as the preview draws them (this machine has no printer to run the preview's controller)
+                    using (Bitmap page = new Bitmap(850, 1100))
+                    using (Graphics graphics = Graphics.FromImage(page))
+                    {
+                        PrintPageEventArgs args;
+                        do
+                        {
+                            args = new PrintPageEventArgs(graphics, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
+                            Invoke(form, "document_PrintPage", null, args);
+                            pages++;
+                        }
+                        while (args.HasMorePages);
+                    }
+                    form.Close();
+                }
+            }, () => screen.ibtnPrint_ItemClick(null, null));
+            Assert.Equal(1, pages);
+        }
+
+        /// <summary>
+        /// The ribbon's find narrows the rows and clear shows them again; a column hidden from its menu and shown again;
+        /// the page's layout saved from its context menu and loaded back.
+        /// </summary>
+        [Fact]
+        public void RowsAreFoundAndColumnsHiddenAndTheLayoutSavedAndLoaded()
+        {
+            this.Week("Ann");
+            ReportManage screen = this.Computed();
+            DevExpress.XtraGrid.GridControl grid = screen.CurrentReport.printControl;
+            Assert.Equal(1, grid.Rows.Count);
+            ((DevExpress.XtraBars.BarEditItem)Field(screen, "itxtKeyword")).EditValue = "nobody";
+            Invoke(screen, "ibtnSearch_ItemClick", null, null);
+            Assert.Equal(0, grid.Rows.Count);
+            Invoke(screen, "ibtnClear_ItemClick", null, null);
+            Assert.Equal(1, grid.Rows.Count);
+
+            DevExpress.XtraBars.BarCheckItem kg = (DevExpress.XtraBars.BarCheckItem)Field(screen, "iBrchMonthCol_KGDAYS");
+            DevExpress.XtraGrid.Columns.GridColumn column = ((DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView).Columns["KGDAYS"];
+            kg.Checked = false;
+            Assert.False(column.Visible);
+            // saved hidden, shown, then the saved layout loaded hides it again
+            ClickMenu(screen.CurrentReport, "SaveConfigToolStrip");
+            kg.Checked = true;
+            Assert.True(column.Visible);
+            ClickMenu(screen.CurrentReport, "LoadConfigToolStrip");
+            Assert.False(((DevExpress.XtraGrid.Views.Grid.GridView)screen.CurrentReport.printControl.MainView).Columns["KGDAYS"].Visible);
+        }
+
+        private static void ClickMenu(BaseReport report, string name)
+        {
+            ((ToolStripMenuItem)Field(report, name)).PerformClick();
+        }
+
+        private static void Invoke(object target, string name, params object[] args)
+        {
+            target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// An employee of a new branch on a day shift 09:00-18:00 (rest at weekends and holidays) from Monday, with that
+        /// week's punches, Saturday's overtime and Friday a holiday.
+        /// </summary>
+        private long Week(string employeeName)
+        {
+            string name = Guid.NewGuid().ToString("N").Substring(0, 8);
+            this.branchName = "R" + name;
+            long branch = Login.remoteServer.Brch_Add(new BranchInfo { BrchName = this.branchName, PID = BranchInfo.TOP_BRCH_ID });
+            PeriodNormal period = new PeriodNormal { PeriodName = name, PeriodBegin = AttRuleInfo.TODAY.AddHours(9), PeriodEnd = AttRuleInfo.TODAY.AddHours(18),
+                PeriodLen = 540, PeriodBeginChk = true, PeriodEndChk = true };
+            period.PeriodID = Login.remoteServer.Prd_Add(period);
+            ShiftInfo shift = new ShiftInfo { ShiftName = name, ShiftType = SHIFT_TYPE.NORMAL, Period = 1, PeriodUnit = PERIOD_UNIT.DAY, WeekendID = 1, FestaID = 1,
+                Absent2HalfDay = 240, Absent2Day = 480 };
+            shift.ListPrdList.Add(new List<PeriodBase> { period });
+            long shiftID = Login.remoteServer.Shift_Add(shift);
+            string code = "A" + name;
+            long id = Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code, EmployeeName = employeeName, BrchID = branch, IsCheck = true });
+            Login.remoteServer.Arr_Add(new ArrangeInfo { EmployeeID = id, ShiftID = shiftID, ShiftType = SHIFT_TYPE.NORMAL, ShiftBeginTime = Monday, ShiftEndTime = AttRuleInfo.MAXDAY });
+            List<RcdInfo> rcds = new List<RcdInfo>();
+            foreach (double hours in new double[] { 8.9, 18.1, 24 + 9 + 20 / 60.0, 24 + 18.02, 48 + 9, 48 + 17.5, 5 * 24 + 9.97, 5 * 24 + 14.03 })
+            {
+                rcds.Add(new RcdInfo { EmployeeCode = code, RcdTime = Monday.AddMinutes(Math.Round(hours * 60)), DevID = 1 });
+            }
+            Login.remoteServer.Rcd_AddList(ref rcds);
+            List<PeriodBase> overtime = new List<PeriodBase>
+            {
+                new PeriodWork { EmployeeID = id, PrdType = PRD_TYPE.PT_OVERTIME, PeriodName = "OT", OverSetType = OVER_SETTYPE.EMPLOYEE, PrdStatus = OVERTIMESTATUS.VALID,
+                    IsCheck = ADJUSTSOURCE.APPLICATION, PeriodBeginChk = true, PeriodEndChk = true, PeriodBegin = Monday.AddDays(5).AddHours(10), PeriodEnd = Monday.AddDays(5).AddHours(14) }
+            };
+            ((IArrangeDao)Login.remoteServer).Adjust_Add(ref overtime);
+            ((IArrangeDao)Login.remoteServer).AttRule_UnNormalDay_Add(new List<UnNormalDayInfo>
+            {
+                new UnNormalDayInfo { RuleID = AttRuleInfo.CURRENT_VALUE, UnNormalDate = Monday.AddDays(4), DayType = DAY_TYPE.HOLIDAY }
+            });
+            ((IArrangeDao)Login.remoteServer).AttRule_GetByID(AttRuleInfo.CURRENT_VALUE, out MainForm.AttRules_Current);
+            return id;
+        }
+
+        private static AttRetNormal Day(AttendInfo info, int day)
+        {
+            AttRetNormal ret = new AttRetNormal(info, Monday.AddDays(day));
+            Assert.Equal(0, ret.CalculateDayRet());
+            return ret;
+        }
+
+        /// <summary>The report centre shown, the branch chosen in the tree, the week set, computed, the salary page shown from the reports menu.</summary>
+        private ReportManage Computed()
+        {
+            ReportManage screen = new ReportManage();
+            screen.Dock = DockStyle.Fill;
+            this.host.Controls.Add(screen);
+            this.host.Show();
+            screen.Init();
+            TreeView tree = (TreeView)Field(screen, "tvBranch");
+            tree.SelectedNode = Find(tree.Nodes, this.branchName);
+            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateBegin")).EditValue = Monday;
+            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateEnd")).EditValue = Monday.AddDays(6);
+            screen.ibtnRecordHandle_ItemClick(null, null);
+            // the salary page is hidden until its item in the reports menu is checked
+            DevExpress.XtraBars.BarCheckItem item = (DevExpress.XtraBars.BarCheckItem)Field(screen, "iSalaryCalculateReport");
+            item.Checked = false;
+            item.Checked = true;
+            ((XtraTabControl)Field(screen, "tabReportType")).SelectedTabPage = (XtraTabPage)Field(screen, "pgSalaryCalculateReport");
+            Assert.Equal(ReportType.SalaryCalculateReport, screen.ReportType);
+            return screen;
+        }
+
+        private static DataTable Rows(ReportManage screen)
+        {
+            return ((DataView)screen.CurrentReport.printControl.MainView.DataSource).Table;
+        }
+
+        private static object Field(object target, string name)
+        {
+            Type type = target.GetType();
+            while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public) == null)
+            {
+                type = type.BaseType;
+            }
+            return type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(target);
+        }
+
+        private static TreeNode Find(TreeNodeCollection nodes, string text)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (node.Text == text)
+                {
+                    return node;
+                }
+                TreeNode found = Find(node.Nodes, text);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+    }
+}
