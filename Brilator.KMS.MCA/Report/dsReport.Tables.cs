@@ -97,6 +97,12 @@ namespace Brilator.KMS.MCA.Report
                 this.Columns.Add("EmployeeName", typeof(string));
                 this.Columns.Add("Overtime", typeof(int));
                 this.Columns.Add("Vacation", typeof(int));
+                this.Columns.Add("Late", typeof(int));
+                this.Columns.Add("Leave", typeof(int));
+                this.Columns.Add("Absent", typeof(int));
+                this.Columns.Add("Out", typeof(int));
+                this.Columns.Add("QT", typeof(int));
+                this.Columns.Add("RealEmployeeCode", typeof(string));
             }
 
             public global::System.Data.DataColumn BranchColumn { get { return this.Columns["Branch"]; } }
