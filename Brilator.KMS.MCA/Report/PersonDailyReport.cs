@@ -199,7 +199,7 @@ namespace Brilator.KMS.MCA.Report
             this.AddColumn("EmployeeCode", "Employee Code", 80);
             this.AddColumn("RealEmployeeCode", "Real Employee Code", 80);
             this.AddColumn("EmployeeName", "Employee Name", 90);
-            this.AddColumn("Date", "Date", 80);
+            this.AddColumn("Date", "Date", 110);
             this.AddColumn("Shift", "Shift", 90);
             this.AddColumn("Card", "Card", 160);
             this.AddColumn("WorkingHours", "Working Hours", 70);
