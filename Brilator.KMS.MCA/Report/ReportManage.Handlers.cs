@@ -64,6 +64,11 @@ namespace Brilator.KMS.MCA.Report
             ((IArrangeDao)Login.remoteServer).AttendInfo_GetByEmpIDList(ids, begin, end, out infos);
             this.Cursor = Cursors.Default;
             this.listAttInfo = infos;
+            if (this._reportType == ReportType.VacationReport)
+            {
+                // the vacation page counts the year chosen in the ribbon
+                this._vacationReport.LoadYear(Convert.ToInt32(this.iYear.EditValue), ((BranchInfo)this.tvBranch.SelectedNode.Tag).BrchID);
+            }
             this.lbc_dataChange.Visible = false;
             this.tabReportType_SelectedPageChanged(this.tabReportType, null);
             MainForm.Set_Report_Success();

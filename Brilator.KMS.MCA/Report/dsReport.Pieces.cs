@@ -66,6 +66,16 @@ namespace Brilator.KMS.MCA.Report
                 this.columnOvertimeJJ = new global::System.Data.DataColumn("OvertimeJJ", typeof(double));
                 base.Columns.Add(this.columnOvertimeJJ);
             }
+
+            protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder)
+            {
+                return new BranchReportRow(builder);
+            }
+
+            protected override global::System.Type GetRowType()
+            {
+                return typeof(BranchReportRow);
+            }
         }
 
         public partial class BrchOvertimeReportDataTable

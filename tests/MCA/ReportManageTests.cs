@@ -41,7 +41,7 @@ namespace Brilator.Tests.MCA
         }
 
         /// <summary>Mon 2 March 2026: on time, late 20 minutes, early 30, no punch, the holiday Friday, overtime 10:00-14:00 on Saturday.</summary>
-        private static readonly DateTime Monday = new DateTime(2026, 3, 2);
+        internal static readonly DateTime Monday = new DateTime(2026, 3, 2);
 
         /// <summary>
         /// The week's results as the program joins them: the server's results for the employee (arranged periods matched
@@ -164,7 +164,7 @@ namespace Brilator.Tests.MCA
         /// An employee of a new branch on a day shift 09:00-18:00 (rest at weekends and holidays) from Monday, with that
         /// week's punches, Saturday's overtime and Friday a holiday.
         /// </summary>
-        private long Week(string employeeName)
+        internal long Week(string employeeName)
         {
             string name = Guid.NewGuid().ToString("N").Substring(0, 8);
             this.branchName = "R" + name;
@@ -207,7 +207,7 @@ namespace Brilator.Tests.MCA
         }
 
         /// <summary>The report centre shown, the branch chosen in the tree, the week set, computed, the salary page shown from the reports menu.</summary>
-        private ReportManage Computed()
+        internal ReportManage Computed()
         {
             ReportManage screen = new ReportManage();
             screen.Dock = DockStyle.Fill;
@@ -228,12 +228,12 @@ namespace Brilator.Tests.MCA
             return screen;
         }
 
-        private static DataTable Rows(ReportManage screen)
+        internal static DataTable Rows(ReportManage screen)
         {
             return ((DataView)screen.CurrentReport.printControl.MainView.DataSource).Table;
         }
 
-        private static object Field(object target, string name)
+        internal static object Field(object target, string name)
         {
             Type type = target.GetType();
             while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public) == null)

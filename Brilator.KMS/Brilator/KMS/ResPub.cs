@@ -3565,5 +3565,40 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("RcdQuery_DailyExport", resourceCulture); }
         }
+        /// <summary>
+        /// Branch attendance report
+        /// </summary>
+        public static string Report_Branch
+        {
+            get { return ResourceManager.GetString("Report_Branch", resourceCulture); }
+        }
+        /// <summary>
+        /// Overtime report
+        /// </summary>
+        public static string Report_Overtime
+        {
+            get { return ResourceManager.GetString("Report_Overtime", resourceCulture); }
+        }
+        /// <summary>
+        /// Vacation report
+        /// </summary>
+        public static string Report_Vacation
+        {
+            get { return ResourceManager.GetString("Report_Vacation", resourceCulture); }
+        }
+        /// <summary>
+        /// Sign-in report
+        /// </summary>
+        public static string Report_Signin
+        {
+            get { return ResourceManager.GetString("Report_Signin", resourceCulture); }
+        }
+        /// <summary>
+        /// Monthly attendance report
+        /// </summary>
+        public static string Report_BrchMonth
+        {
+            get { return ResourceManager.GetString("Report_BrchMonth", resourceCulture); }
+        }
     }
 }
