@@ -41,7 +41,7 @@ namespace Brilator.Tests.MCA
         }
 
         /// <summary>Mon 2 March 2026: on time, late 20 minutes, early 30, no punch, the holiday Friday, overtime 10:00-14:00 on Saturday.</summary>
-        private static readonly DateTime Monday = new DateTime(2026, 3, 2);
+        internal static readonly DateTime Monday = new DateTime(2026, 3, 2);
 
         /// <summary>
         /// The week's results as the program joins them: the server's results for the employee (arranged periods matched
