@@ -132,10 +132,7 @@ namespace Brilator.KMS.MCA.Report
             this.iMenuColumns_personmonthly.Visibility = this._reportType == ReportType.PersonMonthlyReport ? BarItemVisibility.Always : BarItemVisibility.Never;
             this.iMenuColumns_Signin.Visibility = this._reportType == ReportType.SigninReport ? BarItemVisibility.Always : BarItemVisibility.Never;
             this.iMenuColumns_SalaryCalculate.Visibility = this._reportType == ReportType.SalaryCalculateReport ? BarItemVisibility.Always : BarItemVisibility.Never;
-            if (this._reportType == ReportType.VacationReport)
-            {
-                this.iYear.Visibility = BarItemVisibility.Always;
-            }
+            this.iYear.Visibility = this._reportType == ReportType.VacationReport ? BarItemVisibility.Always : BarItemVisibility.Never;
         }
 
         /// <summary>

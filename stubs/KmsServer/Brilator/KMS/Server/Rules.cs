@@ -119,7 +119,7 @@ namespace Brilator.KMS.Server
             }
             for (int i = 0; i < VacationNames.Length; i++)
             {
-                Db.Execute("INSERT INTO kqz_vacationtype (ruleid, vacatype, abitemname, outtype) VALUES (@p0, @p1, @p2, 0)", ruleID, i + 1, VacationNames[i]);
+                Db.Execute("INSERT INTO kqz_vacationtype (ruleid, vacatype, abitemname, outtype) VALUES (@p0, @p1, @p2, 0)", ruleID, i, VacationNames[i]);
             }
             for (int i = 0; i < OutNames.Length; i++)
             {
