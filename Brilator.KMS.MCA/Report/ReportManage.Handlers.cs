@@ -206,9 +206,10 @@ namespace Brilator.KMS.MCA.Report
         {
             BarCheckItem item = (BarCheckItem)e.Item;
             GridColumn column = this.FindColumn(item.Name);
-            if (column != null && column.Visible != item.Checked)
+            // the overtime page's normal, weekend, festival and real items name its bands
+            if (column == null ? this._currentReport is OvertimeReport : column.Visible != item.Checked)
             {
-                this._currentReport.SetColumnVisibility(column.FieldName, item.Checked);
+                this._currentReport.SetColumnVisibility(column == null ? item.Name.Substring(item.Name.IndexOf('_') + 1) : column.FieldName, item.Checked);
             }
         }
 

@@ -42,6 +42,9 @@ namespace Brilator.Tests.MCA
 
             DataRow overtime = Row(Show(screen, "pgWorkOvertimeReport", ReportType.WorkOvertimeReport));
             Assert.Equal(new object[] { 0, 1, 240.0, 240.0 }, new object[] { overtime["NormalT"], overtime["WeekendT"], overtime["WeekendM"], overtime["RealRatioM"] });
+            // the columns menu's weekend item names the page's weekend band
+            ((DevExpress.XtraBars.BarCheckItem)ReportManageTests.Field(screen, "iOvertimeCol_Weekend")).Checked = false;
+            Assert.False(((DevExpress.XtraGrid.Views.BandedGrid.BandedGridView)screen.CurrentReport.printControl.MainView).Bands[2].Visible);
 
             // four work days, eight punches due, six made, Thursday absent
             DataRow signin = Row(Show(screen, "pgSigninReport", ReportType.SigninReport));
