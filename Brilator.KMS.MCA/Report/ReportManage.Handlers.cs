@@ -284,14 +284,14 @@ namespace Brilator.KMS.MCA.Report
         }
 
         /// <summary>
-        /// 专项筛选: an unchecked kind of leave or outing hides its rows (by the caption the item shows)
+        /// 专项筛选: an unchecked kind of leave or outing hides its rows (the item's Tag is the name the rules give it)
         /// </summary>
         private void iSpecialFilter_CheckedChanged(object sender, ItemClickEventArgs e)
         {
             BarCheckItem item = (BarCheckItem)e.Item;
             if (this._currentReport == this._specialReport && this._specialReport != null)
             {
-                this._specialReport.UpdateFilter(item.Name, item.Checked ? null : "[SpecialName] <> '" + (item.Caption ?? "").Replace("'", "''") + "'");
+                this._specialReport.UpdateFilter(item.Name, item.Checked ? null : "[SpecialName] <> '" + Convert.ToString(item.Tag).Replace("'", "''") + "'");
             }
         }
 

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
@@ -11,6 +12,8 @@ using Brilator.KMS.Domain;
 using Brilator.KMS.Remoting;
 using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.MCA;
+using Brilator.KMS.MCA.Employee.DialogForms;
+using Brilator.KMS.Utils;
 using Brilator.KMS.MCA.Login_Out;
 using Brilator.KMS.MCA.Report;
 using Brilator.KMS.Types.Rules;
@@ -150,6 +153,68 @@ namespace Brilator.Tests.MCA
             Assert.False(((DevExpress.XtraGrid.Views.Grid.GridView)screen.CurrentReport.printControl.MainView).Columns["KGDAYS"].Visible);
         }
 
+        /// <summary>
+        /// The page exported through its save dialog to xls, xlsx, html and pdf; each file holds the employee's row.
+        /// </summary>
+        [Fact]
+        public void ThePageIsExportedToEachFormat()
+        {
+            this.Week("Ann");
+            ReportManage screen = this.Computed();
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (string kind in new[] { "xls", "xlsx", "html", "pdf" })
+            {
+                string file = Path.Combine(folder, "report." + kind);
+                EmployeeManageTests.Answering(form => ShiftManageTests.AnswerFile(form, file), () => screen.CurrentReport.Export(kind.ToUpper()));
+                Assert.True(File.Exists(file), kind);
+            }
+            foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>().Where(f => f is OpenFile)))
+            {
+                open.Close();
+            }
+            foreach (string kind in new[] { "xls", "xlsx" })
+            {
+                DataTable sheet = ExcelHelper.ImportDataSetFromExcel(Path.Combine(folder, "report." + kind), 0).Tables[0];
+                Assert.Contains(sheet.Rows.Cast<DataRow>(), row => row.ItemArray.Contains("Ann"));
+            }
+            Assert.Contains("Ann", File.ReadAllText(Path.Combine(folder, "report.html")));
+            Assert.StartsWith("%PDF", File.ReadAllText(Path.Combine(folder, "report.pdf")));
+        }
+
+        /// <summary>
+        /// The leave page: a leave's cell takes the colour chosen in the ribbon for its kind; unchecking a kind in the
+        /// special filter hides its rows (personal leave on Wednesday, sick leave on Thursday).
+        /// </summary>
+        [Fact]
+        public void LeavesAreColouredAndFilteredByKind()
+        {
+            long ann = this.Week("Ann");
+            List<PeriodBase> leaves = new List<PeriodBase>();
+            for (int kind = 1; kind <= 2; kind++)
+            {
+                DateTime day = Monday.AddDays(kind + 1);
+                leaves.Add(new PeriodRest { EmployeeID = ann, PrdType = PRD_TYPE.PT_VACATION, RestType = kind, PeriodName = "L", ShiftDate = day, PeriodBegin = day.AddHours(10),
+                    PeriodEnd = day.AddHours(11), IsCheck = ADJUSTSOURCE.APPLICATION, PrdStatus = OVERTIMESTATUS.CONFIRMED });
+            }
+            ((IArrangeDao)Login.remoteServer).Adjust_Add(ref leaves);
+            ReportManage screen = this.Computed("SpecialAttendanceReport");
+            DevExpress.XtraGrid.GridControl grid = screen.CurrentReport.printControl;
+            Assert.Equal(2, grid.Rows.Count);
+
+            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iColor_SJ")).EditValue = Color.Red;
+            // the cell's style as the grid formats it for drawing
+            DataGridViewCellFormattingEventArgs formatted = null;
+            grid.CellFormatting += (sender, e) => formatted = e;
+            int column = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "SpecialName").Index;
+            Assert.Equal("事假", grid.Rows[0].Cells[column].FormattedValue);
+            Assert.Equal(Color.Red, formatted.CellStyle.BackColor);
+
+            ((DevExpress.XtraBars.BarCheckItem)Field(screen, "iSpecialFilterBJ")).Checked = false;
+            Assert.Equal(1, grid.Rows.Count);
+            Assert.Equal("事假", grid.Rows[0].Cells[column].Value);
+        }
+
         private static void ClickMenu(BaseReport report, string name)
         {
             ((ToolStripMenuItem)Field(report, name)).PerformClick();
@@ -206,8 +271,8 @@ namespace Brilator.Tests.MCA
             return ret;
         }
 
-        /// <summary>The report centre shown, the branch chosen in the tree, the week set, computed, the salary page shown from the reports menu.</summary>
-        private ReportManage Computed()
+        /// <summary>The report centre shown, the branch chosen in the tree, the week set, computed, the page (the salary page) shown from the reports menu.</summary>
+        private ReportManage Computed(string page = "SalaryCalculateReport")
         {
             ReportManage screen = new ReportManage();
             screen.Dock = DockStyle.Fill;
@@ -220,11 +285,11 @@ namespace Brilator.Tests.MCA
             ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateEnd")).EditValue = Monday.AddDays(6);
             screen.ibtnRecordHandle_ItemClick(null, null);
             // the salary page is hidden until its item in the reports menu is checked
-            DevExpress.XtraBars.BarCheckItem item = (DevExpress.XtraBars.BarCheckItem)Field(screen, "iSalaryCalculateReport");
+            DevExpress.XtraBars.BarCheckItem item = (DevExpress.XtraBars.BarCheckItem)Field(screen, "i" + page);
             item.Checked = false;
             item.Checked = true;
-            ((XtraTabControl)Field(screen, "tabReportType")).SelectedTabPage = (XtraTabPage)Field(screen, "pgSalaryCalculateReport");
-            Assert.Equal(ReportType.SalaryCalculateReport, screen.ReportType);
+            ((XtraTabControl)Field(screen, "tabReportType")).SelectedTabPage = (XtraTabPage)Field(screen, "pg" + page);
+            Assert.Equal(page, screen.ReportType.ToString());
             return screen;
         }
 

@@ -349,7 +349,7 @@ namespace Brilator.Tests.MCA
         }
 
         /// <summary>A file dialog given the path and accepted; the preview of an exported file closed.</summary>
-        private static void AnswerFile(Form form, string path)
+        internal static void AnswerFile(Form form, string path)
         {
             if (form is OpenFile)
             {

@@ -80,12 +80,18 @@ namespace DevExpress.XtraGrid.Views.Base
         // Called when the grid's data source or this view's columns change.
         internal abstract void Bind();
 
-        void ISupportInitialize.BeginInit() { }
+        // True between BeginInit and EndInit: the designer's columns are still coming, so none are made from the data.
+        internal bool Initializing;
+
+        void ISupportInitialize.BeginInit() { Initializing = true; }
         // A DataSet bound without DataMember is looked at again once the view's columns are all named.
         void ISupportInitialize.EndInit()
         {
+            Initializing = false;
             if (gridControl != null && gridControl.DataSource is DataSet && string.IsNullOrEmpty(gridControl.DataMember))
                 gridControl.DataSource = gridControl.DataSource;
+            else if (DataSource != null)
+                Bind();
         }
     }
 
@@ -141,7 +147,7 @@ namespace DevExpress.XtraGrid.Views.Base
             DataView view = DataSource as DataView;
             if (view != null)
             {
-                if (columns.Count == 0)
+                if (columns.Count == 0 && !Initializing)
                     Populate(view.Table);
                 if (activeFilterString.Length > 0)
                     view.RowFilter = activeFilterString;

@@ -13,7 +13,7 @@ namespace Brilator.KMS.Server
     internal static class Rules
     {
         static readonly string[] VacationNames = { "事假", "病假", "年假", "婚假", "产假", "丧假" };
-        static readonly string[] OutNames = { "外出", "出差" };
+        static readonly string[] OutNames = { "公出", "出差" };
         static readonly string[] ReportItemNames = { "正常", "迟到", "早退", "旷工", "加班", "外出", "请假", "出差", "未签到", "未签退" };
 
         internal static AttRuleInfo Get(long ruleID)
