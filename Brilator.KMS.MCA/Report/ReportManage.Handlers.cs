@@ -118,15 +118,22 @@ namespace Brilator.KMS.MCA.Report
         }
 
         /// <summary>
-        /// 显示当前报表的工具栏 (the column and filter menus of the current report)
+        /// 显示当前报表的工具栏 (the current report's column menu; the colour and filter menus of the daily and leave pages)
         /// </summary>
         private void UpdateBarItem()
         {
+            // in the order of ReportType, from PersonDailyReport (1)
+            BarSubItem[] menus = { this.iMenuColumns_persondaily, this.iMenuColumns_personmonthly, this.iMenuColumns_persondailyex, this.iMenuColumns_PersonReport,
+                this.iMenuColumns_Sum, this.iMenuColumns_Signin, this.iMenuColumns_Branch, this.iMenuColumns_Special, this.iMenuColumns_Overtime, this.iMenuColumns_Vacation,
+                this.iMenuColumns_SalaryCalculate, this.iMenuColumns_OvertimeMealReport, this.iMenuColumns_BrchMonthReport, this.iMenuColumns_AbnormalReport };
+            for (int i = 0; i < menus.Length; i++)
+            {
+                menus[i].Visibility = (int)this._reportType == i + 1 ? BarItemVisibility.Always : BarItemVisibility.Never;
+            }
             bool daily = this._reportType == ReportType.PersonDailyReport;
-            this.iMenuColumns_persondaily.Visibility = daily ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.iMenuColumns_personmonthly.Visibility = this._reportType == ReportType.PersonMonthlyReport ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.iMenuColumns_Signin.Visibility = this._reportType == ReportType.SigninReport ? BarItemVisibility.Always : BarItemVisibility.Never;
-            this.iMenuColumns_SalaryCalculate.Visibility = this._reportType == ReportType.SalaryCalculateReport ? BarItemVisibility.Always : BarItemVisibility.Never;
+            bool special = this._reportType == ReportType.SpecialAttendanceReport;
+            this.iMenuChangeColor.Visibility = this.iMenuFilter.Visibility = daily ? BarItemVisibility.Always : BarItemVisibility.Never;
+            this.iMenuChangeColor2.Visibility = this.iMenuFilter2.Visibility = special ? BarItemVisibility.Always : BarItemVisibility.Never;
             if (this._reportType == ReportType.VacationReport)
             {
                 this.iYear.Visibility = BarItemVisibility.Always;
