@@ -45,8 +45,12 @@ namespace Brilator.KMS.MCA.Report
         {
             this.grid = printControl;
             this.Text = this.ReportOptions.Header;
-            // without a printer the page settings can't be read: the preview keeps the default page
-            if (this.document.PrinterSettings.IsValid)
+            // without a printer neither the page settings nor the preview control's pages can be had: the pages are drawn here
+            if (!this.document.PrinterSettings.IsValid)
+            {
+                this.ShowPages();
+            }
+            else
             {
                 this.document.DefaultPageSettings.Landscape = this.ReportOptions.Landscape;
                 foreach (PaperSize size in this.document.PrinterSettings.PaperSizes)
@@ -58,6 +62,41 @@ namespace Brilator.KMS.MCA.Report
                 }
             }
             this.previewControl.InvalidatePreview();
+        }
+
+        /// <summary>
+        /// 预览页 (A4 pages at 1/100 inch, drawn by the document's page handler)
+        /// </summary>
+        private void ShowPages()
+        {
+            FlowLayoutPanel pages = new FlowLayoutPanel();
+            pages.Dock = DockStyle.Fill;
+            pages.AutoScroll = true;
+            pages.FlowDirection = FlowDirection.TopDown;
+            pages.WrapContents = false;
+            pages.BackColor = SystemColors.AppWorkspace;
+            Rectangle bounds = this.ReportOptions.Landscape ? new Rectangle(0, 0, 1169, 827) : new Rectangle(0, 0, 827, 1169);
+            Rectangle margins = new Rectangle(100, 100, bounds.Width - 200, bounds.Height - 200);
+            this.nextRow = 0;
+            PrintPageEventArgs args;
+            do
+            {
+                Bitmap page = new Bitmap(bounds.Width, bounds.Height);
+                using (Graphics g = Graphics.FromImage(page))
+                {
+                    g.Clear(Color.White);
+                    args = new PrintPageEventArgs(g, margins, bounds, null);
+                    this.document_PrintPage(this.document, args);
+                }
+                PictureBox box = new PictureBox();
+                box.Image = page;
+                box.SizeMode = PictureBoxSizeMode.AutoSize;
+                pages.Controls.Add(box);
+            }
+            while (args.HasMorePages);
+            this.Controls.Remove(this.previewControl);
+            this.Controls.Add(pages);
+            pages.BringToFront();
         }
 
         private void btnPrint_Click(object sender, EventArgs e)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -104,20 +103,8 @@ namespace Brilator.Tests.MCA
             {
                 if (form is PrintForm)
                 {
-                    pages = 0;
-                    // the pages as the preview draws them (this machine has no printer to run the preview's controller)
-                    using (Bitmap page = new Bitmap(850, 1100))
-                    using (Graphics graphics = Graphics.FromImage(page))
-                    {
-                        PrintPageEventArgs args;
-                        do
-                        {
-                            args = new PrintPageEventArgs(graphics, new Rectangle(50, 50, 750, 1000), new Rectangle(0, 0, 850, 1100), null);
-                            Invoke(form, "document_PrintPage", null, args);
-                            pages++;
-                        }
-                        while (args.HasMorePages);
-                    }
+                    // this machine has no printer: the preview shows the pages it drew itself
+                    pages = form.Controls.OfType<FlowLayoutPanel>().Single().Controls.Count;
                     form.Close();
                 }
             }, () => screen.ibtnPrint_ItemClick(null, null));

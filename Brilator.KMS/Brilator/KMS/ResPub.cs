@@ -350,7 +350,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Btn_NewShift", resourceCulture); }
         }
         /// <summary>
-        /// Preview
+        /// Print
         /// </summary>
         public static string Btn_Print
         {
