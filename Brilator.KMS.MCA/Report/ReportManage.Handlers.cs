@@ -406,27 +406,92 @@ namespace Brilator.KMS.MCA.Report
         }
 
         /// <summary>
-        /// 补卡、补加班 and the card panel's links: adjustments are made on the adjustment screen, so these
-        /// do nothing here
+        /// 补卡: a missed punch for the employees and days chosen on the daily page (NewAtt's choice 1)
         /// </summary>
         private void lkb_addcard_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            this.ShowNewAtt(1);
         }
 
+        /// <summary>
+        /// 补加班、补外出、补出差、补其他: overtime (0), out (3), trip (4) or else, a leave (5 on: the rules' leave kinds),
+        /// for the employees and days chosen on the daily page
+        /// </summary>
         private void lkb_addovertime_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            this.ShowNewAtt(sender == this.lkb_addovertime ? 0 : sender == this.lkb_addout ? 3 : sender == this.lkb_addtrip ? 4 : 5);
         }
 
+        /// <summary>
+        /// 新增考勤调整 from the rows chosen on the daily page: their employees, from the first day to the end of the last
+        /// </summary>
+        private void ShowNewAtt(int selectAdjust)
+        {
+            List<long> employeeIDs = new List<long>();
+            DateTime begin = DateTime.MaxValue;
+            DateTime end = DateTime.MinValue;
+            foreach (DataGridViewCell cell in this.DailyGrid().SelectedCells)
+            {
+                dsReport.PersonDailyReportRow row = (dsReport.PersonDailyReportRow)((System.Data.DataRowView)cell.OwningRow.DataBoundItem).Row;
+                if (!employeeIDs.Contains(row.EmployeeID))
+                {
+                    employeeIDs.Add(row.EmployeeID);
+                }
+                begin = row.Date < begin ? row.Date : begin;
+                end = row.Date > end ? row.Date : end;
+            }
+            if (employeeIDs.Count > 0)
+            {
+                using (Brilator.KMS.MCA.Shift.NewAtt newAtt = new Brilator.KMS.MCA.Shift.NewAtt(employeeIDs, begin, end.AddDays(1).AddSeconds(-1), selectAdjust))
+                {
+                    newAtt.ShowDialog();
+                }
+            }
+        }
+
+        /// <summary>
+        /// 日报表的表格 (its chosen rows are the ones the links act on)
+        /// </summary>
+        private DataGridView DailyGrid()
+        {
+            return this._personDailyReport == null ? new DataGridView() : (DataGridView)this._personDailyReport.printControl;
+        }
+
+        /// <summary>
+        /// 取消: the chosen rows are let go
+        /// </summary>
         private void linkLblCancelCardOP_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            this.DailyGrid().ClearSelection();
         }
 
+        /// <summary>
+        /// 全选 / 全不选: every row of the daily page chosen, or none
+        /// </summary>
         private void lkb_allCheck_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (sender == this.lkb_allCheck)
+            {
+                this.DailyGrid().SelectAll();
+            }
+            else
+            {
+                this.DailyGrid().ClearSelection();
+            }
         }
 
+        /// <summary>
+        /// 选中 / 不选此项: the daily page's current row added to the chosen rows, or taken from them
+        /// </summary>
         private void lkb_itemCheck_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            if (this.DailyGrid().CurrentRow != null)
+            {
+                foreach (DataGridViewCell cell in this.DailyGrid().CurrentRow.Cells)
+                {
+                    cell.Selected = sender == this.lkb_itemCheck;
+                }
+            }
         }
 
         private void tabReportType_Leave(object sender, EventArgs e)

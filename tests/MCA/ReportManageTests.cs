@@ -8,6 +8,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
+using Brilator.KMS;
 using Brilator.KMS.Domain;
 using Brilator.KMS.Remoting;
 using Brilator.KMS.Types.Arrange;
@@ -214,6 +215,42 @@ namespace Brilator.Tests.MCA
             ((DevExpress.XtraBars.BarCheckItem)Field(screen, "iSpecialFilterBJ")).Checked = false;
             Assert.Equal(1, grid.Rows.Count);
             Assert.Equal("事假", grid.Rows[0].Cells[column].Value);
+        }
+
+        /// <summary>
+        /// The card panel: Thursday's row (no punch, absent) chosen on the daily page, add-punch opens NewAtt on a missed
+        /// punch for that employee and day; the punches 09:00 and 18:00 added, the data-changed label shows and the
+        /// recomputed day is no longer absent.
+        /// </summary>
+        [Fact]
+        public void AMissedPunchIsAddedForTheChosenDayFromTheDailyPage()
+        {
+            this.Week("Ann");
+            ReportManage screen = this.Computed("PersonDailyReport");
+            DevExpress.XtraGrid.GridControl grid = screen.CurrentReport.printControl;
+            DataTable table = Rows(screen);
+            DataRow thursday = table.Rows.Cast<DataRow>().Single(row => (DateTime)row["Date"] == Monday.AddDays(3));
+            Assert.NotEqual("", thursday["Absent"]);
+            Invoke(screen, "lkb_allCheck_LinkClicked", Field(screen, "lkb_allNoCheck"), null);
+            grid.CurrentCell = grid.Rows[table.Rows.IndexOf(thursday)].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+            List<string> told = EmployeeManageTests.Answering(form =>
+            {
+                Brilator.KMS.MCA.Shift.NewAtt newAtt = form as Brilator.KMS.MCA.Shift.NewAtt;
+                if (newAtt != null && newAtt.Tag == null)
+                {
+                    newAtt.Tag = "answered";
+                    Assert.Equal(ResPub.NewAtt_MissedPunch, newAtt.comboBoxType.Text);
+                    Assert.Equal(Monday.AddDays(3), newAtt.dateTimeBegin.Value);
+                    newAtt.dateTimeBegin.Value = Monday.AddDays(3).AddHours(9);
+                    newAtt.dateTimeEnd.Value = Monday.AddDays(3).AddHours(18);
+                    newAtt.BeginInvoke((Action)(() => EmployeeManageTests.Press(newAtt, "btnOK")));
+                }
+            }, () => Invoke(screen, "lkb_addcard_LinkClicked", Field(screen, "lkb_addcard"), null));
+            Assert.Equal(new[] { string.Format(ResPub.NewAtt_Added, 1) }, told);
+            Assert.True(((Control)Field(screen, "lbc_dataChange")).Visible);
+
+            screen.ibtnRecordHandle_ItemClick(null, null);
+            Assert.Equal("", Rows(screen).Rows.Cast<DataRow>().Single(row => (DateTime)row["Date"] == Monday.AddDays(3))["Absent"]);
         }
 
         private static void ClickMenu(BaseReport report, string name)
