@@ -125,5 +125,12 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("MatchError", resourceCulture); }
         }
+        /// <summary>
+        /// The data types are not loaded
+        /// </summary>
+        public static string DBDateTypeInitError
+        {
+            get { return ResourceManager.GetString("DBDateTypeInitError", resourceCulture); }
+        }
     }
 }
