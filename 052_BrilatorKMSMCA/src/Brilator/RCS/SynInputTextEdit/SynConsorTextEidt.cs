@@ -194,6 +194,9 @@ namespace Brilator.RCS.SynInputTextEdit
                 // WH_KEYBOARD_LL with thread id 0 installs a system-wide hook, so while it is
                 // installed every key handled below is swallowed for all applications, not just
                 // this box. Enter installs it and Leave removes it.
+                // user32 is Windows only: elsewhere no hook is set, and the box works without it
+                try
+                {
                 hHook = SetWindowsHookEx(WH_KEYBOARD_LL,
 
                            KeyBoardHookProcedure,
@@ -201,6 +204,11 @@ namespace Brilator.RCS.SynInputTextEdit
                            GetModuleHandle(Process.GetCurrentProcess().MainModule.ModuleName),
 
                            0);
+                }
+                catch (DllNotFoundException)
+                {
+                    hHook = 0;
+                }
 
                 //如果设置钩子失败.
 

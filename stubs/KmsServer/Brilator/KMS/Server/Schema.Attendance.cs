@@ -66,7 +66,8 @@ namespace Brilator.KMS.Server
             "INSERT OR IGNORE INTO kqz_rd_table (tableid, tablename) SELECT name, name FROM sqlite_master WHERE type = 'table' "
                 + "AND name LIKE 'kqz%' AND name NOT LIKE 'kqz_rd_%' AND name NOT LIKE '%admin%'",
             "INSERT OR IGNORE INTO kqz_rd_column (columnid, tableid, columnname, coltype, pk, itemname, datatype) "
-                + "SELECT t.tableid || '_' || p.name, t.tableid, p.name, p.type, p.pk, p.name, "
+                // the id is letters and digits only, as the formula lexer reads an item "@id"
+                + "SELECT 'C' || hex(t.tableid || '.' || p.name), t.tableid, p.name, p.type, p.pk, p.name, "
                 + "CASE WHEN upper(p.type) LIKE '%INT%' OR upper(p.type) LIKE '%REAL%' OR upper(p.type) LIKE '%NUM%' OR upper(p.type) LIKE '%FLOA%' "
                 + "OR upper(p.type) LIKE '%DOUB%' THEN 'Numeric' WHEN upper(p.type) LIKE '%DATE%' OR upper(p.type) LIKE '%TIME%' THEN 'Time' "
                 + "WHEN upper(p.type) LIKE '%BLOB%' THEN 'Binary' ELSE 'Character' END "
@@ -78,7 +79,9 @@ namespace Brilator.KMS.Server
                 + "WHERE (SELECT count(*) FROM kqz_rd_column x WHERE x.tableid = k.tableid AND x.pk > 0) = 1",
             "INSERT OR IGNORE INTO kqz_rd_function VALUES ('1','COUNT'),('2','SUM'),('3','AVG'),('4','MAX'),('5','MIN')",
             "INSERT OR IGNORE INTO kqz_rd_express VALUES ('1','+','加'),('2','-','减'),('3','*','乘'),('4','/','除'),('5','||','连接符'),"
-                + "('6','()','括号'),('7','and','与'),('8','or','或')",
+                + "('6','()','括号'),('7','and','与'),('8','or','或'),"
+                // comparisons, for CASE WHEN; a longer one comes first, as the first that matches is taken
+                + "('10','>=','大于等于'),('11','>','大于'),('12','<=','小于等于'),('13','<','小于'),('14','!=','不等于'),('15','=','等于')",
             "INSERT OR IGNORE INTO kqz_rd_cal VALUES ('1','='),('2','<>'),('3','>'),('4','>='),('5','<'),('6','<='),('7','like')",
             "INSERT OR IGNORE INTO kqz_rd_join VALUES ('1','and'),('2','or')",
             "INSERT OR IGNORE INTO kqz_rd_color VALUES ('1','#FFFFFF'),('2','#DCE6F1'),('3','#EBF1DE'),('4','#FDE9D9')",
