@@ -389,10 +389,14 @@ namespace Brilator.KMS.MCA.Report
         }
 
         /// <summary>
-        /// 自定义报表: the custom-reports issue writes it
+        /// 自定义报表
         /// </summary>
         private void reportDefineBarButton_ItemClick(object sender, ItemClickEventArgs e)
         {
+            using (ReportDefine.ReporterDesigner.ReportDesigner reportDesigner = new ReportDefine.ReporterDesigner.ReportDesigner())
+            {
+                reportDesigner.ShowDialog(this);
+            }
         }
 
         /// <summary>

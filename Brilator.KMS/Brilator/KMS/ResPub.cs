@@ -3565,5 +3565,138 @@ namespace Brilator.KMS
         {
             get { return ResourceManager.GetString("RcdQuery_DailyExport", resourceCulture); }
         }
+        /// <summary>
+        /// Custom reports
+        /// </summary>
+        public static string ReportDefine_Title
+        {
+            get { return ResourceManager.GetString("ReportDefine_Title", resourceCulture); }
+        }
+        /// <summary>
+        /// New
+        /// </summary>
+        public static string ReportDefine_New
+        {
+            get { return ResourceManager.GetString("ReportDefine_New", resourceCulture); }
+        }
+        /// <summary>
+        /// Save
+        /// </summary>
+        public static string ReportDefine_Save
+        {
+            get { return ResourceManager.GetString("ReportDefine_Save", resourceCulture); }
+        }
+        /// <summary>
+        /// Conditions
+        /// </summary>
+        public static string ReportDefine_Condition
+        {
+            get { return ResourceManager.GetString("ReportDefine_Condition", resourceCulture); }
+        }
+        /// <summary>
+        /// Rows to columns
+        /// </summary>
+        public static string ReportDefine_Advance
+        {
+            get { return ResourceManager.GetString("ReportDefine_Advance", resourceCulture); }
+        }
+        /// <summary>
+        /// Delete
+        /// </summary>
+        public static string ReportDefine_Delete
+        {
+            get { return ResourceManager.GetString("ReportDefine_Delete", resourceCulture); }
+        }
+        /// <summary>
+        /// Run
+        /// </summary>
+        public static string ReportDefine_Run
+        {
+            get { return ResourceManager.GetString("ReportDefine_Run", resourceCulture); }
+        }
+        /// <summary>
+        /// Export
+        /// </summary>
+        public static string ReportDefine_Export
+        {
+            get { return ResourceManager.GetString("ReportDefine_Export", resourceCulture); }
+        }
+        /// <summary>
+        /// Import
+        /// </summary>
+        public static string ReportDefine_Import
+        {
+            get { return ResourceManager.GetString("ReportDefine_Import", resourceCulture); }
+        }
+        /// <summary>
+        /// Report name
+        /// </summary>
+        public static string ReportDefine_Name
+        {
+            get { return ResourceManager.GetString("ReportDefine_Name", resourceCulture); }
+        }
+        /// <summary>
+        /// Columns
+        /// </summary>
+        public static string ReportDefine_Items
+        {
+            get { return ResourceManager.GetString("ReportDefine_Items", resourceCulture); }
+        }
+        /// <summary>
+        /// Calculated column
+        /// </summary>
+        public static string ReportDefine_Formula
+        {
+            get { return ResourceManager.GetString("ReportDefine_Formula", resourceCulture); }
+        }
+        /// <summary>
+        /// Insert column
+        /// </summary>
+        public static string ReportDefine_AddItem
+        {
+            get { return ResourceManager.GetString("ReportDefine_AddItem", resourceCulture); }
+        }
+        /// <summary>
+        /// Add column
+        /// </summary>
+        public static string ReportDefine_AddFormula
+        {
+            get { return ResourceManager.GetString("ReportDefine_AddFormula", resourceCulture); }
+        }
+        /// <summary>
+        /// New report
+        /// </summary>
+        public static string ReportDefine_NewName
+        {
+            get { return ResourceManager.GetString("ReportDefine_NewName", resourceCulture); }
+        }
+        /// <summary>
+        /// Enter a name
+        /// </summary>
+        public static string ReportDefine_NoName
+        {
+            get { return ResourceManager.GetString("ReportDefine_NoName", resourceCulture); }
+        }
+        /// <summary>
+        /// Choose at least one column
+        /// </summary>
+        public static string ReportDefine_NoItem
+        {
+            get { return ResourceManager.GetString("ReportDefine_NoItem", resourceCulture); }
+        }
+        /// <summary>
+        /// The report's SQL cannot run: {0}
+        /// </summary>
+        public static string ReportDefine_InvalidSql
+        {
+            get { return ResourceManager.GetString("ReportDefine_InvalidSql", resourceCulture); }
+        }
+        /// <summary>
+        /// Save the report first
+        /// </summary>
+        public static string ReportDefine_SaveFirst
+        {
+            get { return ResourceManager.GetString("ReportDefine_SaveFirst", resourceCulture); }
+        }
     }
 }
