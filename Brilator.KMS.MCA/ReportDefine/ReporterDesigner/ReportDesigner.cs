@@ -285,10 +285,12 @@ namespace Brilator.KMS.MCA.ReportDefine.ReporterDesigner
         }
 
         /// <summary>
-        /// 运行报表 (its rows in the layout's DataSource, or in the report's Dt for a calendar)
+        /// 运行报表 (its SQL built from its items and conditions as they are now; its rows in the layout's
+        /// DataSource, or in the report's Dt for a calendar)
         /// </summary>
         public DevDesignForm RunReport()
         {
+            new SQLBuild().GetReportSql(this.reportInfo);
             DevDesignForm devDesignForm = new DevDesignForm();
             devDesignForm.InitParam(this.reportInfo);
             devDesignForm.setDataSource();

@@ -98,7 +98,7 @@ namespace Brilator.KMS.MCA.ReportDefine.ReporterDesigner.GeneralQuery
             // ValueColumn
             // 
             this.ValueColumn.HeaderText = "字段值";
-            this.ValueColumn.Name = "ValueColumn";
+            this.ValueColumn.Name = "valueColumn";
             // 
             // hasrightBra
             // 

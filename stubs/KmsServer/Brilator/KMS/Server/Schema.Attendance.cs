@@ -83,7 +83,8 @@ namespace Brilator.KMS.Server
                 // comparisons, for CASE WHEN; a longer one comes first, as the first that matches is taken
                 + "('10','>=','大于等于'),('11','>','大于'),('12','<=','小于等于'),('13','<','小于'),('14','!=','不等于'),('15','=','等于')",
             "INSERT OR IGNORE INTO kqz_rd_cal VALUES ('1','='),('2','<>'),('3','>'),('4','>='),('5','<'),('6','<='),('7','like')",
-            "INSERT OR IGNORE INTO kqz_rd_join VALUES ('1','and'),('2','or')",
+            // 3: no join, what the conditions dialog stores on the last condition
+            "INSERT OR IGNORE INTO kqz_rd_join VALUES ('1','and'),('2','or'),('3','')",
             "INSERT OR IGNORE INTO kqz_rd_color VALUES ('1','#FFFFFF'),('2','#DCE6F1'),('3','#EBF1DE'),('4','#FDE9D9')",
             "INSERT OR IGNORE INTO kqz_rd_datatype VALUES (1,'SMALLINT','CAST({0} AS INTEGER)'),(2,'INTEGER','CAST({0} AS INTEGER)'),"
                 + "(3,'BIGINT','CAST({0} AS INTEGER)'),(4,'FLOAT','CAST({0} AS REAL)'),(5,'DOUBLE','CAST({0} AS REAL)'),(6,'DATE','date({0})'),"
