@@ -66,16 +66,14 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLBuilding.DBItemOperation
 
             DB_TYPE nDBType;
             Login_Out.Login.remoteServer.GetDbType(out nDBType);
-            if (nDBType == DB_TYPE.DB2)
+            if (nDBType == DB_TYPE.DB2 && ex == "||")
             {
-                // On DB2 the operator text is not used; the two values are joined with CONCAT, so
-                // any operator other than concatenation gives string concatenation on that
-                // database.
+                // On DB2 concatenation is written with CONCAT.
                 sql = string.Format("CONCAT({0},{1})", sl, sr);
             }
             else
             {
-                sql = string.Format("{0} {1} {2}", sl, ex, sr);
+                sql = string.Format("({0} {1} {2})", sl, ex, sr);
             }
 
             // Only a top-level call adds the column alias; nested calls return the bare expression

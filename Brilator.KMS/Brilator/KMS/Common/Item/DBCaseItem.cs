@@ -23,7 +23,8 @@ namespace Brilator.KMS.Common.Item
         public void AddCase(DBCaseWhen caseWhen)
         {
             List<DBCaseWhen> list = new List<DBCaseWhen>(CaseWhen);
-            list.Add(caseWhen);
+            // the formula's items come with the ELSE first and then the WHENs from the last one back
+            list.Insert(list.Count > 0 && list[list.Count - 1].ValueDefineItem == null ? 0 : list.Count, caseWhen);
             CaseWhen = list.ToArray();
         }
 

@@ -319,9 +319,22 @@ namespace Brilator.KMS.Server
             return ItemDictionary<DBFunctionItem>();
         }
 
+        /// <summary>
+        /// CASE 项目: the client reads a CASE without an operand, and the ELSE branch, as holding an item with an empty id
+        /// </summary>
         public Dictionary<string, DBCaseItem> GetAllCaseInfo()
         {
-            return ItemDictionary<DBCaseItem>();
+            Dictionary<string, DBCaseItem> items = ItemDictionary<DBCaseItem>();
+            DBConstantItem none = new DBConstantItem(string.Empty, string.Empty, null, null, null, null);
+            foreach (DBCaseItem item in items.Values)
+            {
+                item.CaseItem = item.CaseItem ?? none;
+                foreach (DBCaseWhen caseWhen in item.CaseWhen)
+                {
+                    caseWhen.ValueDefineItem = caseWhen.ValueDefineItem ?? none;
+                }
+            }
+            return items;
         }
 
         public Dictionary<string, DBCastItem> GetAllCastInfo()

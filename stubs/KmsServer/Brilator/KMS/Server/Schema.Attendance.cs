@@ -77,7 +77,9 @@ namespace Brilator.KMS.Server
                 + "SELECT c.tableid || '_' || k.tableid, c.tableid, k.tableid, c.columnname, k.columnname FROM kqz_rd_column c "
                 + "JOIN kqz_rd_column k ON c.columnname = k.columnname AND k.pk = 1 AND c.pk = 0 AND c.tableid <> k.tableid AND k.tableid <> 'kqz_adjust' "
                 + "WHERE (SELECT count(*) FROM kqz_rd_column x WHERE x.tableid = k.tableid AND x.pk > 0) = 1",
-            "INSERT OR IGNORE INTO kqz_rd_function VALUES ('1','COUNT'),('2','SUM'),('3','AVG'),('4','MAX'),('5','MIN')",
+            "INSERT OR IGNORE INTO kqz_rd_function VALUES ('1','COUNT'),('2','SUM'),('3','AVG'),('4','MAX'),('5','MIN'),"
+                // 负号: unary minus, which the formula's items read as the function "-"
+                + "('6','-')",
             "INSERT OR IGNORE INTO kqz_rd_express VALUES ('1','+','加'),('2','-','减'),('3','*','乘'),('4','/','除'),('5','||','连接符'),"
                 + "('6','()','括号'),('7','and','与'),('8','or','或'),"
                 // comparisons, for CASE WHEN; a longer one comes first, as the first that matches is taken
