@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.Types.Rules;
+using static Brilator.KMS.MCA.Report.ReportColumn;
 
 namespace Brilator.KMS.MCA.Report
 {
@@ -128,16 +129,6 @@ namespace Brilator.KMS.MCA.Report
                 }
             }
             this.dsReportSource.BranchReport.EndLoadData();
-        }
-
-        private DevExpress.XtraGrid.Columns.GridColumn NewColumn(string fieldName, string caption)
-        {
-            DevExpress.XtraGrid.Columns.GridColumn column = new DevExpress.XtraGrid.Columns.GridColumn();
-            column.FieldName = fieldName;
-            column.Caption = caption;
-            column.Name = "col" + fieldName;
-            column.OptionsFilter.AllowFilter = false;
-            return column;
         }
 
         private void InitializeComponent()

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.Types.Rules;
+using static Brilator.KMS.MCA.Report.ReportColumn;
 
 namespace Brilator.KMS.MCA.Report
 {
@@ -111,16 +112,6 @@ namespace Brilator.KMS.MCA.Report
                 this.dsReportSource.BrchMonthReport1.AddBrchMonthReport1Row(row);
             }
             this.dsReportSource.BrchMonthReport1.EndLoadData();
-        }
-
-        private DevExpress.XtraGrid.Columns.GridColumn NewColumn(string fieldName, string caption)
-        {
-            DevExpress.XtraGrid.Columns.GridColumn column = new DevExpress.XtraGrid.Columns.GridColumn();
-            column.FieldName = fieldName;
-            column.Caption = caption;
-            column.Name = "col" + fieldName;
-            column.OptionsFilter.AllowFilter = false;
-            return column;
         }
 
         private void InitializeComponent()

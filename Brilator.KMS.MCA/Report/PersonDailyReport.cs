@@ -122,17 +122,6 @@ namespace Brilator.KMS.MCA.Report
             return (name + " " + ReportUtils.TimeFormat(minutes, Unit, shiftLen)).Trim();
         }
 
-        public override void ChangeUnit(ReportUnit unit)
-        {
-            if (this.Unit == unit)
-            {
-                return;
-            }
-            this.Unit = unit;
-            CreateReportData();
-            this.gridViewReport.LayoutChanged();
-        }
-
         /// <summary>
         /// 按颜色显示: a cell of late, early, overtime, outing, leave, rest or absence in its colour, the shift by its kind
         /// </summary>

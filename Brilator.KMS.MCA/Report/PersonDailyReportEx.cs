@@ -90,17 +90,6 @@ namespace Brilator.KMS.MCA.Report
             dsReportSource.PersonDailyReportEx.EndLoadData();
         }
 
-        public override void ChangeUnit(ReportUnit unit)
-        {
-            if (this.Unit == unit)
-            {
-                return;
-            }
-            this.Unit = unit;
-            CreateReportData();
-            this.gridViewReport.LayoutChanged();
-        }
-
         private void AddColumn(string fieldName, string caption, int width)
         {
             GridColumn column = new GridColumn();

@@ -129,17 +129,6 @@ namespace Brilator.KMS.MCA.Report
             row[column] = (double)row[column] + ReportUtils.GetTimeByUnit(minutes, Unit, shiftLen);
         }
 
-        public override void ChangeUnit(ReportUnit unit)
-        {
-            if (this.Unit == unit)
-            {
-                return;
-            }
-            this.Unit = unit;
-            CreateReportData();
-            this.gridViewReport.LayoutChanged();
-        }
-
         private void AddColumn(string fieldName, string caption, int width)
         {
             GridColumn column = new GridColumn();

@@ -10,5 +10,18 @@ namespace Brilator.KMS.MCA.Report
         public bool Visible { get; set; }
         public int Width { get; set; }
         public bool System_Column { get; set; }
+
+        /// <summary>
+        /// 报表表格列 (a grid column for a field, with its caption; rows are not filtered by it)
+        /// </summary>
+        internal static DevExpress.XtraGrid.Columns.GridColumn NewColumn(string fieldName, string caption)
+        {
+            DevExpress.XtraGrid.Columns.GridColumn column = new DevExpress.XtraGrid.Columns.GridColumn();
+            column.FieldName = fieldName;
+            column.Caption = caption;
+            column.Name = "col" + fieldName;
+            column.OptionsFilter.AllowFilter = false;
+            return column;
+        }
     }
 }

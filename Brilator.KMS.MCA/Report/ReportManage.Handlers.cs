@@ -52,18 +52,9 @@ namespace Brilator.KMS.MCA.Report
                 MessageBox.Show(ResPub.TimeSpan_Error, ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            List<EmployeeInfo> employees;
-            Login.remoteServer.Employee_GetByBrchID(((BranchInfo)this.tvBranch.SelectedNode.Tag).BrchID, true, false, false, out employees, PublicStaticMethod.JudgeAdminType(MainForm.onlineUser));
-            List<long> ids = new List<long>();
-            foreach (EmployeeInfo employee in employees)
-            {
-                ids.Add(employee.EmployeeID);
-            }
-            List<AttendInfo> infos;
             this.Cursor = Cursors.WaitCursor;
-            ((IArrangeDao)Login.remoteServer).AttendInfo_GetByEmpIDList(ids, begin, end, out infos);
+            this.listAttInfo = GetAttendInfo(((BranchInfo)this.tvBranch.SelectedNode.Tag).BrchID, begin, end);
             this.Cursor = Cursors.Default;
-            this.listAttInfo = infos;
             if (this._reportType == ReportType.VacationReport)
             {
                 // the vacation page counts the year chosen in the ribbon
@@ -72,6 +63,23 @@ namespace Brilator.KMS.MCA.Report
             this.lbc_dataChange.Visible = false;
             this.tabReportType_SelectedPageChanged(this.tabReportType, null);
             MainForm.Set_Report_Success();
+        }
+
+        /// <summary>
+        /// 部门考勤结果: the server's results for the branch's employees over the range
+        /// </summary>
+        internal static List<AttendInfo> GetAttendInfo(long brchID, DateTime begin, DateTime end)
+        {
+            List<EmployeeInfo> employees;
+            Login.remoteServer.Employee_GetByBrchID(brchID, true, false, false, out employees, PublicStaticMethod.JudgeAdminType(MainForm.onlineUser));
+            List<long> ids = new List<long>();
+            foreach (EmployeeInfo employee in employees)
+            {
+                ids.Add(employee.EmployeeID);
+            }
+            List<AttendInfo> infos;
+            ((IArrangeDao)Login.remoteServer).AttendInfo_GetByEmpIDList(ids, begin, end, out infos);
+            return infos;
         }
 
         /// <summary>
@@ -147,21 +155,18 @@ namespace Brilator.KMS.MCA.Report
         /// </summary>
         private List<string> GetReportListStr()
         {
-            List<string> strs = new List<string>();
-            if (MainForm.AttRules_Current != null)
-            {
-                foreach (ReportItemInfo item in MainForm.AttRules_Current.listReportItem)
-                {
-                    strs.Add(item.ItemName);
-                }
-            }
-            return strs;
+            return ReportItemNames();
         }
 
         /// <summary>
         /// 打印时的报表提示
         /// </summary>
         public static string GetReportTips()
+        {
+            return string.Join("  ", ReportItemNames().ToArray());
+        }
+
+        private static List<string> ReportItemNames()
         {
             List<string> strs = new List<string>();
             if (MainForm.AttRules_Current != null)
@@ -171,7 +176,7 @@ namespace Brilator.KMS.MCA.Report
                     strs.Add(item.ItemName);
                 }
             }
-            return string.Join("  ", strs.ToArray());
+            return strs;
         }
 
         /// <summary>

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.Types.Rules;
-using Brilator.KMS.Domain;
-using Brilator.KMS.Remoting;
-using Brilator.KMS.Utils;
-using Brilator.KMS.MCA.Login_Out;
+using static Brilator.KMS.MCA.Report.ReportColumn;
 
 namespace Brilator.KMS.MCA.Report
 {
@@ -37,18 +34,9 @@ namespace Brilator.KMS.MCA.Report
         /// </summary>
         internal void LoadYear(int year, long brchID)
         {
-            List<EmployeeInfo> employees;
-            Login.remoteServer.Employee_GetByBrchID(brchID, true, false, false, out employees, PublicStaticMethod.JudgeAdminType(MainForm.onlineUser));
-            List<long> ids = new List<long>();
-            foreach (EmployeeInfo employee in employees)
-            {
-                ids.Add(employee.EmployeeID);
-            }
             DateTime begin = new DateTime(year, 1, 1);
             DateTime end = begin.AddYears(1).AddDays(-1);
-            List<AttendInfo> infos;
-            ((IArrangeDao)Login.remoteServer).AttendInfo_GetByEmpIDList(ids, begin, end, out infos);
-            this.LoadReportData(infos, begin, end, brchID);
+            this.LoadReportData(ReportManage.GetAttendInfo(brchID, begin, end), begin, end, brchID);
         }
 
         protected override void CreateReportData()
@@ -103,16 +91,6 @@ namespace Brilator.KMS.MCA.Report
                 }
             }
             this.dsReportSource.VacationReport.EndLoadData();
-        }
-
-        private DevExpress.XtraGrid.Columns.GridColumn NewColumn(string fieldName, string caption)
-        {
-            DevExpress.XtraGrid.Columns.GridColumn column = new DevExpress.XtraGrid.Columns.GridColumn();
-            column.FieldName = fieldName;
-            column.Caption = caption;
-            column.Name = "col" + fieldName;
-            column.OptionsFilter.AllowFilter = false;
-            return column;
         }
 
         private void InitializeComponent()
