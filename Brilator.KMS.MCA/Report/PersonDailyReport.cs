@@ -164,13 +164,9 @@ namespace Brilator.KMS.MCA.Report
 
         private void AddColumn(string fieldName, string caption, int width)
         {
-            GridColumn column = new GridColumn();
-            column.Name = "col" + fieldName;
-            column.FieldName = fieldName;
-            column.Caption = caption;
+            GridColumn column = ReportColumn.NewColumn(fieldName, caption);
             column.Width = width;
             column.Visible = !fieldName.StartsWith("System_");
-            column.OptionsFilter.AllowFilter = false;
             this.gridViewReport.Columns.Add(column);
         }
 

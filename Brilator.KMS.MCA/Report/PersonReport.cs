@@ -131,12 +131,8 @@ namespace Brilator.KMS.MCA.Report
 
         private void AddColumn(string fieldName, string caption, int width)
         {
-            GridColumn column = new GridColumn();
-            column.Name = "col" + fieldName;
-            column.FieldName = fieldName;
-            column.Caption = caption;
+            GridColumn column = ReportColumn.NewColumn(fieldName, caption);
             column.Width = width;
-            column.OptionsFilter.AllowFilter = false;
             this.gridViewReport.Columns.Add(column);
             this.tablePersonReport.Columns.Add(fieldName, Array.IndexOf(Times, fieldName) < 0 ? typeof(string) : typeof(double));
         }
