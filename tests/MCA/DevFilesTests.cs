@@ -126,6 +126,9 @@ namespace Brilator.Tests.MCA
                 "Record(id=\"R1\" name=\"Rita\" time=\"2024-03-01 08:01:00\")",
                 "Record(id=\"R1\" name=\"Rita\" time=\"2024-03-01 17:30:00\")"
             });
+            // the window behind: the progress window's modal loop disables it, and its end enables it again
+            Form main = new Form();
+            main.Show();
             for (int i = 0; i < 2; i++)
             {
                 using (RcdChooseDevId import = new RcdChooseDevId(file, Devices()))
@@ -138,6 +141,8 @@ namespace Brilator.Tests.MCA
                     });
                 }
             }
+            Assert.True(main.Enabled);
+            main.Dispose();
             List<RcdInfo> rcds;
             Login.remoteServer.Rcd_GetByEmployeeIDs(new List<long> { Stored("R1").EmployeeID }, new DateTime(2024, 3, 1), new DateTime(2024, 3, 2), out rcds);
             Assert.Equal(2, rcds.Count);

@@ -296,6 +296,8 @@ namespace Brilator.KMS.MCA.Dev
                         pf.FuncProgress(total, done, done + "/" + total, ResPub.Progress_ExportSuccess);
                     }
 
+                    // A disabled form is not closed under Mono; the progress window disabled this one.
+                    Enabled = true;
                     Close();
                     Dispose();
 

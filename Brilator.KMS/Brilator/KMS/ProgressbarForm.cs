@@ -134,6 +134,19 @@ namespace Brilator.KMS
             }
         }
 
+        /// <summary>
+        /// A task disposes the form it shows with ShowDialog; under Mono only a closed dialog enables
+        /// again the windows its modal loop disabled, so it is closed first.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && Modal)
+            {
+                DialogResult = DialogResult.Cancel;
+            }
+            base.Dispose(disposing);
+        }
+
         private void buttonCancel_Click(object sender, EventArgs e)
         {
             cancel = true;
