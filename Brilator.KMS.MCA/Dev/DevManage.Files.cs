@@ -251,7 +251,7 @@ namespace Brilator.KMS.MCA.Dev
             {
                 Panel buttons = new Panel();
                 buttons.Dock = DockStyle.Bottom;
-                buttons.Height = 40;
+                buttons.Size = new Size(size.Width, 40);
                 Button ok = new Button();
                 ok.Text = ResPub.OK;
                 ok.DialogResult = DialogResult.OK;
