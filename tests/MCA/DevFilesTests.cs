@@ -166,6 +166,8 @@ namespace Brilator.Tests.MCA
             using (UploadEmpToDev upload = new UploadEmpToDev(di))
             {
                 upload.Show();
+                Control button = upload.Controls.Find("btnCancel", true)[0];
+                Assert.InRange(button.Right, 0, button.Parent.ClientSize.Width);
                 Press(upload, "btnSearch");
                 ListView list = (ListView)upload.Controls.Find("listView3", true)[0];
                 foreach (ListViewItem lvi in list.Items)
