@@ -45,7 +45,7 @@ namespace Brilator.KMS.MCA.Dev
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            long devID = (long)this.numDevID.Value;
+            long devID = (long)PublicStaticMethod.TypedValue(this.numDevID);
             foreach (DevInfoEx di in this.devList)
             {
                 if (di.DevID == devID)

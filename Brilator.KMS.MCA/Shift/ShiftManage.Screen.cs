@@ -257,7 +257,7 @@ namespace Brilator.KMS.MCA.Shift
             }
             else if (shift is ShiftInfoSum)
             {
-                ((ShiftInfoSum)shift).OnWorkTime = (int)this.upDownWorkTime.Value * 60 + (int)this.upDownWorkTimeMinite.Value;
+                ((ShiftInfoSum)shift).OnWorkTime = (int)PublicStaticMethod.TypedValue(this.upDownWorkTime) * 60 + (int)PublicStaticMethod.TypedValue(this.upDownWorkTimeMinite);
             }
             shift.ShiftName = this.textBoxShiftName.Text;
             shift.WeekendID = this.checkBoxWeekend.Checked ? 1 : 0;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -156,7 +157,8 @@ namespace Brilator.Tests.MCA
             this.shifts.newShiftButtonItem_ItemClick(null, null);
             this.shifts.textBoxShiftName.Text = name;
             this.shifts.comboBoxShiftType.SelectedIndex = (int)SHIFT_TYPE.SUM;
-            this.shifts.upDownWorkTime.Value = 8;
+            // typed, as a user does; under Mono the box takes a number typed in it only on Tab or its arrows
+            this.shifts.upDownWorkTime.Controls.OfType<TextBox>().First().Text = "8";
             Answering(form => SetDeducted(form, 12, 13), () => this.shifts.btnNewNoDecPrd.PerformClick());
             List<string> told = Answering(form =>
             {

@@ -111,6 +111,20 @@ namespace Brilator.KMS.Utils
             return long.TryParse(text, out value);
         }
 
+        /// <summary>
+        /// 输入框的数值: under Mono a NumericUpDown may not have taken a number typed in it (it takes
+        /// one on Tab or its arrows), so its text is taken here as the box itself would: kept in range.
+        /// </summary>
+        public static decimal TypedValue(NumericUpDown box)
+        {
+            decimal typed;
+            if (decimal.TryParse(box.Text, out typed))
+            {
+                box.Value = Math.Max(box.Minimum, Math.Min(box.Maximum, typed));
+            }
+            return box.Value;
+        }
+
         public static bool IsInstall2007Excel()
         {
             return IsExcelInstalled("12.0");
