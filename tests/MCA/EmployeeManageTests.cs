@@ -98,6 +98,42 @@ namespace Brilator.Tests.MCA
         }
 
         [Fact]
+        public void APhotoChosenWhileAddingAnEmployeeStaysPartOfTheAdd()
+        {
+            string photo = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpg");
+            using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(100, 120))
+            {
+                bitmap.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            }
+            Focus(BranchInfo.TOP_BRCH_ID);
+            Answering(null, () => Click("barButtonItem_AddEmployee"));
+            this.manage.numericUpDown1.Text = "PH1";
+            this.manage.txtEmployeeName.Text = "Pia";
+            this.manage.button_Add_Photo.Focus();
+            // the file dialog is answered with the photo, as a user types its name and clicks Open
+            List<string> told = Answering(form =>
+            {
+                object dialog = typeof(CommonDialog).Assembly.GetType("System.Windows.Forms.CommonDialog+DialogForm")
+                    .GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = photo;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            }, () =>
+            {
+                this.manage.button_Add_Photo.PerformClick();
+                // the window manager gives the window back its activation (WM_ACTIVATE)
+                Message activate = Message.Create(this.host.Handle, 0x0006, (IntPtr)1, IntPtr.Zero);
+                typeof(Form).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this.host, new object[] { activate });
+            });
+            Assert.Empty(told);
+            Assert.Empty(Answering(null, () => this.manage.button_Save.PerformClick()));
+            List<EmployeeInfo> found;
+            Login.remoteServer.Employee_GetByEmployCode("PH1", out found, true);
+            Assert.Equal("Pia", Assert.Single(found).EmployeeName);
+            Assert.NotNull(found[0].Photo);
+            File.Delete(photo);
+        }
+
+        [Fact]
         public void ASeparatedEmployeeGoesToTheLeaversAndIsReEnrolledIntoTheChosenBranch()
         {
             long ann = AddEmployee("S1", BranchInfo.TOP_BRCH_ID);

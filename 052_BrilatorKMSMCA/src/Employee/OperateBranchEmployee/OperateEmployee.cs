@@ -1168,6 +1168,12 @@ namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee
             {
                 return;
             }
+            // The user leaves the panel for another control of the window. Under Mono the window coming back
+            // from a dialog (the photo's file dialog) raises Leave while none of its controls has the focus.
+            if (sender != null && !employeeManage.ParentForm.ContainsFocus)
+            {
+                return;
+            }
 
             if (employeeManage.button_Save.Enabled)
             {
