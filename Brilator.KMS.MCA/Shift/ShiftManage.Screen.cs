@@ -253,7 +253,7 @@ namespace Brilator.KMS.MCA.Shift
             else if (shift is ShiftInfoSignin)
             {
                 ((ShiftInfoSignin)shift).ListPrd = signinPeriods();
-                ((ShiftInfoSignin)shift).WorkTime = (int)this.upDownSigninWorkTime.Value;
+                ((ShiftInfoSignin)shift).WorkTime = (int)PublicStaticMethod.TypedValue(this.upDownSigninWorkTime);
             }
             else if (shift is ShiftInfoSum)
             {
