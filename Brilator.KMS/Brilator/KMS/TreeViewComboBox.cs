@@ -23,7 +23,7 @@ namespace Brilator.KMS
         public TreeViewComboBox()
         {
             treeView = new TreeView();
-            treeView.BorderStyle = BorderStyle.None;
+            treeView.BorderStyle = BorderStyle.FixedSingle;
             treeView.HideSelection = false;
             treeView.NodeMouseClick += new TreeNodeMouseClickEventHandler(treeView_NodeMouseClick);
             treeView.KeyDown += new KeyEventHandler(treeView_KeyDown);
@@ -34,6 +34,7 @@ namespace Brilator.KMS
             dropDown = new ToolStripDropDown();
             dropDown.Padding = Padding.Empty;
             dropDown.Items.Add(host);
+            dropDown.PreviewKeyDown += new PreviewKeyDownEventHandler(dropDown_PreviewKeyDown);
             DropDownHeight = 1;
             IntegralHeight = false;
         }
@@ -76,8 +77,17 @@ namespace Brilator.KMS
             {
                 DroppedDown = false;
                 dropDown.Show(this, new Point(0, Height));
+                treeView.Location = Point.Empty;
                 treeView.Focus();
             }));
+        }
+
+        /// <summary>
+        /// the drop-down holds the keyboard while it is open: arrows, Enter and Escape go on to the tree
+        /// </summary>
+        private void dropDown_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
+        {
+            e.IsInputKey = true;
         }
 
         private void treeView_NodeMouseClick(object sender, TreeNodeMouseClickEventArgs e)
