@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 using Brilator.KMS.Types.Rules;
 
@@ -16,6 +18,13 @@ namespace Brilator.KMS.MCA
             this.CalendarDimensions = new System.Drawing.Size(4, 3);
             this.MaxSelectionCount = 366;
             this.ShowToday = false;
+            // Mono draws the weekday names and day numbers with a format that drops a line taller than its
+            // cell (LineLimit), and its cells are one font height tall, so without this it draws only the titles.
+            FieldInfo dayFormat = typeof(MonthCalendar).GetField("centered_format", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (dayFormat != null)
+            {
+                ((StringFormat)dayFormat.GetValue(this)).FormatFlags &= ~StringFormatFlags.LineLimit;
+            }
         }
 
         /// <summary>

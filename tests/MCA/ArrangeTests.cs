@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
@@ -221,6 +222,26 @@ namespace Brilator.Tests.MCA
 
             Answering(null, () => Invoke(rules, "btnNormalSet2_ItemClick", null, null));
             Assert.True(MainForm.AttRules_Current.IsWeekend(NextSaturday()));
+        }
+
+        [Fact]
+        public void TheHolidayCalendarDrawsTheWeekdayNamesAndDayNumbersBelowEachTitle()
+        {
+            DateNavigatorEx calendar = new DateNavigatorEx();
+            int dark = 0;
+            using (Bitmap drawn = new Bitmap(calendar.Width, calendar.Height))
+            {
+                calendar.DrawToBitmap(drawn, new Rectangle(Point.Empty, calendar.Size));
+                // the first month below its title (two font heights)
+                for (int x = 0; x < calendar.SingleMonthSize.Width; x++)
+                {
+                    for (int y = 2 * calendar.Font.Height; y < calendar.SingleMonthSize.Height; y++)
+                    {
+                        dark += drawn.GetPixel(x, y).GetBrightness() < 0.5 ? 1 : 0;
+                    }
+                }
+            }
+            Assert.True(dark > 1000, dark + " dark pixels");
         }
 
         private long AddEmployee(string code)
