@@ -73,6 +73,51 @@ namespace Brilator.Tests.MCA
         }
 
         [Fact]
+        public void AnIntelligentArrangementReplacesTheOldOneWhenTheUserSaysSo()
+        {
+            long ann = AddEmployee("N1");
+            long late = Login.remoteServer.Shift_Add(new ShiftInfo { ShiftName = "Late" + this.day, ShiftType = SHIFT_TYPE.NORMAL, Period = 1, PeriodUnit = PERIOD_UNIT.DAY });
+            ShiftEmployeeManage screen = new ShiftEmployeeManage();
+            screen.Dock = DockStyle.Fill;
+            this.host.Controls.Add(screen);
+            screen.Init();
+            Application.DoEvents();
+            Choose(screen.publicBranchEmployee1, ann);
+            for (int times = 0; times < 2; times++)
+            {
+                // first a fixed shift, then the two intelligent ones, the second time after the question
+                bool intelligent = times == 1;
+                Answering(form =>
+                {
+                    if (form.Tag != null)
+                    {
+                        return;
+                    }
+                    form.Tag = "answered";
+                    ((RadioButton)form.Controls.Find(intelligent ? "radioButtonIntel" : "radioButtonNormal", true)[0]).Checked = true;
+                    foreach (Control shift in form.Controls.Find(intelligent ? "panelIntelShift" : "panelNormalShift", true)[0].Controls)
+                    {
+                        long shiftID = ((ShiftInfoBase)shift.Tag).ShiftID;
+                        if (intelligent)
+                        {
+                            ((CheckBox)shift).Checked = shiftID == this.day || shiftID == late;
+                        }
+                        else
+                        {
+                            ((RadioButton)shift).Checked = shiftID == this.day;
+                        }
+                    }
+                    ((ComboBox)form.Controls.Find("comboBoxDefault", true)[0]).SelectedIndex = intelligent ? 1 : -1;
+                    Later(form, "btnSave");
+                }, () => screen.ShiftEmployeeButton_ItemClick(null, null));
+            }
+            List<ArrangeInfo> arranged = Arranged(ann, StaticMetods.AttBeginTime);
+            Assert.Equal(new[] { this.day, late }, arranged.ConvertAll(a => a.ShiftID).ToArray());
+            Assert.True(arranged.TrueForAll(a => a.ShiftType == SHIFT_TYPE.INTEL));
+            Assert.Equal(new[] { false, true }, arranged.ConvertAll(a => a.IsDefault).ToArray());
+        }
+
+        [Fact]
         public void ABranchsDefaultShiftIsSavedAndANewEmployeeGetsIt()
         {
             long old = AddEmployee("D1");

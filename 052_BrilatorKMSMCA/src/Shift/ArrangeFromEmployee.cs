@@ -327,14 +327,16 @@ namespace Brilator.KMS.MCA.Shift
         }
 
         /// <summary>
-        /// Clearing every box on any enable change drops earlier choices when the user switches
-        /// mode, and each uncheck also rebuilds the default list through check_CheckedChanged.
+        /// Clearing every box when the user switches away from the mode drops earlier choices, and
+        /// each uncheck also rebuilds the default list through check_CheckedChanged. Under Mono a
+        /// message box disables the whole dialog, which raises this too: then the group is disabled
+        /// with the panel, and nothing is cleared.
         /// </summary>
         private void panelIntelShift_EnabledChanged(object sender, EventArgs e)
         {
             foreach (Control control in this.panelIntelShift.Controls)
             {
-                if (control is CheckBox)
+                if ((control is CheckBox) && !this.panelIntelShift.Enabled && this.groupBox3.Enabled)
                 {
                     ((CheckBox) control).Checked = false;
                 }
@@ -346,7 +348,7 @@ namespace Brilator.KMS.MCA.Shift
         {
             foreach (Control control in this.panelNormalShift.Controls)
             {
-                if (control is RadioButton)
+                if ((control is RadioButton) && !this.panelNormalShift.Enabled && this.groupBox3.Enabled)
                 {
                     ((RadioButton) control).Checked = false;
                 }
