@@ -291,6 +291,8 @@ namespace Brilator.KMS.MCA
         {
             if (!GuideAt(Initial_Guide_TYPE.PrepareWork, (int)Initial_Guide_Prepare_TYPE.Add_Branch)
                 && !GuideAt(Initial_Guide_TYPE.PrepareWork, (int)Initial_Guide_Prepare_TYPE.Add_Employee)
+                && !GuideAt(Initial_Guide_TYPE.PeriodShiftArrange, (int)Initial_Guide_PeriodShiftArrange_TYPE.Shift)
+                && !GuideAt(OtherGuides_TYPE.Shift_Guide, (int)OtherGuides_Shift_Guide_TYPE.Add_Shift)
                 && !GuideAt(Initial_Guide_TYPE.PeriodShiftArrange, (int)Initial_Guide_PeriodShiftArrange_TYPE.Arrange)
                 && !GuideAt(Initial_Guide_TYPE.DownData_AttRecAdjust_Report, (int)DownData_AttRecAdjust_Report_TYPE.Report)
                 && !GuideAt(OtherGuides_TYPE.Shift_Guide, (int)OtherGuides_Shift_Guide_TYPE.Arrange)
@@ -330,6 +332,18 @@ namespace Brilator.KMS.MCA
             if (current != null && current.GuideAt(Initial_Guide_TYPE.PrepareWork, (int)Initial_Guide_Prepare_TYPE.Add_Employee))
             {
                 current.ShowGuideStep();
+            }
+        }
+
+        /// <summary>
+        /// 班次已保存: the shift step of the first-run or shift guide goes on
+        /// </summary>
+        public static void Set_Shift_Success()
+        {
+            if (current != null && (current.GuideAt(Initial_Guide_TYPE.PeriodShiftArrange, (int)Initial_Guide_PeriodShiftArrange_TYPE.Shift)
+                || current.GuideAt(OtherGuides_TYPE.Shift_Guide, (int)OtherGuides_Shift_Guide_TYPE.Add_Shift)))
+            {
+                current.GuideNext();
             }
         }
 

@@ -441,6 +441,7 @@ namespace Brilator.KMS.MCA.Shift
                 selectEditItem();
                 showShift((ShiftInfoBase)this.editItem.Tag, this.editItem);
                 setClearArrangeVisibleState(this.editItem.SubItems[4].Text == ResPub.Used_Using);
+                MainForm.Set_Shift_Success();
             }
         }
 

@@ -7,6 +7,7 @@ using Brilator.KMS.MCA;
 using Brilator.KMS.MCA.Dev;
 using Brilator.KMS.MCA.Guide;
 using Brilator.KMS.MCA.Login_Out;
+using Brilator.KMS.MCA.Shift;
 using Xunit;
 
 namespace Brilator.Tests.MCA
@@ -16,6 +17,11 @@ namespace Brilator.Tests.MCA
         private static bool Shown(MainForm form, string field)
         {
             return ((Control)typeof(MainForm).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Visible;
+        }
+
+        private static void ClickHint()
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(FloatHintForm._FloatHintForm, new object[] { EventArgs.Empty });
         }
 
         [Fact]
@@ -53,7 +59,7 @@ namespace Brilator.Tests.MCA
                         }
                     };
                     cancel.Start();
-                    typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(FloatHintForm._FloatHintForm, new object[] { EventArgs.Empty });
+                    ClickHint();
                     cancel.Stop();
                 }
                 Assert.True(Shown(form, "_employeeCtrl"));
@@ -71,6 +77,17 @@ namespace Brilator.Tests.MCA
                 Assert.True(rules);
                 Assert.True(Shown(form, "_prdCtrl"));
                 Assert.False(Shown(form, "_employeeCtrl"));
+
+                // The period step's dialog is cancelled; the shift step's new shift waits on the shift screen
+                // until it is saved, and then the guide goes on to the employee shifts.
+                EmployeeManageTests.Answering(open => open.Close(), ClickHint);
+                Assert.True(Shown(form, "_shiftCtrl"));
+                Assert.Empty(EmployeeManageTests.Answering(null, ClickHint));
+                Assert.True(Shown(form, "_shiftCtrl"));
+                ShiftManage shifts = (ShiftManage)typeof(MainForm).GetField("_shiftCtrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                shifts.textBoxShiftName.Text = "Guide" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                shifts.btnSave.PerformClick();
+                Assert.True(Shown(form, "_shiftEmployee"));
                 form.Close();
                 Application.DoEvents();
             }
