@@ -239,6 +239,25 @@ namespace Brilator.Tests.MCA
             SourceGrid.Grid cells = (SourceGrid.Grid)typeof(ArrangeAndAdjustInfoGrid).GetField("gridArrange", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
             Assert.Equal(new[] { false, false, true, true, false, false, false }, Days(cells, 1, c => c == System.Drawing.Color.LightPink));
             Assert.Equal(new[] { false, false, false, false, false, false, false }, Days(cells, 2, c => c == System.Drawing.Color.LightPink));
+
+            // Bob's name clicked with the mouse chooses all his days from the first shown on; a right click changes them
+            Invoke(cells, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 50, 0));
+            Invoke(cells, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 50, 0));
+            Answering(form =>
+            {
+                if (form is ChangeShiftList && form.Tag == null)
+                {
+                    form.Tag = "answered";
+                    foreach (Control shift in form.Controls.Find("panel1", true)[0].Controls)
+                    {
+                        ((CheckBox)shift).Checked = ((ShiftInfoBase)shift.Tag).ShiftID == this.night;
+                    }
+                    Later(form, "btnOK");
+                }
+            }, () => Invoke(cells, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 200, 50, 0)));
+            Assert.Equal(this.night, Assert.Single(Arranged(bob, begin)).ShiftID);
+            Assert.Equal(this.night, Assert.Single(Arranged(bob, begin.AddYears(5))).ShiftID);
+            Assert.Equal(new[] { true, true, true, true, true, true, true }, Days(cells, 2, c => c == System.Drawing.Color.LightPink));
         }
 
         [Fact]

@@ -28,9 +28,9 @@ namespace Brilator.KMS.Types.Rules
         /// </summary>
         public static readonly DateTime MINDAY = new DateTime(1900, 1, 1);
         /// <summary>
-        /// 最晚日期 (upper bound of every date range)
+        /// 最晚日期 (upper bound of every date range; the arrangement grid still adds a day to it)
         /// </summary>
-        public static readonly DateTime MAXDAY = new DateTime(9999, 12, 31);
+        public static readonly DateTime MAXDAY = new DateTime(9999, 12, 30);
         /// <summary>
         /// 时段的基准日: a period's times of day are kept on this date
         /// </summary>
