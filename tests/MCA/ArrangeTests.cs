@@ -217,7 +217,7 @@ namespace Brilator.Tests.MCA
             // Ann's row, the third and fourth day (columns 4 and 5 are the first two days), then a right click there
             ArrangeAndAdjustInfoGrid grid = screen.arrangeGrid;
             Invoke(grid, "setAttInforByRange", new SourceGrid.Range(1, 6, 1, 7));
-            Answering(form =>
+            Action<Form> night = form =>
             {
                 if (form is ChangeShiftList && form.Tag == null)
                 {
@@ -228,7 +228,8 @@ namespace Brilator.Tests.MCA
                     }
                     Later(form, "btnOK");
                 }
-            }, () => Invoke(grid, "gridArrange_RightButtonClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 40, 0)));
+            };
+            Answering(night, () => Invoke(grid, "gridArrange_RightButtonClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 40, 0)));
 
             Assert.Equal(this.day, Assert.Single(Arranged(ann, begin.AddDays(1))).ShiftID);
             Assert.Equal(this.night, Assert.Single(Arranged(ann, begin.AddDays(2))).ShiftID);
@@ -243,18 +244,7 @@ namespace Brilator.Tests.MCA
             // Bob's name clicked with the mouse chooses all his days from the first shown on; a right click changes them
             Invoke(cells, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 50, 0));
             Invoke(cells, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 50, 0));
-            Answering(form =>
-            {
-                if (form is ChangeShiftList && form.Tag == null)
-                {
-                    form.Tag = "answered";
-                    foreach (Control shift in form.Controls.Find("panel1", true)[0].Controls)
-                    {
-                        ((CheckBox)shift).Checked = ((ShiftInfoBase)shift.Tag).ShiftID == this.night;
-                    }
-                    Later(form, "btnOK");
-                }
-            }, () => Invoke(cells, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 200, 50, 0)));
+            Answering(night, () => Invoke(cells, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 200, 50, 0)));
             Assert.Equal(this.night, Assert.Single(Arranged(bob, begin)).ShiftID);
             Assert.Equal(this.night, Assert.Single(Arranged(bob, begin.AddYears(5))).ShiftID);
             Assert.Equal(new[] { true, true, true, true, true, true, true }, Days(cells, 2, c => c == System.Drawing.Color.LightPink));
