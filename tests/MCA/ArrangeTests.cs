@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
@@ -69,6 +70,51 @@ namespace Brilator.Tests.MCA
             screen.publicBranchEmployee1.employeeListView1.listView3.SelectedIndices.Clear();
             screen.btnSearch_ItemClick(null, null);
             Assert.Equal(new List<long> { ann, bob }, screen.arrangeGrid.EmployeeIDs);
+        }
+
+        [Fact]
+        public void AnIntelligentArrangementReplacesTheOldOneWhenTheUserSaysSo()
+        {
+            long ann = AddEmployee("N1");
+            long late = Login.remoteServer.Shift_Add(new ShiftInfo { ShiftName = "Late" + this.day, ShiftType = SHIFT_TYPE.NORMAL, Period = 1, PeriodUnit = PERIOD_UNIT.DAY });
+            ShiftEmployeeManage screen = new ShiftEmployeeManage();
+            screen.Dock = DockStyle.Fill;
+            this.host.Controls.Add(screen);
+            screen.Init();
+            Application.DoEvents();
+            Choose(screen.publicBranchEmployee1, ann);
+            for (int times = 0; times < 2; times++)
+            {
+                // first a fixed shift, then the two intelligent ones, the second time after the question
+                bool intelligent = times == 1;
+                Answering(form =>
+                {
+                    if (form.Tag != null)
+                    {
+                        return;
+                    }
+                    form.Tag = "answered";
+                    ((RadioButton)form.Controls.Find(intelligent ? "radioButtonIntel" : "radioButtonNormal", true)[0]).Checked = true;
+                    foreach (Control shift in form.Controls.Find(intelligent ? "panelIntelShift" : "panelNormalShift", true)[0].Controls)
+                    {
+                        long shiftID = ((ShiftInfoBase)shift.Tag).ShiftID;
+                        if (intelligent)
+                        {
+                            ((CheckBox)shift).Checked = shiftID == this.day || shiftID == late;
+                        }
+                        else
+                        {
+                            ((RadioButton)shift).Checked = shiftID == this.day;
+                        }
+                    }
+                    ((ComboBox)form.Controls.Find("comboBoxDefault", true)[0]).SelectedIndex = intelligent ? 1 : -1;
+                    Later(form, "btnSave");
+                }, () => screen.ShiftEmployeeButton_ItemClick(null, null));
+            }
+            List<ArrangeInfo> arranged = Arranged(ann, StaticMetods.AttBeginTime);
+            Assert.Equal(new[] { this.day, late }, arranged.ConvertAll(a => a.ShiftID).ToArray());
+            Assert.True(arranged.TrueForAll(a => a.ShiftType == SHIFT_TYPE.INTEL));
+            Assert.Equal(new[] { false, true }, arranged.ConvertAll(a => a.IsDefault).ToArray());
         }
 
         [Fact]
@@ -171,7 +217,7 @@ namespace Brilator.Tests.MCA
             // Ann's row, the third and fourth day (columns 4 and 5 are the first two days), then a right click there
             ArrangeAndAdjustInfoGrid grid = screen.arrangeGrid;
             Invoke(grid, "setAttInforByRange", new SourceGrid.Range(1, 6, 1, 7));
-            Answering(form =>
+            Action<Form> night = form =>
             {
                 if (form is ChangeShiftList && form.Tag == null)
                 {
@@ -182,7 +228,8 @@ namespace Brilator.Tests.MCA
                     }
                     Later(form, "btnOK");
                 }
-            }, () => Invoke(grid, "gridArrange_RightButtonClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 40, 0)));
+            };
+            Answering(night, () => Invoke(grid, "gridArrange_RightButtonClick", new MouseEventArgs(MouseButtons.Right, 1, 5, 40, 0)));
 
             Assert.Equal(this.day, Assert.Single(Arranged(ann, begin.AddDays(1))).ShiftID);
             Assert.Equal(this.night, Assert.Single(Arranged(ann, begin.AddDays(2))).ShiftID);
@@ -193,6 +240,14 @@ namespace Brilator.Tests.MCA
             SourceGrid.Grid cells = (SourceGrid.Grid)typeof(ArrangeAndAdjustInfoGrid).GetField("gridArrange", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
             Assert.Equal(new[] { false, false, true, true, false, false, false }, Days(cells, 1, c => c == System.Drawing.Color.LightPink));
             Assert.Equal(new[] { false, false, false, false, false, false, false }, Days(cells, 2, c => c == System.Drawing.Color.LightPink));
+
+            // Bob's name clicked with the mouse chooses all his days from the first shown on; a right click changes them
+            Invoke(cells, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 50, 0));
+            Invoke(cells, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 50, 0));
+            Answering(night, () => Invoke(cells, "OnMouseUp", new MouseEventArgs(MouseButtons.Right, 1, 200, 50, 0)));
+            Assert.Equal(this.night, Assert.Single(Arranged(bob, begin)).ShiftID);
+            Assert.Equal(this.night, Assert.Single(Arranged(bob, begin.AddYears(5))).ShiftID);
+            Assert.Equal(new[] { true, true, true, true, true, true, true }, Days(cells, 2, c => c == System.Drawing.Color.LightPink));
         }
 
         [Fact]
@@ -221,6 +276,26 @@ namespace Brilator.Tests.MCA
 
             Answering(null, () => Invoke(rules, "btnNormalSet2_ItemClick", null, null));
             Assert.True(MainForm.AttRules_Current.IsWeekend(NextSaturday()));
+        }
+
+        [Fact]
+        public void TheHolidayCalendarDrawsTheWeekdayNamesAndDayNumbersBelowEachTitle()
+        {
+            DateNavigatorEx calendar = new DateNavigatorEx();
+            int dark = 0;
+            using (Bitmap drawn = new Bitmap(calendar.Width, calendar.Height))
+            {
+                calendar.DrawToBitmap(drawn, new Rectangle(Point.Empty, calendar.Size));
+                // the first month below its title (two font heights)
+                for (int x = 0; x < calendar.SingleMonthSize.Width; x++)
+                {
+                    for (int y = 2 * calendar.Font.Height; y < calendar.SingleMonthSize.Height; y++)
+                    {
+                        dark += drawn.GetPixel(x, y).GetBrightness() < 0.5 ? 1 : 0;
+                    }
+                }
+            }
+            Assert.True(dark > 1000, dark + " dark pixels");
         }
 
         private long AddEmployee(string code)
