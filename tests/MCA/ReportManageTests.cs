@@ -16,6 +16,7 @@ using Brilator.KMS.MCA.Employee.DialogForms;
 using Brilator.KMS.Utils;
 using Brilator.KMS.MCA.Login_Out;
 using Brilator.KMS.MCA.Report;
+using Brilator.KMS.MCA.Shift;
 using Brilator.KMS.Types.Rules;
 using Xunit;
 
@@ -87,7 +88,8 @@ namespace Brilator.Tests.MCA
             Assert.Single(table.Rows);
             DataRow row = table.Rows[0];
             Assert.Equal("Ann", row["EMPLOYEENAME"]);
-            Assert.Equal(new object[] { 4.0, 4.0, 1.0, 1.0, 1.0, 0.5 }, new object[] { Convert.ToDouble(row["TOTALDAYS"]), Convert.ToDouble(row["SHOULDDAYS"]),
+            // days due count from the shift's begin date, which the shift screen sets to the day it makes the shift (after this week)
+            Assert.Equal(new object[] { 4.0, 0.0, 1.0, 1.0, 1.0, 0.5 }, new object[] { Convert.ToDouble(row["TOTALDAYS"]), Convert.ToDouble(row["SHOULDDAYS"]),
                 Convert.ToDouble(row["LATERS_LEVEL1"]), Convert.ToDouble(row["EARLY_TIMES"]), Convert.ToDouble(row["KGDAYS"]), Convert.ToDouble(row["OVERTIMES_WEEKDAY"]) });
         }
 
@@ -262,10 +264,18 @@ namespace Brilator.Tests.MCA
             PeriodNormal period = new PeriodNormal { PeriodName = name, PeriodBegin = AttRuleInfo.TODAY.AddHours(9), PeriodEnd = AttRuleInfo.TODAY.AddHours(18),
                 PeriodLen = 540, PeriodBeginChk = true, PeriodEndChk = true };
             period.PeriodID = Login.remoteServer.Prd_Add(period);
-            ShiftInfo shift = new ShiftInfo { ShiftName = name, ShiftType = SHIFT_TYPE.NORMAL, Period = 1, PeriodUnit = PERIOD_UNIT.DAY, WeekendID = 1, FestaID = 1,
-                Absent2HalfDay = 240, Absent2Day = 480 };
-            shift.ListPrdList.Add(new List<PeriodBase> { period });
-            long shiftID = Login.remoteServer.Shift_Add(shift);
+            // the shift made on the shift screen: a new shift resting at weekends and holidays, the period on its day
+            ShiftManage shifts = new ShiftManage();
+            this.host.Controls.Add(shifts);
+            this.host.Show();
+            shifts.Init();
+            shifts.newShiftButtonItem_ItemClick(null, null);
+            shifts.textBoxShiftName.Text = name;
+            shifts.checkBoxWeekend.Checked = shifts.checkBoxFesta.Checked = true;
+            shifts.shiftNormalDetail.SelectPeriods = new List<PeriodNormal> { period };
+            shifts.btnSave.PerformClick();
+            long shiftID = ((ShiftInfoBase)((ListViewItem)Field(shifts, "editItem")).Tag).ShiftID;
+            this.host.Controls.Remove(shifts);
             string code = "A" + name;
             long id = Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code, EmployeeName = employeeName, BrchID = branch, IsCheck = true });
             Login.remoteServer.Arr_Add(new ArrangeInfo { EmployeeID = id, ShiftID = shiftID, ShiftType = SHIFT_TYPE.NORMAL, ShiftBeginTime = Monday, ShiftEndTime = AttRuleInfo.MAXDAY });

@@ -23,6 +23,11 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
         private NumericUpDown upDownPeriod;
         private ComboBox comboBoxPeriodUnit;
         private Button btnNewPeriod;
+        private Label labelAbsent2Day;
+        private NumericUpDown upDownAbsent2Day;
+        private Label labelAbsent2HalfDay;
+        private NumericUpDown upDownAbsent2HalfDay;
+        private CheckBox checkBoxLeak2Absent;
         private ListView listViewDays;
         private PeriodListCheckBox periodListCheckBox;
 
@@ -42,9 +47,16 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
             this.upDownPeriod = new NumericUpDown();
             this.comboBoxPeriodUnit = new ComboBox();
             this.btnNewPeriod = new Button();
+            this.labelAbsent2Day = new Label();
+            this.upDownAbsent2Day = new NumericUpDown();
+            this.labelAbsent2HalfDay = new Label();
+            this.upDownAbsent2HalfDay = new NumericUpDown();
+            this.checkBoxLeak2Absent = new CheckBox();
             this.listViewDays = new ListView();
             this.periodListCheckBox = new PeriodListCheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.upDownPeriod)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.upDownAbsent2Day)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.upDownAbsent2HalfDay)).BeginInit();
             this.SuspendLayout();
             // 
             // labelCycle
@@ -83,6 +95,33 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
             this.btnNewPeriod.UseVisualStyleBackColor = true;
             this.btnNewPeriod.Click += new EventHandler(this.btnNewPeriod_Click);
             // 
+            // labelAbsent2Day, upDownAbsent2Day, labelAbsent2HalfDay, upDownAbsent2HalfDay: 旷工一天/半天的分钟数;
+            // checkBoxLeak2Absent: 缺卡记旷工
+            // 
+            this.labelAbsent2Day.AutoSize = true;
+            this.labelAbsent2Day.Location = new Point(3, 37);
+            this.labelAbsent2Day.Name = "labelAbsent2Day";
+            this.labelAbsent2Day.Text = ResPub.ShiftNormal_Absent2Day;
+            this.upDownAbsent2Day.Location = new Point(200, 34);
+            this.upDownAbsent2Day.Maximum = 1440;
+            this.upDownAbsent2Day.Name = "upDownAbsent2Day";
+            this.upDownAbsent2Day.Size = new Size(60, 21);
+            this.upDownAbsent2Day.ValueChanged += new EventHandler(this.absent_Changed);
+            this.labelAbsent2HalfDay.AutoSize = true;
+            this.labelAbsent2HalfDay.Location = new Point(275, 37);
+            this.labelAbsent2HalfDay.Name = "labelAbsent2HalfDay";
+            this.labelAbsent2HalfDay.Text = ResPub.ShiftNormal_Absent2HalfDay;
+            this.upDownAbsent2HalfDay.Location = new Point(395, 34);
+            this.upDownAbsent2HalfDay.Maximum = 1440;
+            this.upDownAbsent2HalfDay.Name = "upDownAbsent2HalfDay";
+            this.upDownAbsent2HalfDay.Size = new Size(60, 21);
+            this.upDownAbsent2HalfDay.ValueChanged += new EventHandler(this.absent_Changed);
+            this.checkBoxLeak2Absent.AutoSize = true;
+            this.checkBoxLeak2Absent.Location = new Point(3, 60);
+            this.checkBoxLeak2Absent.Name = "checkBoxLeak2Absent";
+            this.checkBoxLeak2Absent.Text = ResPub.ShiftNormal_Leak2Absent;
+            this.checkBoxLeak2Absent.CheckedChanged += new EventHandler(this.absent_Changed);
+            // 
             // listViewDays: 周期中的日子
             // 
             this.listViewDays.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
@@ -90,19 +129,19 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
             this.listViewDays.FullRowSelect = true;
             this.listViewDays.HeaderStyle = ColumnHeaderStyle.None;
             this.listViewDays.HideSelection = false;
-            this.listViewDays.Location = new Point(3, 34);
+            this.listViewDays.Location = new Point(3, 88);
             this.listViewDays.MultiSelect = false;
             this.listViewDays.Name = "listViewDays";
-            this.listViewDays.Size = new Size(130, 270);
+            this.listViewDays.Size = new Size(130, 216);
             this.listViewDays.View = View.Details;
             this.listViewDays.SelectedIndexChanged += new EventHandler(this.listViewDays_SelectedIndexChanged);
             // 
             // periodListCheckBox
             // 
             this.periodListCheckBox.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.periodListCheckBox.Location = new Point(139, 34);
+            this.periodListCheckBox.Location = new Point(139, 88);
             this.periodListCheckBox.Name = "periodListCheckBox";
-            this.periodListCheckBox.Size = new Size(490, 270);
+            this.periodListCheckBox.Size = new Size(490, 216);
             this.periodListCheckBox.GridPeriod.MouseClick += new MouseEventHandler(this.gridPeriod_Changed);
             this.periodListCheckBox.GridPeriod.KeyUp += new KeyEventHandler(this.gridPeriod_Changed);
             // 
@@ -112,18 +151,26 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
             this.Controls.Add(this.upDownPeriod);
             this.Controls.Add(this.comboBoxPeriodUnit);
             this.Controls.Add(this.btnNewPeriod);
+            this.Controls.Add(this.labelAbsent2Day);
+            this.Controls.Add(this.upDownAbsent2Day);
+            this.Controls.Add(this.labelAbsent2HalfDay);
+            this.Controls.Add(this.upDownAbsent2HalfDay);
+            this.Controls.Add(this.checkBoxLeak2Absent);
             this.Controls.Add(this.listViewDays);
             this.Controls.Add(this.periodListCheckBox);
             this.Name = "ShiftNormalDetail";
             this.Size = new Size(632, 307);
             ((System.ComponentModel.ISupportInitialize)(this.upDownPeriod)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.upDownAbsent2Day)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.upDownAbsent2HalfDay)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
 
         /// <summary>
-        /// 班次: setting shows it (a copy is edited; null shows an empty one-day shift); reading gives the
-        /// edited copy with its cycle and the periods of each day
+        /// 班次: setting shows it (a copy is edited; null shows an empty one-day shift; a new one, ShiftID -1 without
+        /// absence limits, takes the rules' ones); reading gives the edited copy with its cycle, absence limits and the
+        /// periods of each day
         /// </summary>
         public ShiftInfo Shift
         {
@@ -133,6 +180,9 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                 {
                     this.shift.Period = (int)this.upDownPeriod.Value;
                     this.shift.PeriodUnit = (PERIOD_UNIT)this.comboBoxPeriodUnit.SelectedIndex;
+                    this.shift.Absent2Day = (int)this.upDownAbsent2Day.Value;
+                    this.shift.Absent2HalfDay = (int)this.upDownAbsent2HalfDay.Value;
+                    this.shift.IsLeak2Absent = this.checkBoxLeak2Absent.Checked;
                 }
                 return this.shift;
             }
@@ -148,11 +198,22 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                     }
                     this.upDownPeriod.Value = Math.Min(Math.Max(this.shift.Period, 1), (int)this.upDownPeriod.Maximum);
                     this.comboBoxPeriodUnit.SelectedIndex = (int)this.shift.PeriodUnit;
+                    if (this.shift.ShiftID <= 0 && this.shift.Absent2Day == 0)
+                    {
+                        this.shift.Absent2Day = MainForm.AttRules_Current.listBasicInfo[0].AbsentAllDay;
+                        this.shift.Absent2HalfDay = MainForm.AttRules_Current.listBasicInfo[0].AbsentHalfDay;
+                    }
+                    this.upDownAbsent2Day.Value = Math.Min(Math.Max(this.shift.Absent2Day, 0), (int)this.upDownAbsent2Day.Maximum);
+                    this.upDownAbsent2HalfDay.Value = Math.Min(Math.Max(this.shift.Absent2HalfDay, 0), (int)this.upDownAbsent2HalfDay.Maximum);
+                    this.checkBoxLeak2Absent.Checked = this.shift.IsLeak2Absent;
                 }
                 else
                 {
                     this.upDownPeriod.Value = 1;
                     this.comboBoxPeriodUnit.SelectedIndex = 0;
+                    this.upDownAbsent2Day.Value = 0;
+                    this.upDownAbsent2HalfDay.Value = 0;
+                    this.checkBoxLeak2Absent.Checked = false;
                 }
                 this.showing = false;
                 fitDays();
@@ -235,6 +296,9 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
             {
                 this.upDownPeriod.Enabled = value;
                 this.comboBoxPeriodUnit.Enabled = value;
+                this.upDownAbsent2Day.Enabled = value;
+                this.upDownAbsent2HalfDay.Enabled = value;
+                this.checkBoxLeak2Absent.Enabled = value;
                 this.btnNewPeriod.Enabled = value;
                 this.periodListCheckBox.Enabled = value;
             }
@@ -360,6 +424,14 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
             }
             fitDays();
             if (this.shift != null)
+            {
+                setDirty();
+            }
+        }
+
+        private void absent_Changed(object sender, EventArgs e)
+        {
+            if (!this.showing && this.shift != null)
             {
                 setDirty();
             }

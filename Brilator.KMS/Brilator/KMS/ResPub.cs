@@ -2949,11 +2949,32 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Period_Modify", resourceCulture); }
         }
         /// <summary>
+        /// Absent a day from (minutes):
+        /// </summary>
+        public static string ShiftNormal_Absent2Day
+        {
+            get { return ResourceManager.GetString("ShiftNormal_Absent2Day", resourceCulture); }
+        }
+        /// <summary>
+        /// half a day from:
+        /// </summary>
+        public static string ShiftNormal_Absent2HalfDay
+        {
+            get { return ResourceManager.GetString("ShiftNormal_Absent2HalfDay", resourceCulture); }
+        }
+        /// <summary>
         /// Cycle:
         /// </summary>
         public static string ShiftNormal_Cycle
         {
             get { return ResourceManager.GetString("ShiftNormal_Cycle", resourceCulture); }
+        }
+        /// <summary>
+        /// A missed punch counts as absence
+        /// </summary>
+        public static string ShiftNormal_Leak2Absent
+        {
+            get { return ResourceManager.GetString("ShiftNormal_Leak2Absent", resourceCulture); }
         }
         /// <summary>
         /// Shift of the branch
