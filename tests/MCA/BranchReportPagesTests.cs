@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using DevExpress.XtraTab;
 using Brilator.KMS.Domain;
 using Brilator.KMS.Remoting;
@@ -60,26 +61,27 @@ namespace Brilator.Tests.MCA
         }
 
         /// <summary>
-        /// A 4-hour leave on Thursday counted in March of the year chosen in the ribbon.
+        /// A day's sick leave on Thursday (no punch), added through the adjustment dialog: the day is not absent, the
+        /// leave's length shows on the special page and counts on the daily page and in March of the year chosen in the
+        /// ribbon on the vacation page.
         /// </summary>
         [Fact]
-        public void TheVacationPageCountsTheChosenYearsLeaveByMonth()
+        public void ALeaveCountsItsLengthOnTheDailySpecialAndVacationPages()
         {
             long ann = this.week.Week("Ann");
             DateTime thursday = ReportManageTests.Monday.AddDays(3);
-            List<PeriodBase> leave = new List<PeriodBase>
-            {
-                new PeriodRest { EmployeeID = ann, PrdType = PRD_TYPE.PT_VACATION, RestType = 1, ShiftDate = thursday, PeriodName = "L",
-                    PeriodBegin = thursday.AddHours(9), PeriodEnd = thursday.AddHours(13), PeriodLen = 240, PrdStatus = OVERTIMESTATUS.VALID, IsCheck = ADJUSTSOURCE.APPLICATION }
-            };
-            ((IArrangeDao)Login.remoteServer).Adjust_Add(ref leave);
-            ReportManage screen = this.week.Computed();
+            ReportManageTests.Leave(ann, 1, thursday.AddHours(9), thursday.AddHours(18));
+            ReportManage screen = this.week.Computed("PersonDailyReport");
+            DataRow day = ReportManageTests.Rows(screen).Select("Date = #2026-03-05#").Single();
+            Assert.Equal("", day["Absent"]);
+            Assert.Contains("540", Convert.ToString(day["AskForLeave"]));
+            Assert.Equal("540", Row(Show(screen, "pgSpecialAttendanceReport", ReportType.SpecialAttendanceReport))["Span"]);
+
             Show(screen, "pgVacationReport", ReportType.VacationReport);
             ((DevExpress.XtraBars.BarEditItem)ReportManageTests.Field(screen, "iYear")).EditValue = thursday.Year;
             screen.ibtnRecordHandle_ItemClick(null, null);
-
             DataRow row = Row(ReportManageTests.Rows(screen));
-            Assert.Equal(new object[] { "Ann", 0.0, 240.0, 240.0 }, new object[] { row["EmployeeName"], row["M2"], row["M3"], row["Total"] });
+            Assert.Equal(new object[] { "Ann", 0.0, 540.0, 540.0 }, new object[] { row["EmployeeName"], row["M2"], row["M3"], row["Total"] });
         }
 
         private static DataRow Row(DataTable table)

@@ -180,15 +180,12 @@ namespace Brilator.Tests.MCA
         public void LeavesAreColouredAndFilteredByKind()
         {
             long ann = this.Week("Ann");
-            List<PeriodBase> leaves = new List<PeriodBase>();
             // the rules' leave kinds from 0: personal (事假), sick (病假)
             for (int kind = 0; kind <= 1; kind++)
             {
                 DateTime day = Monday.AddDays(kind + 2);
-                leaves.Add(new PeriodRest { EmployeeID = ann, PrdType = PRD_TYPE.PT_VACATION, RestType = kind, PeriodName = "L", ShiftDate = day, PeriodBegin = day.AddHours(10),
-                    PeriodEnd = day.AddHours(11), IsCheck = ADJUSTSOURCE.APPLICATION, PrdStatus = OVERTIMESTATUS.CONFIRMED });
+                Leave(ann, kind, day.AddHours(10), day.AddHours(11));
             }
-            ((IArrangeDao)Login.remoteServer).Adjust_Add(ref leaves);
             ReportManage screen = this.Computed("SpecialAttendanceReport");
             DevExpress.XtraGrid.GridControl grid = screen.CurrentReport.printControl;
             Assert.Equal(2, grid.Rows.Count);
@@ -297,6 +294,16 @@ namespace Brilator.Tests.MCA
             });
             ((IArrangeDao)Login.remoteServer).AttRule_GetByID(AttRuleInfo.CURRENT_VALUE, out MainForm.AttRules_Current);
             return id;
+        }
+
+        /// <summary>A leave of the rules' kind number kind, added through the adjustment dialog (NewAtt) and its OK.</summary>
+        internal static void Leave(long employeeID, int kind, DateTime begin, DateTime end)
+        {
+            using (Brilator.KMS.MCA.Shift.NewAtt newAtt = new Brilator.KMS.MCA.Shift.NewAtt(new List<long> { employeeID }, begin, end, 5 + kind))
+            {
+                newAtt.Show();
+                Assert.Equal(new[] { string.Format(ResPub.NewAtt_Added, 1) }, EmployeeManageTests.Answering(null, () => EmployeeManageTests.Press(newAtt, "btnOK")));
+            }
         }
 
         private static AttRetNormal Day(AttendInfo info, int day)

@@ -266,14 +266,52 @@ namespace Brilator.KMS.Server
                     Add(info.DictAdd, day, Match(adjust, adjust.PeriodBegin, adjust.PeriodEnd, shiftRule, punches, false));
                     break;
                 case PRD_TYPE.PT_OUT:
+                    Rest(info, day, rest, true, shiftRule, punches);
                     Add(info.DictOut, day, rest);
                     break;
                 case PRD_TYPE.PT_BREAK:
+                    Rest(info, day, rest, false, shiftRule, punches);
                     Add(info.DictBreak, day, rest);
                     break;
                 case PRD_TYPE.PT_VACATION:
+                    Rest(info, day, rest, true, shiftRule, punches);
                     Add(info.DictVacation, day, rest);
                     break;
+            }
+        }
+
+        /// <summary>
+        /// 休息时段的长度: its minutes inside the day's work periods (all of it on a day without them). A leave or an
+        /// outing also takes those minutes out of the work periods: a period is matched again to the punches over what
+        /// is left of it (a covered begin or end moves to the rest's end or begin; nothing left: length 0).
+        /// </summary>
+        static void Rest(AttendInfo info, DateTime day, PeriodRest rest, bool replacesWork, ShiftRuleInfo shiftRule, List<RcdInfo> punches)
+        {
+            rest.PeriodLen = (int)(rest.PeriodEnd - rest.PeriodBegin).TotalMinutes;
+            if (!info.DictShiftRet.ContainsKey(day) || !(info.DictShiftRet[day] is ShiftResultNormal))
+            {
+                return;
+            }
+            rest.PeriodLen = 0;
+            List<PeriodResultWork> works = info.DictShiftRet[day].WorkPeriods;
+            for (int i = 0; i < works.Count; i++)
+            {
+                PeriodResultWork work = works[i];
+                DateTime from = rest.PeriodBegin > work.NewBeginTime ? rest.PeriodBegin : work.NewBeginTime;
+                DateTime to = rest.PeriodEnd < work.NewEndTime ? rest.PeriodEnd : work.NewEndTime;
+                if (to <= from)
+                {
+                    continue;
+                }
+                int covered = (int)(to - from).TotalMinutes;
+                rest.PeriodLen += covered;
+                if (replacesWork)
+                {
+                    DateTime start = from == work.NewBeginTime ? to : work.NewBeginTime;
+                    DateTime stop = to == work.NewEndTime ? (from > start ? from : start) : work.NewEndTime;
+                    works[i] = Match(work.Period, start, stop, shiftRule, punches, false);
+                    works[i].NewPrdLen = Math.Max(work.NewPrdLen - covered, 0);
+                }
             }
         }
 
