@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;
@@ -54,6 +55,7 @@ namespace Brilator.KMS.MCA.Report
             }
             this.Cursor = Cursors.WaitCursor;
             this.listAttInfo = GetAttendInfo(((BranchInfo)this.tvBranch.SelectedNode.Tag).BrchID, begin, end);
+            this.dtAbnormal = GetAbnormal(this.listAttInfo, begin, end);
             this.Cursor = Cursors.Default;
             if (this._reportType == ReportType.VacationReport)
             {
@@ -80,6 +82,51 @@ namespace Brilator.KMS.MCA.Report
             List<AttendInfo> infos;
             ((IArrangeDao)Login.remoteServer).AttendInfo_GetByEmpIDList(ids, begin, end, out infos);
             return infos;
+        }
+
+        /// <summary>
+        /// 异常考勤: the adjustments of the computed employees over the range, a row each, in the columns the anomaly
+        /// page reads (PRDTYPE as DateTimeSegTypes, ISVALID 0 for a voided one, REASON the adjustment's name)
+        /// </summary>
+        private static DataTable GetAbnormal(List<AttendInfo> infos, DateTime begin, DateTime end)
+        {
+            DataTable table = new DataTable("Abnormal");
+            foreach (string column in new string[] { "BRCHNAME", "EMPLOYEECODE", "REALEMPLOYEECODE", "EMPLOYEENAME", "REASON" })
+            {
+                table.Columns.Add(column, typeof(string));
+            }
+            foreach (string column in new string[] { "NEWBEGINTIME", "NEWENDTIME", "SHIFTDATE" })
+            {
+                table.Columns.Add(column, typeof(DateTime));
+            }
+            foreach (string column in new string[] { "ISVALID", "PRDTYPE", "System_PRDSTATUS" })
+            {
+                table.Columns.Add(column, typeof(int));
+            }
+            foreach (string column in new string[] { "System_EMPLOYEEID", "System_BEGINID", "System_ENDID" })
+            {
+                table.Columns.Add(column, typeof(long));
+            }
+            Dictionary<long, AttendInfo> employees = new Dictionary<long, AttendInfo>();
+            foreach (AttendInfo info in infos)
+            {
+                employees[info.Rules.EmployeeID] = info;
+            }
+            List<PeriodBase> adjusts;
+            List<ArrangeShift> arrangeShifts;
+            ((IArrangeDao)Login.remoteServer).Adjust_GetByEmpIDList(new List<long>(employees.Keys), begin, end.AddDays(1).AddSeconds(-1), out adjusts, out arrangeShifts);
+            // in the order of PRD_TYPE
+            DateTimeSegTypes[] segTypes = { DateTimeSegTypes.ADDSHIFT, DateTimeSegTypes.ADD_OVER, DateTimeSegTypes.ADDSHIFT, DateTimeSegTypes.REST, DateTimeSegTypes.OUT, DateTimeSegTypes.LEAVE };
+            foreach (PeriodBase adjust in adjusts)
+            {
+                PeriodRest rest = adjust as PeriodRest;
+                long employeeID = rest != null ? rest.EmployeeID : ((PeriodWork)adjust).EmployeeID;
+                AttendInfo info = employees[employeeID];
+                table.Rows.Add(info.BrchName, info.EmployeeCode, info.RealEmployeeCode, info.EmployeeName, adjust.PeriodName, adjust.PeriodBegin, adjust.PeriodEnd,
+                    rest != null && rest.ShiftDate > AttRuleInfo.MINDAY ? rest.ShiftDate.Date : adjust.PeriodBegin.Date, adjust.PrdStatus == OVERTIMESTATUS.INVALID ? 0 : 1,
+                    (int)segTypes[(int)adjust.PrdType], (int)adjust.PrdStatus, employeeID);
+            }
+            return table;
         }
 
         /// <summary>

@@ -204,6 +204,22 @@ namespace Brilator.Tests.MCA
         }
 
         /// <summary>
+        /// The anomaly page lists the computed employees' adjustments over the range: Saturday's overtime and a sick
+        /// leave added through the adjustment dialog, with their kind, times, name and validity.
+        /// </summary>
+        [Fact]
+        public void TheAnomalyPageListsTheAdjustments()
+        {
+            long ann = this.Week("Ann");
+            Leave(ann, 1, Monday.AddDays(2).AddHours(10), Monday.AddDays(2).AddHours(11));
+            DataRow[] rows = Rows(this.Computed("AbnormalReport")).Select("", "NEWBEGINTIME");
+            Assert.Equal(2, rows.Length);
+            Assert.Equal(new object[] { "Ann", (int)DateTimeSegTypes.LEAVE, Monday.AddDays(2), Monday.AddDays(2).AddHours(10), MainForm.AttRules_Current.listVacationShiftRatio[1].AbItemName, 1 },
+                new object[] { rows[0]["EMPLOYEENAME"], rows[0]["PRDTYPE"], rows[0]["SHIFTDATE"], rows[0]["NEWBEGINTIME"], rows[0]["REASON"], rows[0]["ISVALID"] });
+            Assert.Equal(new object[] { (int)DateTimeSegTypes.ADD_OVER, Monday.AddDays(5).AddHours(14) }, new object[] { rows[1]["PRDTYPE"], rows[1]["NEWENDTIME"] });
+        }
+
+        /// <summary>
         /// The card panel: Thursday's row (no punch, absent) chosen on the daily page, add-punch opens NewAtt on a missed
         /// punch for that employee and day; the punches 09:00 and 18:00 added, the data-changed label shows and the
         /// recomputed day is no longer absent.
