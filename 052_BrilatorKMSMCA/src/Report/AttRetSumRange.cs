@@ -63,7 +63,8 @@ namespace Brilator.KMS.MCA.Report
         /// </summary>
         public double RatioWorktime
         {
-            get { return _ratioWorktime; }
+            // the rules' ratios are whole percents (100 = 100 %)
+            get { return _ratioWorktime / 100; }
         }
         /// <summary>
         /// 获取缺勤时间
@@ -84,7 +85,8 @@ namespace Brilator.KMS.MCA.Report
         /// </summary>
         public double RatioOvertime
         {
-            get { return _ratioOvertime; }
+            // the rules' ratios are whole percents (100 = 100 %)
+            get { return _ratioOvertime / 100; }
         }
         /// <summary>
         /// 获Normal时间
