@@ -26,13 +26,17 @@ namespace Brilator.Tests.MCA
         private readonly long day;
         private readonly long night;
         private readonly long branch;
+        private readonly ServerFixture server;
+        private readonly string name;
 
         public ArrangeTests(ServerFixture server)
         {
+            this.server = server;
             string told;
             Assert.Equal(DialogResult.OK, LoginTests.LogIn("admin", out told).DialogResult);
             this.host.Show();
             string name = Guid.NewGuid().ToString("N").Substring(0, 8);
+            this.name = name;
             this.day = Login.remoteServer.Shift_Add(new ShiftInfo { ShiftName = "Day" + name, ShiftType = SHIFT_TYPE.NORMAL, Period = 1, PeriodUnit = PERIOD_UNIT.DAY });
             this.night = Login.remoteServer.Shift_Add(new ShiftInfoSignin { ShiftName = "Sign" + name, ShiftType = SHIFT_TYPE.SIGNIN, Period = 1, PeriodUnit = PERIOD_UNIT.DAY });
             this.branch = Login.remoteServer.Brch_Add(new BranchInfo { BrchName = "B" + name, PID = BranchInfo.TOP_BRCH_ID });
@@ -69,6 +73,58 @@ namespace Brilator.Tests.MCA
             screen.publicBranchEmployee1.employeeListView1.listView3.SelectedIndices.Clear();
             screen.btnSearch_ItemClick(null, null);
             Assert.Equal(new List<long> { ann, bob }, screen.arrangeGrid.EmployeeIDs);
+        }
+
+        /// <summary>
+        /// A summary shift made on the shift screen is arranged from the employee shifts screen in place of the day shift
+        /// arranged there before (the question to replace it answered), and the hours summary gives the day's 480 minutes
+        /// worked at the rules' 100 %.
+        /// </summary>
+        [Fact]
+        public void ASummaryShiftIsArrangedAndSummedAtTheRulesRatio()
+        {
+            ShiftManage shifts = new ShiftManage();
+            this.host.Controls.Add(shifts);
+            shifts.Init();
+            shifts.newShiftButtonItem_ItemClick(null, null);
+            shifts.comboBoxShiftType.SelectedIndex = (int)SHIFT_TYPE.SUM;
+            shifts.textBoxShiftName.Text = "Flex" + this.branch;
+            shifts.btnSave.PerformClick();
+            long flex = ((ShiftInfoBase)((ListViewItem)ReportManageTests.Field(shifts, "editItem")).Tag).ShiftID;
+            this.host.Controls.Remove(shifts);
+            shifts.Dispose();
+            string code = "F" + this.branch;
+            long ann = Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code, EmployeeName = "Ann", BrchID = this.branch, IsCheck = true });
+            ShiftEmployeeManage screen = new ShiftEmployeeManage();
+            this.host.Controls.Add(screen);
+            screen.Init();
+            Application.DoEvents();
+            Choose(screen.publicBranchEmployee1, ann);
+            foreach (long shiftID in new[] { this.day, flex })
+            {
+                Answering(form =>
+                {
+                    if (form is ArrangeFromEmployee && form.Tag == null)
+                    {
+                        form.Tag = "answered";
+                        foreach (Control shift in form.Controls.Find("panelNormalShift", true)[0].Controls)
+                        {
+                            ((RadioButton)shift).Checked = ((ShiftInfoBase)shift.Tag).ShiftID == shiftID;
+                        }
+                        Later(form, "btnSave");
+                    }
+                }, () => screen.ShiftEmployeeButton_ItemClick(null, null));
+            }
+            DateTime first = StaticMetods.AttBeginTime;
+            Assert.Equal(flex, Assert.Single(Arranged(ann, first)).ShiftID);
+
+            List<RcdInfo> rcds = new List<RcdInfo> { new RcdInfo { EmployeeCode = code, RcdTime = first.AddHours(9), DevID = 1 }, new RcdInfo { EmployeeCode = code, RcdTime = first.AddHours(17), DevID = 1 } };
+            Login.remoteServer.Rcd_AddList(ref rcds);
+            ReportManageTests report = new ReportManageTests(this.server);
+            report.branchName = "B" + this.name;
+            System.Data.DataRow row = ReportManageTests.Rows(report.Computed("SumReport", first)).Rows[0];
+            Assert.Equal(new object[] { 480.0, 480.0 }, new object[] { row["Total"], row["RatioTotal"] });
+            report.Dispose();
         }
 
         [Fact]

@@ -30,7 +30,7 @@ namespace Brilator.Tests.MCA
     public class ReportManageTests : IClassFixture<ServerFixture>, IDisposable
     {
         private readonly Form host = new Form();
-        private string branchName;
+        internal string branchName;
 
         public ReportManageTests(ServerFixture server)
         {
@@ -329,9 +329,10 @@ namespace Brilator.Tests.MCA
             return ret;
         }
 
-        /// <summary>The report centre shown, the branch chosen in the tree, the week set, computed, the page (the salary page) shown from the reports menu.</summary>
-        internal ReportManage Computed(string page = "SalaryCalculateReport")
+        /// <summary>The report centre shown, the branch chosen in the tree, the week (from Monday) set, computed, the page (the salary page) shown from the reports menu.</summary>
+        internal ReportManage Computed(string page = "SalaryCalculateReport", DateTime? from = null)
         {
+            DateTime monday = from ?? Monday;
             ReportManage screen = new ReportManage();
             screen.Dock = DockStyle.Fill;
             this.host.Controls.Add(screen);
@@ -339,8 +340,8 @@ namespace Brilator.Tests.MCA
             screen.Init();
             TreeView tree = (TreeView)Field(screen, "tvBranch");
             tree.SelectedNode = Find(tree.Nodes, this.branchName);
-            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateBegin")).EditValue = Monday;
-            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateEnd")).EditValue = Monday.AddDays(6);
+            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateBegin")).EditValue = monday;
+            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateEnd")).EditValue = monday.AddDays(6);
             screen.ibtnRecordHandle_ItemClick(null, null);
             // the salary page is hidden until its item in the reports menu is checked
             DevExpress.XtraBars.BarCheckItem item = (DevExpress.XtraBars.BarCheckItem)Field(screen, "i" + page);

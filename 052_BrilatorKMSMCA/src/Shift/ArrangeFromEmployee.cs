@@ -327,11 +327,16 @@ namespace Brilator.KMS.MCA.Shift
         }
 
         /// <summary>
-        /// Clearing every box on any enable change drops earlier choices when the user switches
-        /// mode, and each uncheck also rebuilds the default list through check_CheckedChanged.
+        /// Clearing every box when the panel's mode is left drops earlier choices when the user
+        /// switches mode, and each uncheck also rebuilds the default list through check_CheckedChanged.
+        /// The panel of the chosen mode keeps them: it also changes when a message box disables the form.
         /// </summary>
         private void panelIntelShift_EnabledChanged(object sender, EventArgs e)
         {
+            if (this.radioButtonIntel.Checked)
+            {
+                return;
+            }
             foreach (Control control in this.panelIntelShift.Controls)
             {
                 if (control is CheckBox)
@@ -344,6 +349,10 @@ namespace Brilator.KMS.MCA.Shift
 
         private void panelNormalShift_EnabledChanged(object sender, EventArgs e)
         {
+            if (this.radioButtonNormal.Checked)
+            {
+                return;
+            }
             foreach (Control control in this.panelNormalShift.Controls)
             {
                 if (control is RadioButton)
