@@ -16,6 +16,7 @@ using Brilator.KMS.MCA.Employee.DialogForms;
 using Brilator.KMS.Utils;
 using Brilator.KMS.MCA.Login_Out;
 using Brilator.KMS.MCA.Report;
+using Brilator.KMS.MCA.Shift;
 using Brilator.KMS.Types.Rules;
 using Xunit;
 
@@ -29,7 +30,7 @@ namespace Brilator.Tests.MCA
     public class ReportManageTests : IClassFixture<ServerFixture>, IDisposable
     {
         private readonly Form host = new Form();
-        private string branchName;
+        internal string branchName;
 
         public ReportManageTests(ServerFixture server)
         {
@@ -87,7 +88,8 @@ namespace Brilator.Tests.MCA
             Assert.Single(table.Rows);
             DataRow row = table.Rows[0];
             Assert.Equal("Ann", row["EMPLOYEENAME"]);
-            Assert.Equal(new object[] { 4.0, 4.0, 1.0, 1.0, 1.0, 0.5 }, new object[] { Convert.ToDouble(row["TOTALDAYS"]), Convert.ToDouble(row["SHOULDDAYS"]),
+            // days due count from the shift's begin date, which the shift screen sets to the day it makes the shift (after this week)
+            Assert.Equal(new object[] { 4.0, 0.0, 1.0, 1.0, 1.0, 0.5 }, new object[] { Convert.ToDouble(row["TOTALDAYS"]), Convert.ToDouble(row["SHOULDDAYS"]),
                 Convert.ToDouble(row["LATERS_LEVEL1"]), Convert.ToDouble(row["EARLY_TIMES"]), Convert.ToDouble(row["KGDAYS"]), Convert.ToDouble(row["OVERTIMES_WEEKDAY"]) });
         }
 
@@ -178,15 +180,12 @@ namespace Brilator.Tests.MCA
         public void LeavesAreColouredAndFilteredByKind()
         {
             long ann = this.Week("Ann");
-            List<PeriodBase> leaves = new List<PeriodBase>();
             // the rules' leave kinds from 0: personal (事假), sick (病假)
             for (int kind = 0; kind <= 1; kind++)
             {
                 DateTime day = Monday.AddDays(kind + 2);
-                leaves.Add(new PeriodRest { EmployeeID = ann, PrdType = PRD_TYPE.PT_VACATION, RestType = kind, PeriodName = "L", ShiftDate = day, PeriodBegin = day.AddHours(10),
-                    PeriodEnd = day.AddHours(11), IsCheck = ADJUSTSOURCE.APPLICATION, PrdStatus = OVERTIMESTATUS.CONFIRMED });
+                Leave(ann, kind, day.AddHours(10), day.AddHours(11));
             }
-            ((IArrangeDao)Login.remoteServer).Adjust_Add(ref leaves);
             ReportManage screen = this.Computed("SpecialAttendanceReport");
             DevExpress.XtraGrid.GridControl grid = screen.CurrentReport.printControl;
             Assert.Equal(2, grid.Rows.Count);
@@ -202,6 +201,22 @@ namespace Brilator.Tests.MCA
             ((DevExpress.XtraBars.BarCheckItem)Field(screen, "iSpecialFilterBJ")).Checked = false;
             Assert.Equal(1, grid.Rows.Count);
             Assert.Equal("事假", grid.Rows[0].Cells[column].Value);
+        }
+
+        /// <summary>
+        /// The anomaly page lists the computed employees' adjustments over the range: Saturday's overtime and a sick
+        /// leave added through the adjustment dialog, with their kind, times, name and validity.
+        /// </summary>
+        [Fact]
+        public void TheAnomalyPageListsTheAdjustments()
+        {
+            long ann = this.Week("Ann");
+            Leave(ann, 1, Monday.AddDays(2).AddHours(10), Monday.AddDays(2).AddHours(11));
+            DataRow[] rows = Rows(this.Computed("AbnormalReport")).Select("", "NEWBEGINTIME");
+            Assert.Equal(2, rows.Length);
+            Assert.Equal(new object[] { "Ann", (int)DateTimeSegTypes.LEAVE, Monday.AddDays(2), Monday.AddDays(2).AddHours(10), MainForm.AttRules_Current.listVacationShiftRatio[1].AbItemName, 1 },
+                new object[] { rows[0]["EMPLOYEENAME"], rows[0]["PRDTYPE"], rows[0]["SHIFTDATE"], rows[0]["NEWBEGINTIME"], rows[0]["REASON"], rows[0]["ISVALID"] });
+            Assert.Equal(new object[] { (int)DateTimeSegTypes.ADD_OVER, Monday.AddDays(5).AddHours(14) }, new object[] { rows[1]["PRDTYPE"], rows[1]["NEWENDTIME"] });
         }
 
         /// <summary>
@@ -262,10 +277,18 @@ namespace Brilator.Tests.MCA
             PeriodNormal period = new PeriodNormal { PeriodName = name, PeriodBegin = AttRuleInfo.TODAY.AddHours(9), PeriodEnd = AttRuleInfo.TODAY.AddHours(18),
                 PeriodLen = 540, PeriodBeginChk = true, PeriodEndChk = true };
             period.PeriodID = Login.remoteServer.Prd_Add(period);
-            ShiftInfo shift = new ShiftInfo { ShiftName = name, ShiftType = SHIFT_TYPE.NORMAL, Period = 1, PeriodUnit = PERIOD_UNIT.DAY, WeekendID = 1, FestaID = 1,
-                Absent2HalfDay = 240, Absent2Day = 480 };
-            shift.ListPrdList.Add(new List<PeriodBase> { period });
-            long shiftID = Login.remoteServer.Shift_Add(shift);
+            // the shift made on the shift screen: a new shift resting at weekends and holidays, the period on its day
+            ShiftManage shifts = new ShiftManage();
+            this.host.Controls.Add(shifts);
+            this.host.Show();
+            shifts.Init();
+            shifts.newShiftButtonItem_ItemClick(null, null);
+            shifts.textBoxShiftName.Text = name;
+            shifts.checkBoxWeekend.Checked = shifts.checkBoxFesta.Checked = true;
+            shifts.shiftNormalDetail.SelectPeriods = new List<PeriodNormal> { period };
+            shifts.btnSave.PerformClick();
+            long shiftID = ((ShiftInfoBase)((ListViewItem)Field(shifts, "editItem")).Tag).ShiftID;
+            this.host.Controls.Remove(shifts);
             string code = "A" + name;
             long id = Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code, EmployeeName = employeeName, BrchID = branch, IsCheck = true });
             Login.remoteServer.Arr_Add(new ArrangeInfo { EmployeeID = id, ShiftID = shiftID, ShiftType = SHIFT_TYPE.NORMAL, ShiftBeginTime = Monday, ShiftEndTime = AttRuleInfo.MAXDAY });
@@ -289,6 +312,16 @@ namespace Brilator.Tests.MCA
             return id;
         }
 
+        /// <summary>A leave of the rules' kind number kind, added through the adjustment dialog (NewAtt) and its OK.</summary>
+        internal static void Leave(long employeeID, int kind, DateTime begin, DateTime end)
+        {
+            using (Brilator.KMS.MCA.Shift.NewAtt newAtt = new Brilator.KMS.MCA.Shift.NewAtt(new List<long> { employeeID }, begin, end, 5 + kind))
+            {
+                newAtt.Show();
+                Assert.Equal(new[] { string.Format(ResPub.NewAtt_Added, 1) }, EmployeeManageTests.Answering(null, () => EmployeeManageTests.Press(newAtt, "btnOK")));
+            }
+        }
+
         private static AttRetNormal Day(AttendInfo info, int day)
         {
             AttRetNormal ret = new AttRetNormal(info, Monday.AddDays(day));
@@ -296,9 +329,10 @@ namespace Brilator.Tests.MCA
             return ret;
         }
 
-        /// <summary>The report centre shown, the branch chosen in the tree, the week set, computed, the page (the salary page) shown from the reports menu.</summary>
-        internal ReportManage Computed(string page = "SalaryCalculateReport")
+        /// <summary>The report centre shown, the branch chosen in the tree, the week (from Monday) set, computed, the page (the salary page) shown from the reports menu.</summary>
+        internal ReportManage Computed(string page = "SalaryCalculateReport", DateTime? from = null)
         {
+            DateTime monday = from ?? Monday;
             ReportManage screen = new ReportManage();
             screen.Dock = DockStyle.Fill;
             this.host.Controls.Add(screen);
@@ -306,8 +340,8 @@ namespace Brilator.Tests.MCA
             screen.Init();
             TreeView tree = (TreeView)Field(screen, "tvBranch");
             tree.SelectedNode = Find(tree.Nodes, this.branchName);
-            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateBegin")).EditValue = Monday;
-            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateEnd")).EditValue = Monday.AddDays(6);
+            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateBegin")).EditValue = monday;
+            ((DevExpress.XtraBars.BarEditItem)Field(screen, "iDateEnd")).EditValue = monday.AddDays(6);
             screen.ibtnRecordHandle_ItemClick(null, null);
             // the salary page is hidden until its item in the reports menu is checked
             DevExpress.XtraBars.BarCheckItem item = (DevExpress.XtraBars.BarCheckItem)Field(screen, "i" + page);
