@@ -403,7 +403,7 @@ namespace Brilator.KMS.MCA.Shift
                     break;
                 default:
                     ShiftInfo normal = new ShiftInfo();
-                    normal.BeginDate = DateTime.Today;
+                    normal.BeginDate = AttRuleInfo.MINDAY;
                     shift = normal;
                     break;
             }

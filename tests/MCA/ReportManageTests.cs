@@ -88,8 +88,7 @@ namespace Brilator.Tests.MCA
             Assert.Single(table.Rows);
             DataRow row = table.Rows[0];
             Assert.Equal("Ann", row["EMPLOYEENAME"]);
-            // days due count from the shift's begin date, which the shift screen sets to the day it makes the shift (after this week)
-            Assert.Equal(new object[] { 4.0, 0.0, 1.0, 1.0, 1.0, 0.5 }, new object[] { Convert.ToDouble(row["TOTALDAYS"]), Convert.ToDouble(row["SHOULDDAYS"]),
+            Assert.Equal(new object[] { 4.0, 4.0, 1.0, 1.0, 1.0, 0.5 }, new object[] { Convert.ToDouble(row["TOTALDAYS"]), Convert.ToDouble(row["SHOULDDAYS"]),
                 Convert.ToDouble(row["LATERS_LEVEL1"]), Convert.ToDouble(row["EARLY_TIMES"]), Convert.ToDouble(row["KGDAYS"]), Convert.ToDouble(row["OVERTIMES_WEEKDAY"]) });
         }
 
