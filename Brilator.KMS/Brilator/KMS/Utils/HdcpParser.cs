@@ -212,7 +212,9 @@ namespace Brilator.KMS.Utils
         /// </summary>
         public static Image ResizeImage(string fileName, int width, int height, bool keepRatio)
         {
-            using (Image source = Image.FromFile(fileName))
+            // Read through a stream: libgdiplus opens a file name as it stands, without MONO_IOMAP
+            using (Stream stream = File.OpenRead(fileName))
+            using (Image source = Image.FromStream(stream))
             {
                 Rectangle target = new Rectangle(0, 0, width, height);
                 if (keepRatio)
