@@ -107,6 +107,38 @@ namespace Brilator.Tests.MCA
             Assert.NotEqual(0, ((DevInfoEx)absent.Tag).State);
         }
 
+        [Fact]
+        public void AnAdministratorUploadToAnFK628RefusesACodeAboveItsFiveDigits()
+        {
+            const string Fk628 = "Brilator.FaceID.DEV_FK628";
+            Login.remoteServer.Dev_Modify(new DevInfo { DevID = 85, DevName = "Gate 85", DevType = Fk628, IPAddress = "10.0.8.5", DevPwd = "", CommType = COMMUNICATE_TYPE.IP });
+            string folder = Directory.CreateDirectory(Path.Combine(this.dataDir, "10.0.8.5")).FullName;
+            Login.remoteServer.DevAdmin_Modify(new DevAdminInfo { DevAdminCode = "12345", DevAdminName = "Boss", DevAdminType = Manager_TYPE.MANAGER_SUPERVISOR, DevType = Fk628 });
+            Login.remoteServer.DevAdmin_Modify(new DevAdminInfo { DevAdminCode = "123456789", DevAdminName = "Long", DevAdminType = Manager_TYPE.MANAGER_ENROLLER, DevType = Fk628 });
+            this.manage.Init();
+            this.manage.deviceListView1.listViewDev.Items["85"].Selected = true;
+
+            List<string> told = Answering(form =>
+            {
+                if (!(form is UploadAdm))
+                {
+                    return;
+                }
+                foreach (ListViewItem lvi in ((ListView)form.Controls.Find("lvLocalAdm", true)[0]).Items)
+                {
+                    lvi.Selected = true;
+                }
+                // pressed after this tick, so that the upload's message box is answered by the next ones
+                form.BeginInvoke((MethodInvoker)delegate
+                {
+                    ((Button)form.Controls.Find("btnOK", true)[0]).PerformClick();
+                    form.Close();
+                });
+            }, () => this.manage.barBtnUpAdmMod_ItemClick(null, null));
+            Assert.Equal(new[] { string.Format(ResPub.Dev_UpAdmFail, 85, 2, 1, 1) }, told);
+            Assert.Equal(new[] { "12345\tBoss\tSUPERVISOR" }, Array.FindAll(File.ReadAllLines(Path.Combine(folder, "admins.txt")), l => !l.StartsWith("#")));
+        }
+
         /// <summary>
         /// A terminal the server knows, with its folder under the data directory.
         /// </summary>

@@ -268,7 +268,7 @@ namespace Brilator.FaceID.HWDeviceOperation
         public void SetAdministrator(DevAdminInfo adm)
         {
             string code = adm.DevAdminCode == null ? "" : adm.DevAdminCode.Trim();
-            if (code.Length == 0)
+            if (code.Length == 0 || !CodeFits(code))
             {
                 throw new Exception("Return(result=\"failed\" reason=\"bad parameter\")");
             }
