@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using NPOI.HSSF.UserModel;
@@ -41,6 +42,44 @@ namespace Brilator.Tests.QExport
             Assert.Equal(1.0, sheet.GetRow(1).GetCell(0).NumericCellValue);
             Assert.Equal("Ann", sheet.GetRow(1).GetCell(1).StringCellValue);
             Assert.Equal(3, sheet.LastRowNum);
+        }
+
+        [Fact]
+        public void TheOnlySheetRenamedInTheEditorTitlesTheExportedSheet()
+        {
+            var table = ExportFixture.Table();
+            table.TableName = "";
+            var export = new QExportXLS();
+            XlsSheet only = export.Sheets.Add(new XlsSheet());
+            only.ExportSource = QExportSource.esDataTable;
+            only.DataTable = table;
+            using (var editor = new QExportXLSEditor())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                Assert.True(QExportXLSEditor.RunQExportXLSEditor(export, editor));
+                editor.CreateControl();
+                Control<ListView>(editor, "lvSheets").Items[0].Selected = true;
+                // the "Edit sheet" box is answered "Team", OK
+                timer.Tick += delegate
+                {
+                    foreach (Form box in new System.Collections.ArrayList(Application.OpenForms))
+                    {
+                        if (box.Text == "Edit sheet")
+                        {
+                            box.Controls.OfType<TextBox>().First().Text = "Team";
+                            box.DialogResult = DialogResult.OK;
+                        }
+                    }
+                };
+                timer.Start();
+                typeof(QExportXLSEditor).GetMethod("tbbSheetEditClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null });
+                QExportXLSEditor.GetChange(export, editor);
+            }
+            export.FileName = Path.Combine(Path.GetTempPath(), "qexport-" + System.Guid.NewGuid().ToString("N") + ".xls");
+            export.Execute();
+            using (var file = File.OpenRead(export.FileName))
+                Assert.Equal("Team", new HSSFWorkbook(file).GetSheetName(0));
+            File.Delete(export.FileName);
         }
     }
 }

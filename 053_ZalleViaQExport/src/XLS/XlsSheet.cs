@@ -1592,8 +1592,8 @@ namespace ZalleVia.QExport.XLS
             _qexportXLS.AutoCalcColWidth = _autoCalcColWidth;
             _qexportXLS.AutoCalcCaptionWidth = _autoCalcCaptionWidth;
             _qexportXLS.DefVerticalCaptionWidth = _defVerticalCaptionWidth;
-            _qexportXLS.Options.SheetTitle = _title;
             _qexportXLS.Options = _options;
+            _qexportXLS.Options.SheetTitle = _title;
             _qexportXLS.StripType = _stripType;
             _qexportXLS.Background = _background;
             _qexportXLS.ExportSource = _exportSource;
