@@ -242,7 +242,7 @@ namespace Brilator.KMS.MCA.Shift
             this.columnCode.Width = 70;
             this.columnName.Text = ResPub.EmployeeDao_EmployeeFileName_EmployeeName;
             this.columnName.Width = 80;
-            this.columnDate.Text = ResPub.AttMultiShiftMatch_AttDate;
+            this.columnDate.Text = ResPub.AttMultiShiftMatch_AttDate.TrimEnd(':', ' ');
             this.columnDate.Width = 90;
             this.columnShift.Text = ResPub.AttAdjust_Result_Shift;
             this.columnShift.Width = 90;

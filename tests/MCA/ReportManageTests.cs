@@ -179,7 +179,7 @@ namespace Brilator.Tests.MCA
         {
             long ann = this.Week("Ann");
             List<PeriodBase> leaves = new List<PeriodBase>();
-            // the rules' leave kinds from 0: personal (事假), sick (病假)
+            // the rules' leave kinds from 0: personal, sick
             for (int kind = 0; kind <= 1; kind++)
             {
                 DateTime day = Monday.AddDays(kind + 2);
@@ -196,12 +196,12 @@ namespace Brilator.Tests.MCA
             DataGridViewCellFormattingEventArgs formatted = null;
             grid.CellFormatting += (sender, e) => formatted = e;
             int column = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "SpecialName").Index;
-            Assert.Equal("事假", grid.Rows[0].Cells[column].FormattedValue);
+            Assert.Equal("Personal leave", grid.Rows[0].Cells[column].FormattedValue);
             Assert.Equal(Color.Red, formatted.CellStyle.BackColor);
 
             ((DevExpress.XtraBars.BarCheckItem)Field(screen, "iSpecialFilterBJ")).Checked = false;
             Assert.Equal(1, grid.Rows.Count);
-            Assert.Equal("事假", grid.Rows[0].Cells[column].Value);
+            Assert.Equal("Personal leave", grid.Rows[0].Cells[column].Value);
         }
 
         /// <summary>

@@ -291,34 +291,34 @@ namespace Brilator.KMS.MCA.Report
             // never coloured.
             switch (e.CellValue.ToString())
             {
-                case "事假":
+                case "Personal leave":
                     e.Appearance.BackColor = _SJColor;
                     break;
-                case "病假":
+                case "Sick leave":
                     e.Appearance.BackColor = _BJColor;
                     break;
-                case "年假":
+                case "Annual leave":
                     e.Appearance.BackColor = _NJColor;
                     break;
-                case "带薪病假":
+                case "Paid sick leave":
                     e.Appearance.BackColor = _DXBJColor;
                     break;
-                case "婚假":
+                case "Marriage leave":
                     e.Appearance.BackColor = _HJColor;
                     break;
-                case "产假":
+                case "Maternity leave":
                     e.Appearance.BackColor = _CJColor;
                     break;
-                case "探亲假":
+                case "Home leave":
                     e.Appearance.BackColor = _TQColor;
                     break;
-                case "丧假":
+                case "Funeral leave":
                     e.Appearance.BackColor = _SGColor;
                     break;
-                case "出差":
+                case "Business trip":
                     e.Appearance.BackColor = _CCColor;
                     break;
-                case "公出":
+                case "Official business":
                     e.Appearance.BackColor = _GCColor;
                     break;
             }

@@ -168,7 +168,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("AttAdjust_OverTimeAudit_SelectEmployee_First", resourceCulture); }
         }
         /// <summary>
-        /// Attendance date
+        /// Attendance date:
         /// </summary>
         public static string AttMultiShiftMatch_AttDate
         {
@@ -189,14 +189,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("AttMultiShiftMatch_Not_Select_Date", resourceCulture); }
         }
         /// <summary>
-        /// Employee
+        /// employees
         /// </summary>
         public static string AttMultiShiftMatch_Person
         {
             get { return ResourceManager.GetString("AttMultiShiftMatch_Person", resourceCulture); }
         }
         /// <summary>
-        /// Total
+        /// Total:
         /// </summary>
         public static string AttMultiShiftMatch_Total
         {
@@ -259,14 +259,14 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("Att_Adjust_Vacation", resourceCulture); }
         }
         /// <summary>
-        /// Overtime waiting for confirmation
+        /// , waiting for confirmation
         /// </summary>
         public static string Att_OverTimeAudit_NeedConfirm
         {
             get { return ResourceManager.GetString("Att_OverTimeAudit_NeedConfirm", resourceCulture); }
         }
         /// <summary>
-        /// Total overtime
+        /// Total overtime:
         /// </summary>
         public static string Att_OverTimeAudit_Total
         {
@@ -1183,7 +1183,7 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_IsSure_SeparateEmployee", resourceCulture); }
         }
         /// <summary>
-        /// Model number
+        /// Model number:
         /// </summary>
         public static string EmployeeDao_ModelNum
         {
@@ -1218,21 +1218,21 @@ namespace Brilator.KMS
             get { return ResourceManager.GetString("EmployeeDao_ReEnroll", resourceCulture); }
         }
         /// <summary>
-        /// Choose the branch the employees return to.
+        /// The employee code
         /// </summary>
         public static string EmployeeDao_ReEnroll_Hint1
         {
             get { return ResourceManager.GetString("EmployeeDao_ReEnroll_Hint1", resourceCulture); }
         }
         /// <summary>
-        /// The employees return to the chosen branch.
+        /// is in use; the employee returns with the code
         /// </summary>
         public static string EmployeeDao_ReEnroll_Hint2
         {
             get { return ResourceManager.GetString("EmployeeDao_ReEnroll_Hint2", resourceCulture); }
         }
         /// <summary>
-        /// Please choose a branch other than the leavers.
+        /// .
         /// </summary>
         public static string EmployeeDao_ReEnroll_Hint3
         {

@@ -12,8 +12,8 @@ namespace Brilator.KMS.Server
     /// </summary>
     internal static class Rules
     {
-        static readonly string[] VacationNames = { "事假", "病假", "年假", "婚假", "产假", "丧假" };
-        static readonly string[] OutNames = { "公出", "出差" };
+        static readonly string[] VacationNames = { "Personal leave", "Sick leave", "Annual leave", "Marriage leave", "Maternity leave", "Funeral leave" };
+        static readonly string[] OutNames = { "Official business", "Business trip" };
         static readonly string[] ReportItemNames = { "正常", "迟到", "早退", "旷工", "加班", "外出", "请假", "出差", "未签到", "未签退" };
 
         internal static AttRuleInfo Get(long ruleID)
