@@ -211,7 +211,9 @@ namespace Brilator.Tests.MCA
         {
             long ann = this.Week("Ann");
             Leave(ann, 1, Monday.AddDays(2).AddHours(10), Monday.AddDays(2).AddHours(11));
-            DataRow[] rows = Rows(this.Computed("AbnormalReport")).Select("", "NEWBEGINTIME");
+            ReportManage screen = this.Computed("AbnormalReport");
+            Assert.Equal(DockStyle.Fill, screen.CurrentReport.printControl.Dock);
+            DataRow[] rows = Rows(screen).Select("", "NEWBEGINTIME");
             Assert.Equal(2, rows.Length);
             Assert.Equal(new object[] { "Ann", (int)DateTimeSegTypes.LEAVE, Monday.AddDays(2), Monday.AddDays(2).AddHours(10), MainForm.AttRules_Current.listVacationShiftRatio[1].AbItemName, 1 },
                 new object[] { rows[0]["EMPLOYEENAME"], rows[0]["PRDTYPE"], rows[0]["SHIFTDATE"], rows[0]["NEWBEGINTIME"], rows[0]["REASON"], rows[0]["ISVALID"] });
