@@ -10,6 +10,7 @@ using Brilator.KMS.MCA;
 using Brilator.KMS.MCA.Arrange.UserInterface;
 using Brilator.KMS.MCA.Employee.UserControls;
 using Brilator.KMS.MCA.Login_Out;
+using Brilator.KMS.MCA.Report;
 using Brilator.KMS.MCA.Shift;
 using Brilator.KMS.Types.Rules;
 using Xunit;
@@ -123,8 +124,13 @@ namespace Brilator.Tests.MCA
             Login.remoteServer.Rcd_AddList(ref rcds);
             ReportManageTests report = new ReportManageTests(this.server);
             report.branchName = "B" + this.name;
-            System.Data.DataRow row = ReportManageTests.Rows(report.Computed("SumReport", first)).Rows[0];
+            ReportManage sum = report.Computed("SumReport", first);
+            System.Data.DataRow row = ReportManageTests.Rows(sum).Rows[0];
             Assert.Equal(new object[] { 480.0, 480.0 }, new object[] { row["Total"], row["RatioTotal"] });
+            // the salary page counts the summary shift's day as due; both pages fill their tab
+            ReportManage salary = report.Computed("SalaryCalculateReport", first);
+            Assert.Equal(1.0, Convert.ToDouble(ReportManageTests.Rows(salary).Rows[0]["SHOULDDAYS"]));
+            Assert.Equal(new[] { DockStyle.Fill, DockStyle.Fill }, new[] { sum.CurrentReport.printControl.Dock, salary.CurrentReport.printControl.Dock });
             report.Dispose();
         }
 

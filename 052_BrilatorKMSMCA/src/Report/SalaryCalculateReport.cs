@@ -98,9 +98,9 @@ namespace Brilator.KMS.MCA.Report
                     // or when the shift scheduled for it has WeekendID or FestaID of 0, which
                     // makes it a working day. A day listed in DictAdd always counts.
                     if ((!MainForm.AttRules_Current.IsWeekend(CurDate) || (attInfo.DictShiftRet.ContainsKey(CurDate) &&
-                        ((ShiftInfo)(attInfo.DictShiftRet[CurDate].Shift)).WeekendID == 0)) &&
+                        ((ShiftInfoBase)(attInfo.DictShiftRet[CurDate].Shift)).WeekendID == 0)) &&
                         (!MainForm.AttRules_Current.IsFesta(CurDate) || (attInfo.DictShiftRet.ContainsKey(CurDate) &&
-                        ((ShiftInfo)(attInfo.DictShiftRet[CurDate].Shift)).FestaID == 0)) ||
+                        ((ShiftInfoBase)(attInfo.DictShiftRet[CurDate].Shift)).FestaID == 0)) ||
                         (attInfo.DictAdd != null && attInfo.DictAdd.ContainsKey(CurDate)))
                     {
                         row.TOTALDAYS += 1;
@@ -108,7 +108,7 @@ namespace Brilator.KMS.MCA.Report
                         // already begun on that date, plus DictAdd days. So it never exceeds
                         // TOTALDAYS.
                         if ((attInfo.DictShiftRet.ContainsKey(CurDate) &&
-                            ((ShiftInfo)(attInfo.DictShiftRet[CurDate].Shift)).BeginDate <= CurDate)
+                            !(attInfo.DictShiftRet[CurDate].Shift is ShiftInfo && ((ShiftInfo)(attInfo.DictShiftRet[CurDate].Shift)).BeginDate > CurDate))
                             || (attInfo.DictAdd != null && attInfo.DictAdd.ContainsKey(CurDate)))
                         {
                             row.SHOULDDAYS += 1;
