@@ -157,6 +157,8 @@ namespace Brilator.KMS.Server
             result.ShiftDate = day;
             result.ShiftOrder = order;
             DateTime last = DateTime.MinValue;
+            // a punch matched to one period is not matched again to a later one
+            List<RcdInfo> left = new List<RcdInfo>(punches);
             foreach (PeriodBase period in normal.ListPrdList[order] ?? new List<PeriodBase>())
             {
                 // the periods run on from the shift date; one that starts earlier in the day than the one before is on the next day
@@ -171,7 +173,10 @@ namespace Brilator.KMS.Server
                     stop = stop.AddDays(1);
                 }
                 last = stop;
-                result.WorkPeriods.Add(Match(period, start, stop, shiftRule, punches, false));
+                PeriodResultWork work = Match(period, start, stop, shiftRule, left, false);
+                left.Remove(work.BeginRcd);
+                left.Remove(work.EndRcd);
+                result.WorkPeriods.Add(work);
             }
             return result;
         }
