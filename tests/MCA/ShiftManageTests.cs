@@ -85,6 +85,28 @@ namespace Brilator.Tests.MCA
         }
 
         [Fact]
+        public void AShiftOfTheChosenPeriodsIsSavedUnderItsOfferedNameAndCancelCloses()
+        {
+            PeriodNormal morning = AddPeriod(Unique("M"), 8, 12);
+            this.periods.RefreshData();
+            SelectPeriods(morning);
+            string shiftName = null;
+            bool open = true;
+            List<string> told = Answering(form =>
+            {
+                shiftName = ((ComboBox)form.Controls.Find("comboBoxShiftName", true)[0]).Text;
+                ((CheckBox)form.Controls.Find("CheckBoxJiejia", true)[0]).Checked = true;
+                Press(form, "btnSave");
+                Press(form, "btnCancel");
+                open = form.Visible;
+                form.Close();
+            }, () => this.periods.addToShiftButton_ItemClick(null, null));
+            Assert.Empty(told);
+            Assert.False(open);
+            Assert.Equal(1, StoredShift(shiftName).FestaID);
+        }
+
+        [Fact]
         public void OverlappingPeriodsAreRefused()
         {
             // a shift of two overlapping periods is not saved

@@ -81,8 +81,9 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
         private void comboBoxShiftName_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Re-selecting the current item, or the SelectedIndexChanged raised by btnSave_Click
-            // reinserting the saved name, returns here without resetting the form.
-            if (selectedIndex == comboBoxShiftName.SelectedIndex)
+            // removing (under Mono, with no item selected) and reinserting the saved name, returns
+            // here without resetting the form.
+            if (selectedIndex == comboBoxShiftName.SelectedIndex || comboBoxShiftName.SelectedIndex < 0)
             {
                 return;
             }
