@@ -97,6 +97,8 @@ namespace Brilator.KMS.MCA
             this.btnOK = new Button();
             this.btnCancel = new Button();
             this.SuspendLayout();
+            this.timeBegin.EditValueChanged += new EventHandler(this.time_EditValueChanged);
+            this.timeEnd.EditValueChanged += new EventHandler(this.time_EditValueChanged);
             // 
             // textBoxName
             // 
@@ -182,6 +184,23 @@ namespace Brilator.KMS.MCA
             this.timeSignInUntil.Enabled = this.checkBoxBeginChk.Checked;
             this.timeSignOutFrom.Enabled = this.checkBoxEndChk.Checked;
             this.timeSignOutUntil.Enabled = this.checkBoxEndChk.Checked;
+        }
+
+        /// <summary>
+        /// The sign-in (sign-out) window moves with the begin (end), so its spans stay as they were shown
+        /// </summary>
+        private void time_EditValueChanged(object sender, EventArgs e)
+        {
+            TimeEdit time = (TimeEdit)sender;
+            if (time.Tag is DateTime)
+            {
+                TimeSpan moved = time.Time - (DateTime)time.Tag;
+                TimeEdit from = time == this.timeBegin ? this.timeSignInFrom : this.timeSignOutFrom;
+                TimeEdit until = time == this.timeBegin ? this.timeSignInUntil : this.timeSignOutUntil;
+                from.Time = from.Time + moved;
+                until.Time = until.Time + moved;
+            }
+            time.Tag = time.Time;
         }
 
         /// <summary>

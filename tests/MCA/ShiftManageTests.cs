@@ -52,10 +52,12 @@ namespace Brilator.Tests.MCA
         public void APeriodIsAddedEditedAndDeletedOnThePeriodScreen()
         {
             string name = Unique("Morning");
-            Answering(form => SetPeriod(form, name, 8, 12), () => this.periods.newPeriButton_ItemClick(null, null));
+            Answering(form => SetPeriod(form, name, 13, 17), () => this.periods.newPeriButton_ItemClick(null, null));
             PeriodNormal added = StoredPeriod(name);
             Assert.Equal(240, added.PeriodLen);
+            // the new period's sign-in/sign-out windows moved with its times: 12:00--13:00, 17:00--18:00
             Assert.Equal(added.PeriodBegin.AddMinutes(-60), added.PeriodBegin.AddMinutes(-added.BeginSpanBegin));
+            Assert.Equal(60, added.EndSpanEnd);
 
             SelectPeriods(added);
             Answering(form => SetPeriod(form, name, 7, 11), () => this.periods.modifyPeriButton_ItemClick(null, null));
