@@ -52,10 +52,12 @@ namespace Brilator.Tests.MCA
         public void APeriodIsAddedEditedAndDeletedOnThePeriodScreen()
         {
             string name = Unique("Morning");
-            Answering(form => SetPeriod(form, name, 8, 12), () => this.periods.newPeriButton_ItemClick(null, null));
+            Answering(form => SetPeriod(form, name, 13, 17), () => this.periods.newPeriButton_ItemClick(null, null));
             PeriodNormal added = StoredPeriod(name);
             Assert.Equal(240, added.PeriodLen);
+            // the new period's sign-in/sign-out windows moved with its times: 12:00--13:00, 17:00--18:00
             Assert.Equal(added.PeriodBegin.AddMinutes(-60), added.PeriodBegin.AddMinutes(-added.BeginSpanBegin));
+            Assert.Equal(60, added.EndSpanEnd);
 
             SelectPeriods(added);
             Answering(form => SetPeriod(form, name, 7, 11), () => this.periods.modifyPeriButton_ItemClick(null, null));
@@ -82,6 +84,28 @@ namespace Brilator.Tests.MCA
             }, () => this.periods.addToShiftButton_ItemClick(null, null));
             ShiftInfo shift = (ShiftInfo)StoredShift(shiftName);
             Assert.Equal(morning.PeriodID, Assert.Single(Assert.Single(shift.ListPrdList)).PeriodID);
+        }
+
+        [Fact]
+        public void AShiftOfTheChosenPeriodsIsSavedUnderItsOfferedNameAndCancelCloses()
+        {
+            PeriodNormal morning = AddPeriod(Unique("M"), 8, 12);
+            this.periods.RefreshData();
+            SelectPeriods(morning);
+            string shiftName = null;
+            bool open = true;
+            List<string> told = Answering(form =>
+            {
+                shiftName = ((ComboBox)form.Controls.Find("comboBoxShiftName", true)[0]).Text;
+                ((CheckBox)form.Controls.Find("CheckBoxJiejia", true)[0]).Checked = true;
+                Press(form, "btnSave");
+                Press(form, "btnCancel");
+                open = form.Visible;
+                form.Close();
+            }, () => this.periods.addToShiftButton_ItemClick(null, null));
+            Assert.Empty(told);
+            Assert.False(open);
+            Assert.Equal(1, StoredShift(shiftName).FestaID);
         }
 
         [Fact]
