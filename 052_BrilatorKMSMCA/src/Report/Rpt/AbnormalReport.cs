@@ -99,7 +99,7 @@ namespace Brilator.KMS.MCA.Report.Rpt {
 					column.Width = 75;
 					break;
 				case "BRCHNAME":
-					column.Caption = ResPub.EmployeeDao_EmployeeFileName_BrchID;
+					column.Caption = ResPub.Emp_Branch;
 					column.Width = 120;
 					break;
 				case "EMPLOYEECODE":
