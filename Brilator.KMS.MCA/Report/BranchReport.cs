@@ -37,6 +37,7 @@ namespace Brilator.KMS.MCA.Report
             {
                 return;
             }
+            SetVacationCaptions(this.gridViewReport.Columns, "Vacation");
             BasicInfo basic = MainForm.AttRules_Current.listBasicInfo[0];
             Dictionary<string, dsReport.BranchReportRow> rows = new Dictionary<string, dsReport.BranchReportRow>();
             this.dsReportSource.BranchReport.BeginLoadData();

@@ -43,13 +43,7 @@ namespace Brilator.KMS.MCA.Report
             {
                 return;
             }
-            foreach (VacationShiftRatioInfo vacation in MainForm.AttRules_Current.listVacationShiftRatio)
-            {
-                if (vacation.VacaType >= 0 && vacation.VacaType <= 6)
-                {
-                    this.gridViewReport.Columns["Vacation" + vacation.VacaType].Caption = vacation.AbItemName;
-                }
-            }
+            ReportColumn.SetVacationCaptions(this.gridViewReport.Columns, "Vacation");
             this.tablePersonReport.BeginLoadData();
             foreach (AttendInfo attInfo in _listAttInfo)
             {

@@ -23,5 +23,19 @@ namespace Brilator.KMS.MCA.Report
             column.OptionsFilter.AllowFilter = false;
             return column;
         }
+
+        /// <summary>
+        /// 假期列标题: the leave columns prefix0…prefix6 take the names of the rules' leave kinds
+        /// </summary>
+        internal static void SetVacationCaptions(DevExpress.XtraGrid.Columns.GridColumnCollection columns, string prefix)
+        {
+            foreach (Brilator.KMS.Types.Rules.VacationShiftRatioInfo vacation in MainForm.AttRules_Current.listVacationShiftRatio)
+            {
+                if (vacation.VacaType >= 0 && vacation.VacaType <= 6)
+                {
+                    columns[prefix + vacation.VacaType].Caption = vacation.AbItemName;
+                }
+            }
+        }
     }
 }

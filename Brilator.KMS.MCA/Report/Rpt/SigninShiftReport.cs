@@ -36,6 +36,7 @@ namespace Brilator.KMS.MCA.Report.Rpt
             {
                 return;
             }
+            SetVacationCaptions(this.gridViewReport.Columns, "V");
             this.dsReportSource.SigninReport.BeginLoadData();
             foreach (AttendInfo attInfo in this._listAttInfo)
             {
