@@ -64,6 +64,8 @@ namespace Brilator.KMS.MCA
             this._shiftEmployee = new ShiftEmployeeManage();
             this._attAdjust = new AttAdjustManage();
             this._rptMng = new ReportManage();
+            this._employeeCtrl.BranchEmployeeChanged += this._shiftEmployee._employeeCtrl_BranchEmployeeChanged;
+            this._employeeCtrl.BranchEmployeeChanged += this._rptMng._employeeCtrl_BranchEmployeeChanged;
             this.SuspendLayout();
 
             this.navBarControl1.Dock = DockStyle.Left;

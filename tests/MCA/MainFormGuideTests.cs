@@ -5,9 +5,13 @@ using System.Windows.Forms;
 using Brilator.KMS.Domain;
 using Brilator.KMS.MCA;
 using Brilator.KMS.MCA.Dev;
+using Brilator.KMS.MCA.Employee.OperateBranchEmployee;
+using Brilator.KMS.MCA.Employee.UserControls;
 using Brilator.KMS.MCA.Guide;
 using Brilator.KMS.MCA.Login_Out;
 using Brilator.KMS.MCA.Shift;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using Xunit;
 
 namespace Brilator.Tests.MCA
@@ -88,6 +92,23 @@ namespace Brilator.Tests.MCA
                 shifts.textBoxShiftName.Text = "Guide" + Guid.NewGuid().ToString("N").Substring(0, 8);
                 shifts.btnSave.PerformClick();
                 Assert.True(Shown(form, "_shiftEmployee"));
+
+                // A branch added and then renamed on the branch screen shows under its name in the employee
+                // shifts' tree, which was loaded before.
+                ShiftEmployeeManage shiftEmployee = (ShiftEmployeeManage)typeof(MainForm).GetField("_shiftEmployee", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                DepatTree tree = shiftEmployee.publicBranchEmployee1.depatTree1;
+                BaseOperateBranch operate = new BaseOperateBranch(form._employeeCtrl);
+                form._employeeCtrl.depatTree1.ReSetAddTreeViewDic();
+                TreeList employeeTree = form._employeeCtrl.depatTree1.treeList1;
+                TreeListNode branch = operate.Add(employeeTree.FindNodeByID(form._employeeCtrl.depatTree1.AddTreeViewDic[BranchInfo.TOP_BRCH_ID]), "Guide branch", employeeTree);
+                foreach (string name in new[] { "Guide branch", "Guide branch renamed" })
+                {
+                    operate.Update(branch, name, employeeTree);
+                    form.ShowScreen(form._employeeCtrl);
+                    form.ShowScreen(shiftEmployee);
+                    tree.ReSetAddTreeViewDic();
+                    Assert.Equal(name, tree.treeList1.FindNodeByID(tree.AddTreeViewDic[((BranchInfo)branch.Tag).BrchID]).GetValue("branch"));
+                }
                 form.Close();
                 Application.DoEvents();
             }

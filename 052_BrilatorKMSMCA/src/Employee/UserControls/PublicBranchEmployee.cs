@@ -112,7 +112,7 @@ namespace Brilator.KMS.MCA.Employee.UserControls
         /// <summary>
         /// 显示树
         /// </summary>
-        private void LoadTreeView()
+        internal void LoadTreeView()
         {
             List<BranchInfo> branchList = null;
             Dictionary<long, List<BranchInfo>> branchPrantIdDic = new Dictionary<long, List<BranchInfo>>();
