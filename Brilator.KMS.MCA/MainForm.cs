@@ -65,6 +65,7 @@ namespace Brilator.KMS.MCA
             this._attAdjust = new AttAdjustManage();
             this._rptMng = new ReportManage();
             this._employeeCtrl.BranchEmployeeChanged += this._shiftEmployee._employeeCtrl_BranchEmployeeChanged;
+            this._employeeCtrl.BranchEmployeeChanged += this._attAdjust._employeeCtrl_BranchEmployeeChanged;
             this._employeeCtrl.BranchEmployeeChanged += this._rptMng._employeeCtrl_BranchEmployeeChanged;
             this.SuspendLayout();
 

@@ -64,6 +64,11 @@ namespace Brilator.KMS.MCA.Shift
         private DateTime selectedBegin;
         private DateTime selectedEnd;
 
+        /// <summary>
+        /// 部门或员工变更 reported by the branch screen since the last show (the tree reloads in RefreshData)
+        /// </summary>
+        private bool branchChanged;
+
         public AttAdjustManage()
         {
             InitializeComponent();
@@ -298,10 +303,23 @@ namespace Brilator.KMS.MCA.Shift
         /// </summary>
         public void RefreshData()
         {
+            if (this.branchChanged)
+            {
+                this.publicBranchEmployee1.LoadTreeView();
+                this.branchChanged = false;
+            }
             if (this.searchedEmployeeIDs.Count > 0)
             {
                 ShowAdjust();
             }
+        }
+
+        /// <summary>
+        /// 接收部门或员工变更 from the branch screen: the tree reloads on the next show
+        /// </summary>
+        public void _employeeCtrl_BranchEmployeeChanged(object sender, Employee.OperateBranchEmployee.BranchEmployeeChange_EventArgs e)
+        {
+            this.branchChanged = true;
         }
 
         /// <summary>
