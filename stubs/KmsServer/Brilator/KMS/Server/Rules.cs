@@ -14,7 +14,7 @@ namespace Brilator.KMS.Server
     {
         static readonly string[] VacationNames = { "Personal leave", "Sick leave", "Annual leave", "Marriage leave", "Maternity leave", "Funeral leave" };
         static readonly string[] OutNames = { "Official business", "Business trip" };
-        static readonly string[] ReportItemNames = { "正常", "迟到", "早退", "旷工", "加班", "外出", "请假", "出差", "未签到", "未签退" };
+        static readonly string[] ReportItemNames = { "Normal", "Late", "Early", "Absent", "Overtime", "Out", "Leave", "Trip", "No sign-in", "No sign-out" };
 
         internal static AttRuleInfo Get(long ruleID)
         {
