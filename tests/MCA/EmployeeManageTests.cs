@@ -98,6 +98,25 @@ namespace Brilator.Tests.MCA
         }
 
         [Fact]
+        public void AnEmployeeAddedWhileANewBranchIsStillNamedGoesToThatBranch()
+        {
+            Focus(BranchInfo.TOP_BRCH_ID);
+            Click("barButtonItem_AddBranch");
+            Application.DoEvents();
+            // the user clicks the new node, which opens its name editor
+            Tree().SelectedNode.BeginEdit();
+            Answering(null, () => Click("barButtonItem_AddEmployee"));
+            string name = (ResPub.EmployeeDao_New_BRCH + "[1]").Replace(" ", "");
+            Assert.Equal(name, this.manage.textBox3.Text);
+            this.manage.numericUpDown1.Text = "NB1";
+            this.manage.txtEmployeeName.Text = "Nia";
+            Assert.Empty(Answering(null, () => this.manage.button_Save.PerformClick()));
+            List<EmployeeInfo> found;
+            Login.remoteServer.Employee_GetByEmployCode("NB1", out found, false);
+            Assert.Equal(name, Branch(Assert.Single(found).BrchID).BrchName);
+        }
+
+        [Fact]
         public void APhotoChosenWhileAddingAnEmployeeStaysPartOfTheAdd()
         {
             string photo = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".jpg");

@@ -108,6 +108,9 @@ namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee
         /// </summary>
         internal void Add()
         {
+            // The tree takes the focus first: under Mono a name editor that loses the focus gives it back to
+            // the tree, which then would not leave (and save the new branch) before its selection is read.
+            treeList.Focus();
             employeeManage.employeeListView1.Focus();
             MainForm.PopUpForm_LinkClicked(new NavBarItem("navbaritem_employee_AddEmployee"), null);
             
