@@ -257,7 +257,8 @@ namespace Brilator.KMS.Server
             Match match = Regex.Match(name, @"^(.*)\[(\d+)\]$");
             string stem = match.Success ? match.Groups[1].Value : name;
             long number = match.Success ? long.Parse(match.Groups[2].Value) : 0;
-            while (names.Contains(name))
+            // the client saves a branch name without its spaces
+            while (names.Contains(name.Replace(" ", "")))
             {
                 number++;
                 name = string.Format("{0}[{1}]", stem, number);
