@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Brilator.KMS.Domain;
 using Brilator.KMS.MCA.Shift.OperationShift;
+using Brilator.KMS.Utils;
 
 namespace Brilator.KMS.MCA.Shift.UserInterface
 {
@@ -180,8 +181,8 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                 {
                     this.shift.Period = (int)this.upDownPeriod.Value;
                     this.shift.PeriodUnit = (PERIOD_UNIT)this.comboBoxPeriodUnit.SelectedIndex;
-                    this.shift.Absent2Day = (int)this.upDownAbsent2Day.Value;
-                    this.shift.Absent2HalfDay = (int)this.upDownAbsent2HalfDay.Value;
+                    this.shift.Absent2Day = (int)PublicStaticMethod.TypedValue(this.upDownAbsent2Day);
+                    this.shift.Absent2HalfDay = (int)PublicStaticMethod.TypedValue(this.upDownAbsent2HalfDay);
                     this.shift.IsLeak2Absent = this.checkBoxLeak2Absent.Checked;
                 }
                 return this.shift;
