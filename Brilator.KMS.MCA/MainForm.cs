@@ -64,8 +64,10 @@ namespace Brilator.KMS.MCA
             this._shiftEmployee = new ShiftEmployeeManage();
             this._attAdjust = new AttAdjustManage();
             this._rptMng = new ReportManage();
-            this._employeeCtrl.BranchEmployeeChanged += this._shiftEmployee._employeeCtrl_BranchEmployeeChanged;
-            this._employeeCtrl.BranchEmployeeChanged += this._attAdjust._employeeCtrl_BranchEmployeeChanged;
+            this._employeeCtrl.BranchEmployeeChanged += delegate
+            {
+                this._shiftEmployee.publicBranchEmployee1.TreeChanged = this._attAdjust.publicBranchEmployee1.TreeChanged = true;
+            };
             this._employeeCtrl.BranchEmployeeChanged += this._rptMng._employeeCtrl_BranchEmployeeChanged;
             this.SuspendLayout();
 

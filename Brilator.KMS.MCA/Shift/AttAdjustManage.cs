@@ -64,11 +64,6 @@ namespace Brilator.KMS.MCA.Shift
         private DateTime selectedBegin;
         private DateTime selectedEnd;
 
-        /// <summary>
-        /// 部门或员工变更 reported by the branch screen since the last show (the tree reloads in RefreshData)
-        /// </summary>
-        private bool branchChanged;
-
         public AttAdjustManage()
         {
             InitializeComponent();
@@ -303,23 +298,11 @@ namespace Brilator.KMS.MCA.Shift
         /// </summary>
         public void RefreshData()
         {
-            if (this.branchChanged)
-            {
-                this.publicBranchEmployee1.LoadTreeView();
-                this.branchChanged = false;
-            }
+            this.publicBranchEmployee1.ReloadIfChanged();
             if (this.searchedEmployeeIDs.Count > 0)
             {
                 ShowAdjust();
             }
-        }
-
-        /// <summary>
-        /// 接收部门或员工变更 from the branch screen: the tree reloads on the next show
-        /// </summary>
-        public void _employeeCtrl_BranchEmployeeChanged(object sender, Employee.OperateBranchEmployee.BranchEmployeeChange_EventArgs e)
-        {
-            this.branchChanged = true;
         }
 
         /// <summary>

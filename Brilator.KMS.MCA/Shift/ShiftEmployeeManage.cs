@@ -38,11 +38,6 @@ namespace Brilator.KMS.MCA.Shift
         /// </summary>
         private List<long> searchedEmployeeIDs = new List<long>();
 
-        /// <summary>
-        /// 部门或员工变更 reported by the branch screen since the last show (the tree reloads in RefreshData)
-        /// </summary>
-        private bool branchChanged;
-
         public ShiftEmployeeManage()
         {
             InitializeComponent();
@@ -180,23 +175,11 @@ namespace Brilator.KMS.MCA.Shift
         /// </summary>
         public void RefreshData()
         {
-            if (this.branchChanged)
-            {
-                this.publicBranchEmployee1.LoadTreeView();
-                this.branchChanged = false;
-            }
+            this.publicBranchEmployee1.ReloadIfChanged();
             if (this.searchedEmployeeIDs.Count > 0)
             {
                 ShowArrange(this.searchedEmployeeIDs);
             }
-        }
-
-        /// <summary>
-        /// 接收部门或员工变更 from the branch screen: the tree reloads on the next show
-        /// </summary>
-        public void _employeeCtrl_BranchEmployeeChanged(object sender, Employee.OperateBranchEmployee.BranchEmployeeChange_EventArgs e)
-        {
-            this.branchChanged = true;
         }
 
         /// <summary>

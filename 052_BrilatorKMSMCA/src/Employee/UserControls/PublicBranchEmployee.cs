@@ -112,7 +112,7 @@ namespace Brilator.KMS.MCA.Employee.UserControls
         /// <summary>
         /// 显示树
         /// </summary>
-        internal void LoadTreeView()
+        private void LoadTreeView()
         {
             List<BranchInfo> branchList = null;
             Dictionary<long, List<BranchInfo>> branchPrantIdDic = new Dictionary<long, List<BranchInfo>>();
@@ -124,6 +124,20 @@ namespace Brilator.KMS.MCA.Employee.UserControls
             depatTree1.SetTreeView(branchList, ref branchPrantIdDic, ref branchIdDic);
             // Must run after SetTreeView, because it looks up nodes that SetTreeView creates.
             IsContainUnclassed_Recycle_Branch();
+        }
+
+        /// <summary>
+        /// 部门或员工变更 reported by the branch screen: the tree reloads when its screen is next shown (ReloadIfChanged)
+        /// </summary>
+        internal bool TreeChanged;
+
+        internal void ReloadIfChanged()
+        {
+            if (TreeChanged)
+            {
+                LoadTreeView();
+                TreeChanged = false;
+            }
         }
 
         private void IsContainUnclassed_Recycle_Branch()
