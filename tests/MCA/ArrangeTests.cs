@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
@@ -177,6 +178,48 @@ namespace Brilator.Tests.MCA
             Assert.Equal(new[] { this.day, late }, arranged.ConvertAll(a => a.ShiftID).ToArray());
             Assert.True(arranged.TrueForAll(a => a.ShiftType == SHIFT_TYPE.INTEL));
             Assert.Equal(new[] { false, true }, arranged.ConvertAll(a => a.IsDefault).ToArray());
+        }
+
+        /// <summary>
+        /// A day of an intelligent arrangement (a day shift 08:00-12:00, 13:00-17:00 marked default and a late shift
+        /// 13:00-17:00, made on the screens) with punches at the day shift's times, not matched by hand: it is computed with
+        /// the day shift and counted on the daily page, with no late or absence.
+        /// </summary>
+        [Fact]
+        public void ADayOfAnIntelligentArrangementIsComputedWithTheShiftItsPunchesFit()
+        {
+            ReportManageTests report = new ReportManageTests(this.server);
+            PeriodNormal afternoon = report.NewPeriod("A" + this.name, 13, 17);
+            long day = report.NewShift("D" + this.name, false, report.NewPeriod("M" + this.name, 8, 12), afternoon);
+            long late = report.NewShift("L" + this.name, false, afternoon);
+            string code = "I" + this.branch;
+            long bob = Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code, EmployeeName = "Bob", BrchID = this.branch, IsCheck = true });
+            ShiftEmployeeManage screen = new ShiftEmployeeManage();
+            this.host.Controls.Add(screen);
+            screen.Init();
+            Application.DoEvents();
+            Choose(screen.publicBranchEmployee1, bob);
+            Answering(form =>
+            {
+                if (form is ArrangeFromEmployee && form.Tag == null)
+                {
+                    form.Tag = "answered";
+                    ((RadioButton)form.Controls.Find("radioButtonIntel", true)[0]).Checked = true;
+                    foreach (Control shift in form.Controls.Find("panelIntelShift", true)[0].Controls)
+                    {
+                        ((CheckBox)shift).Checked = ((ShiftInfoBase)shift.Tag).ShiftID == day || ((ShiftInfoBase)shift.Tag).ShiftID == late;
+                    }
+                    ((ComboBox)form.Controls.Find("comboBoxDefault", true)[0]).SelectedIndex = 0;
+                    Later(form, "btnSave");
+                }
+            }, () => screen.ShiftEmployeeButton_ItemClick(null, null));
+            DateTime first = StaticMetods.AttBeginTime.Date;
+            List<RcdInfo> rcds = new List<RcdInfo>(new[] { 8, 12, 13, 17 }.Select(hour => new RcdInfo { EmployeeCode = code, RcdTime = first.AddHours(hour), DevID = 1 }));
+            Login.remoteServer.Rcd_AddList(ref rcds);
+            report.branchName = "B" + this.name;
+            System.Data.DataRow row = ReportManageTests.Rows(report.Computed("PersonDailyReport", first)).Select("", "Date")[0];
+            Assert.Equal(new object[] { first, "D" + this.name, "", "" }, new[] { "Date", "Shift", "WorkLate", "Absent" }.Select(c => row[c]));
+            report.Dispose();
         }
 
         [Fact]

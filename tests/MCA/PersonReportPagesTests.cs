@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
+using Brilator.KMS.MCA;
 using Brilator.KMS.MCA.Report;
 using Xunit;
 
@@ -58,6 +59,19 @@ namespace Brilator.Tests.MCA
             DataRow person = Show(screen, "PersonReport", ReportType.PersonReport).Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { 1.0, 20.0, 30.0, 540.0, 240.0, 240.0, 0.0 }, new object[] { person["LateT"], person["LateM"], person["LeaveM"], person["Absent"],
                 person["OvertimeWJ"], person["OvertimeTotal"], person["OvertimePJ"] });
+        }
+
+        /// <summary>The rules' seventh leave kind: a leave of it added on Wednesday shows in the employee page's last leave column, captioned with its name.</summary>
+        [Fact]
+        public void ALeaveOfTheSeventhKindShowsUnderItsOwnCaption()
+        {
+            long ann = this.week.Week("Ann");
+            ReportManageTests.Leave(ann, 6, ReportManageTests.Monday.AddDays(2).AddHours(10), ReportManageTests.Monday.AddDays(2).AddHours(11));
+            ReportManage screen = this.week.Computed();
+            DataRow person = Show(screen, "PersonReport", ReportType.PersonReport).Rows.Cast<DataRow>().Single();
+            Assert.Equal(60.0, person["Vacation6"]);
+            Assert.Equal(MainForm.AttRules_Current.listVacationShiftRatio[6].AbItemName,
+                ((DevExpress.XtraGrid.Views.Grid.GridView)screen.CurrentReport.printControl.MainView).Columns["Vacation6"].Caption);
         }
 
         /// <summary>The page's tab shown from the reports menu and chosen; the rows it shows.</summary>

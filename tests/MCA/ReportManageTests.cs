@@ -221,6 +221,24 @@ namespace Brilator.Tests.MCA
         }
 
         /// <summary>
+        /// A shift of a morning (08:00-12:00) and an afternoon (13:00-17:00) made on the screens: a punch where the morning's
+        /// sign-out and the afternoon's sign-in windows overlap ends the morning only while a later one is left to start the
+        /// afternoon. Alice leaves at 11:30 and is back at 12:55 (30 early), Bob's 12:01 ends the morning, Carol is 20 late.
+        /// </summary>
+        [Fact]
+        public void APunchBetweenTwoPeriodsGoesToThePeriodItFits()
+        {
+            string name = Guid.NewGuid().ToString("N").Substring(0, 8);
+            long shiftID = this.NewShift(name, false, this.NewPeriod("M" + name, 8, 12), this.NewPeriod("A" + name, 13, 17));
+            this.OnShift(shiftID, Monday, new Dictionary<string, string> { { "Alice", "07:55 11:30 12:55 17:05" }, { "Bob", "07:55 12:01 12:55 17:05" },
+                { "Carol", "07:55 12:01 13:20 17:05" } });
+            Dictionary<string, DataRow> rows = Rows(this.Computed("PersonDailyReport")).Select("Date = #2026-03-02#").ToDictionary(row => (string)row["EmployeeName"]);
+            Assert.Equal(new object[] { "", "30", "", "07:55-11:30 12:55-17:05" }, new[] { "WorkLate", "LeaveEarly", "Absent", "Card" }.Select(c => rows["Alice"][c]));
+            Assert.Equal("07:55-12:01 12:55-17:05", rows["Bob"]["Card"]);
+            Assert.Equal(new object[] { "20", "" }, new[] { "WorkLate", "LeaveEarly" }.Select(c => rows["Carol"][c]));
+        }
+
+        /// <summary>
         /// The card panel: Thursday's row (no punch, absent) chosen on the daily page, add-punch opens NewAtt on a missed
         /// punch for that employee and day; the punches 09:00 and 18:00 added, the data-changed label shows and the
         /// recomputed day is no longer absent.
@@ -278,18 +296,7 @@ namespace Brilator.Tests.MCA
             PeriodNormal period = new PeriodNormal { PeriodName = name, PeriodBegin = AttRuleInfo.TODAY.AddHours(9), PeriodEnd = AttRuleInfo.TODAY.AddHours(18),
                 PeriodLen = 540, PeriodBeginChk = true, PeriodEndChk = true };
             period.PeriodID = Login.remoteServer.Prd_Add(period);
-            // the shift made on the shift screen: a new shift resting at weekends and holidays, the period on its day
-            ShiftManage shifts = new ShiftManage();
-            this.host.Controls.Add(shifts);
-            this.host.Show();
-            shifts.Init();
-            shifts.newShiftButtonItem_ItemClick(null, null);
-            shifts.textBoxShiftName.Text = name;
-            shifts.checkBoxWeekend.Checked = shifts.checkBoxFesta.Checked = true;
-            shifts.shiftNormalDetail.SelectPeriods = new List<PeriodNormal> { period };
-            shifts.btnSave.PerformClick();
-            long shiftID = ((ShiftInfoBase)((ListViewItem)Field(shifts, "editItem")).Tag).ShiftID;
-            this.host.Controls.Remove(shifts);
+            long shiftID = this.NewShift(name, true, period);
             string code = "A" + name;
             long id = Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code, EmployeeName = employeeName, BrchID = branch, IsCheck = true });
             Login.remoteServer.Arr_Add(new ArrangeInfo { EmployeeID = id, ShiftID = shiftID, ShiftType = SHIFT_TYPE.NORMAL, ShiftBeginTime = Monday, ShiftEndTime = AttRuleInfo.MAXDAY });
@@ -311,6 +318,53 @@ namespace Brilator.Tests.MCA
             });
             ((IArrangeDao)Login.remoteServer).AttRule_GetByID(AttRuleInfo.CURRENT_VALUE, out MainForm.AttRules_Current);
             return id;
+        }
+
+        /// <summary>A new shift made on the shift screen, the periods on its day; resting at weekends and holidays or not.</summary>
+        internal long NewShift(string name, bool rests, params PeriodNormal[] periods)
+        {
+            ShiftManage shifts = new ShiftManage();
+            this.host.Controls.Add(shifts);
+            this.host.Show();
+            shifts.Init();
+            shifts.newShiftButtonItem_ItemClick(null, null);
+            shifts.textBoxShiftName.Text = name;
+            shifts.checkBoxWeekend.Checked = shifts.checkBoxFesta.Checked = rests;
+            shifts.shiftNormalDetail.SelectPeriods = new List<PeriodNormal>(periods);
+            shifts.btnSave.PerformClick();
+            this.host.Controls.Remove(shifts);
+            return ((ShiftInfoBase)((ListViewItem)Field(shifts, "editItem")).Tag).ShiftID;
+        }
+
+        /// <summary>A period made in the period dialog of the periods screen (its windows the rules' spans before and after).</summary>
+        internal PeriodNormal NewPeriod(string name, int begin, int end)
+        {
+            PeriodManage periods = new PeriodManage();
+            this.host.Controls.Add(periods);
+            this.host.Show();
+            periods.Init();
+            EmployeeManageTests.Answering(form => ShiftManageTests.SetPeriod(form, name, begin, end), () => periods.newPeriButton_ItemClick(null, null));
+            this.host.Controls.Remove(periods);
+            return ShiftManageTests.StoredPeriod(name);
+        }
+
+        /// <summary>Employees of a new branch (the report's branch) on the shift from the day, with the day's punches ("HH:mm ...").</summary>
+        internal long[] OnShift(long shiftID, DateTime day, Dictionary<string, string> punches)
+        {
+            string name = Guid.NewGuid().ToString("N").Substring(0, 8);
+            this.branchName = "R" + name;
+            long branch = Login.remoteServer.Brch_Add(new BranchInfo { BrchName = this.branchName, PID = BranchInfo.TOP_BRCH_ID });
+            List<long> ids = new List<long>();
+            foreach (KeyValuePair<string, string> employee in punches)
+            {
+                string code = employee.Key + name;
+                long id = Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code, EmployeeName = employee.Key, BrchID = branch, IsCheck = true });
+                Login.remoteServer.Arr_Add(new ArrangeInfo { EmployeeID = id, ShiftID = shiftID, ShiftType = SHIFT_TYPE.NORMAL, ShiftBeginTime = day, ShiftEndTime = AttRuleInfo.MAXDAY });
+                List<RcdInfo> rcds = employee.Value.Split(' ').Select(time => new RcdInfo { EmployeeCode = code, RcdTime = day + TimeSpan.Parse(time), DevID = 1 }).ToList();
+                Login.remoteServer.Rcd_AddList(ref rcds);
+                ids.Add(id);
+            }
+            return ids.ToArray();
         }
 
         /// <summary>A leave of the rules' kind number kind, added through the adjustment dialog (NewAtt) and its OK.</summary>

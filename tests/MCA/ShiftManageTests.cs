@@ -323,7 +323,7 @@ namespace Brilator.Tests.MCA
             return period;
         }
 
-        private static PeriodNormal StoredPeriod(string name)
+        internal static PeriodNormal StoredPeriod(string name)
         {
             List<PeriodNormal> all;
             Login.remoteServer.Prd_GetAll(out all);
@@ -358,7 +358,7 @@ namespace Brilator.Tests.MCA
         }
 
         /// <summary>The period dialog filled in and OK pressed.</summary>
-        private static void SetPeriod(Form form, string name, int begin, int end)
+        internal static void SetPeriod(Form form, string name, int begin, int end)
         {
             ((TextBox)form.Controls.Find("textBoxName", true)[0]).Text = name;
             ((TimeEdit)form.Controls.Find("timeBegin", true)[0]).Time = AttRuleInfo.TODAY.AddHours(begin);

@@ -147,7 +147,7 @@ namespace Brilator.KMS.Server
             return shift;
         }
 
-        static ArrangeShift View(EmployeeShortInfo employee, ShiftInfoBase shift, DateTime begin, DateTime end, DateTime periodDate, bool isDefault)
+        internal static ArrangeShift View(EmployeeShortInfo employee, ShiftInfoBase shift, DateTime begin, DateTime end, DateTime periodDate, bool isDefault)
         {
             ArrangeShift view = new ArrangeShift();
             view.employeeShortInfo = employee;

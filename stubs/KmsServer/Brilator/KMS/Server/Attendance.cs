@@ -35,15 +35,24 @@ namespace Brilator.KMS.Server
                 info.ListShift = views.FindAll(delegate(ArrangeShift v) { return v.employeeShortInfo.EmployeeID == employee.EmployeeID && v.Shift != null; });
                 List<RcdInfo> punches = Punches(employee, begin.Date.AddDays(-1), end.Date.AddDays(2));
                 AddMissedPunches(punches, employee, adjusts);
+                List<ArrangeShift> intelDays = new List<ArrangeShift>();
                 for (DateTime day = begin.Date; day <= end.Date; day = day.AddDays(1))
                 {
                     ArrangeShift view = DayArrange(info.ListShift, day);
+                    if (view != null && view.Shift.ShiftType == SHIFT_TYPE.INTEL)
+                    {
+                        view = IntelDay(info.ListShift, day, rule, shiftRule, punches);
+                        intelDays.Add(view);
+                    }
                     ShiftResult result = view == null ? null : DayResult(view, day, rule, shiftRule, punches);
                     if (result != null)
                     {
                         info.DictShiftRet[day] = result;
                     }
                 }
+                // the report pages count a day of an intelligent arrangement by the shift it was computed with
+                info.ListShift.RemoveAll(delegate(ArrangeShift v) { return v.Shift.ShiftType == SHIFT_TYPE.INTEL; });
+                info.ListShift.AddRange(intelDays);
                 foreach (PeriodBase adjust in adjusts)
                 {
                     AddAdjust(info, employee.EmployeeID, adjust, shiftRule, punches);
@@ -101,19 +110,54 @@ namespace Brilator.KMS.Server
         }
 
         /// <summary>
-        /// 当天的排班: an own arrangement before the branch's default
+        /// 当天的排班 (the branch's default covers only the days without an own arrangement)
         /// </summary>
         static ArrangeShift DayArrange(List<ArrangeShift> views, DateTime day)
         {
-            ArrangeShift found = null;
+            return views.Find(delegate(ArrangeShift view) { return view.ShiftBeginTime.Date <= day && view.ShiftEndTime >= day; });
+        }
+
+        /// <summary>
+        /// 智能排班的当天班次: of the day's arranged shifts the one whose periods match the most punches (then the
+        /// fewest missed), the arrangement's default one when none fits better; a day view of it as a normal shift
+        /// </summary>
+        static ArrangeShift IntelDay(List<ArrangeShift> views, DateTime day, AttRuleInfo rule, ShiftRuleInfo shiftRule, List<RcdInfo> punches)
+        {
+            ArrangeShift best = null;
+            int[] bestFit = null;
             foreach (ArrangeShift view in views)
             {
-                if (view.ShiftBeginTime.Date <= day && view.ShiftEndTime >= day && (found == null || found.IsDefault && !view.IsDefault))
+                if (view.Shift.ShiftType != SHIFT_TYPE.INTEL || view.ShiftBeginTime.Date > day || view.ShiftEndTime < day)
                 {
-                    found = view;
+                    continue;
+                }
+                ArrangeShift dayView = Arranges.View(view.employeeShortInfo, Shifts.Get(view.Shift.ShiftID), day, day.AddDays(1).AddSeconds(-1),
+                    view.BeginPeriodDate, view.IsDefault);
+                ShiftResult result = DayResult(dayView, day, rule, shiftRule, punches);
+                int matched = 0;
+                int missed = 0;
+                foreach (PeriodResultWork work in result == null ? new List<PeriodResultWork>() : result.WorkPeriods)
+                {
+                    foreach (RcdInfo punch in new RcdInfo[] { work.BeginChkStatus > 0 ? work.BeginRcd : null, work.EndChkStatus > 0 ? work.EndRcd : null })
+                    {
+                        if (punch != null && punch.RcdID != 0)
+                        {
+                            matched++;
+                        }
+                        else if (punch != null)
+                        {
+                            missed++;
+                        }
+                    }
+                }
+                int[] fit = { matched, matched > 0 ? -missed : 0, view.IsDefault ? 1 : 0 };
+                if (bestFit == null || fit[0] > bestFit[0] || fit[0] == bestFit[0] && (fit[1] > bestFit[1] || fit[1] == bestFit[1] && fit[2] > bestFit[2]))
+                {
+                    best = dayView;
+                    bestFit = fit;
                 }
             }
-            return found;
+            return best;
         }
 
         static ShiftResult DayResult(ArrangeShift view, DateTime day, AttRuleInfo rule, ShiftRuleInfo shiftRule, List<RcdInfo> punches)
@@ -157,9 +201,9 @@ namespace Brilator.KMS.Server
             result.ShiftDate = day;
             result.ShiftOrder = order;
             DateTime last = DateTime.MinValue;
-            // a punch matched to one period is not matched again to a later one
-            List<RcdInfo> left = new List<RcdInfo>(punches);
-            foreach (PeriodBase period in normal.ListPrdList[order] ?? new List<PeriodBase>())
+            List<PeriodBase> periods = normal.ListPrdList[order] ?? new List<PeriodBase>();
+            List<DateTime[]> spans = new List<DateTime[]>();
+            foreach (PeriodBase period in periods)
             {
                 // the periods run on from the shift date; one that starts earlier in the day than the one before is on the next day
                 DateTime start = day.Add(period.PeriodBegin.TimeOfDay);
@@ -173,7 +217,14 @@ namespace Brilator.KMS.Server
                     stop = stop.AddDays(1);
                 }
                 last = stop;
-                PeriodResultWork work = Match(period, start, stop, shiftRule, left, false);
+                spans.Add(new DateTime[] { start, stop });
+            }
+            // a punch matched to one period is not matched again to a later one
+            List<RcdInfo> left = new List<RcdInfo>(punches);
+            for (int i = 0; i < periods.Count; i++)
+            {
+                DateTime[] next = i + 1 < periods.Count ? Windows(periods[i + 1], spans[i + 1][0], spans[i + 1][1], shiftRule) : null;
+                PeriodResultWork work = Match(periods[i], spans[i][0], spans[i][1], shiftRule, left, false, next);
                 left.Remove(work.BeginRcd);
                 left.Remove(work.EndRcd);
                 result.WorkPeriods.Add(work);
@@ -214,17 +265,32 @@ namespace Brilator.KMS.Server
         }
 
         /// <summary>
-        /// 时段与打卡: the first punch in the sign-in window and the last later one in the sign-out window (RcdID 0 =
-        /// none). The windows are the period's spans; a span left 0 takes the rule's sign-in/sign-out span before
-        /// and after, and half the period inside it.
+        /// 签到/签退有效范围 { sign-in from, until, sign-out from, until }: the period's spans; a span left 0 takes the
+        /// rule's sign-in/sign-out span before and after, and half the period inside it
         /// </summary>
-        static PeriodResultWork Match(PeriodBase period, DateTime start, DateTime stop, ShiftRuleInfo shiftRule, List<RcdInfo> punches, bool worked)
+        static DateTime[] Windows(PeriodBase period, DateTime start, DateTime stop, ShiftRuleInfo shiftRule)
         {
             int half = (int)(stop - start).TotalMinutes / 2;
-            DateTime inFrom = start.AddMinutes(-(period.BeginSpanBegin > 0 ? period.BeginSpanBegin : shiftRule.SigninTimeSpan));
-            DateTime inTo = start.AddMinutes(period.BeginSpanEnd > 0 ? period.BeginSpanEnd : half);
-            DateTime outFrom = stop.AddMinutes(-(period.EndSpanBegin > 0 ? period.EndSpanBegin : half));
-            DateTime outTo = stop.AddMinutes(period.EndSpanEnd > 0 ? period.EndSpanEnd : shiftRule.SignoutTimeSpan);
+            return new DateTime[] {
+                start.AddMinutes(-(period.BeginSpanBegin > 0 ? period.BeginSpanBegin : shiftRule.SigninTimeSpan)),
+                start.AddMinutes(period.BeginSpanEnd > 0 ? period.BeginSpanEnd : half),
+                stop.AddMinutes(-(period.EndSpanBegin > 0 ? period.EndSpanBegin : half)),
+                stop.AddMinutes(period.EndSpanEnd > 0 ? period.EndSpanEnd : shiftRule.SignoutTimeSpan) };
+        }
+
+        /// <summary>
+        /// 时段与打卡: the first punch in the sign-in window and the last later one in the sign-out window (RcdID 0 =
+        /// none). Where the sign-out window reaches into the next period's sign-in window, a punch there is its
+        /// sign-out only while a later punch is left for that sign-in.
+        /// </summary>
+        static PeriodResultWork Match(PeriodBase period, DateTime start, DateTime stop, ShiftRuleInfo shiftRule, List<RcdInfo> punches, bool worked, DateTime[] next)
+        {
+            DateTime[] windows = Windows(period, start, stop, shiftRule);
+            DateTime inFrom = windows[0];
+            DateTime inTo = windows[1];
+            DateTime outFrom = windows[2];
+            DateTime outTo = windows[3];
+            Predicate<RcdInfo> nextIn = delegate(RcdInfo r) { return next != null && r.RcdTime >= next[0] && r.RcdTime <= next[1]; };
             PeriodResultWork result = new PeriodResultWork();
             result.Period = period;
             result.BeginChkStatus = period.PeriodBeginChk ? 1 : 0;
@@ -232,7 +298,11 @@ namespace Brilator.KMS.Server
             result.NewBeginTime = start;
             result.NewEndTime = stop;
             RcdInfo first = punches.Find(delegate(RcdInfo r) { return r.RcdTime >= inFrom && r.RcdTime <= inTo; });
-            RcdInfo last = punches.FindLast(delegate(RcdInfo r) { return r.RcdTime >= outFrom && r.RcdTime <= outTo && r != first; });
+            RcdInfo last = punches.FindLast(delegate(RcdInfo r)
+            {
+                return r.RcdTime >= outFrom && r.RcdTime <= outTo && r != first
+                    && (!nextIn(r) || punches.Exists(delegate(RcdInfo n) { return n.RcdTime > r.RcdTime && nextIn(n); }));
+            });
             result.BeginRcd = first ?? new RcdInfo();
             result.EndRcd = last ?? new RcdInfo();
             result.NewPrdLen = period.PeriodLen > 0 ? period.PeriodLen : (int)(stop - start).TotalMinutes;
@@ -264,11 +334,11 @@ namespace Brilator.KMS.Server
                 case PRD_TYPE.PT_OVERTIME:
                     if (adjust.PrdStatus != OVERTIMESTATUS.INVALID)
                     {
-                        Add(info.DictOverTime, day, Match(adjust, adjust.PeriodBegin, adjust.PeriodEnd, shiftRule, punches, true));
+                        Add(info.DictOverTime, day, Match(adjust, adjust.PeriodBegin, adjust.PeriodEnd, shiftRule, punches, true, null));
                     }
                     break;
                 case PRD_TYPE.PT_CASUALADDITIONAL:
-                    Add(info.DictAdd, day, Match(adjust, adjust.PeriodBegin, adjust.PeriodEnd, shiftRule, punches, false));
+                    Add(info.DictAdd, day, Match(adjust, adjust.PeriodBegin, adjust.PeriodEnd, shiftRule, punches, false, null));
                     break;
                 case PRD_TYPE.PT_OUT:
                     Rest(info, day, rest, true, shiftRule, punches);
@@ -314,7 +384,7 @@ namespace Brilator.KMS.Server
                 {
                     DateTime start = from == work.NewBeginTime ? to : work.NewBeginTime;
                     DateTime stop = to == work.NewEndTime ? (from > start ? from : start) : work.NewEndTime;
-                    works[i] = Match(work.Period, start, stop, shiftRule, punches, false);
+                    works[i] = Match(work.Period, start, stop, shiftRule, punches, false, null);
                     works[i].NewPrdLen = Math.Max(work.NewPrdLen - covered, 0);
                 }
             }

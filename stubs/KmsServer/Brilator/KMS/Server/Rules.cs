@@ -12,7 +12,7 @@ namespace Brilator.KMS.Server
     /// </summary>
     internal static class Rules
     {
-        static readonly string[] VacationNames = { "Personal leave", "Sick leave", "Annual leave", "Marriage leave", "Maternity leave", "Funeral leave" };
+        static readonly string[] VacationNames = { "Personal leave", "Sick leave", "Annual leave", "Marriage leave", "Maternity leave", "Funeral leave", "Home leave" };
         static readonly string[] OutNames = { "Official business", "Business trip" };
         static readonly string[] ReportItemNames = { "Normal", "Late", "Early", "Absent", "Overtime", "Out", "Leave", "Trip", "No sign-in", "No sign-out" };
 
