@@ -149,6 +149,34 @@ namespace Brilator.Tests.MCA
         }
 
         [Fact]
+        public void EachOfSeveralRecordFilesKeepsTheDeviceChosenInItsRow()
+        {
+            Login.remoteServer.Dev_Modify(new DevInfo { DevID = 91, DevName = "Gate 91", DevType = DevType, IPAddress = "10.0.9.91", DevPwd = "", CommType = COMMUNICATE_TYPE.IP });
+            Login.remoteServer.Dev_Modify(new DevInfo { DevID = 92, DevName = "Gate 92", DevType = DevType, IPAddress = "10.0.9.92", DevPwd = "", CommType = COMMUNICATE_TYPE.IP });
+            List<string> files = new List<string> { Path.Combine(this.folder, "a.txt"), Path.Combine(this.folder, "b.txt") };
+            files.ForEach(file => File.WriteAllText(file, ""));
+            using (Form host = new Form())
+            {
+                FileInfoInUPan fileInfo = new FileInfoInUPan(files);
+                fileInfo.Dock = DockStyle.Fill;
+                host.Controls.Add(fileInfo);
+                host.Show();
+                Assert.False(fileInfo.cbListViewCombo.Visible);
+                long[] chosen = { 92, 91 };
+                for (int i = 0; i < chosen.Length; i++)
+                {
+                    // a click in the row's device cell opens the drop-down, where a device is chosen
+                    System.Drawing.Rectangle row = fileInfo.listView1.Items[i].Bounds;
+                    typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fileInfo.listView1,
+                        new object[] { new MouseEventArgs(MouseButtons.Left, 1, row.Left + fileInfo.listView1.Columns[0].Width + 5, row.Top + row.Height / 2, 0) });
+                    Assert.True(fileInfo.cbListViewCombo.Visible);
+                    fileInfo.cbListViewCombo.SelectedIndex = fileInfo.cbListViewCombo.Items.IndexOf(chosen[i]);
+                    Assert.Equal(chosen[i], ((DevInfoEx)fileInfo.listView1.Items[i].Tag).DevID);
+                }
+            }
+        }
+
+        [Fact]
         public void AnUploadToATerminalWritesTheChosenEmployeesWithTemplatesToIt()
         {
             AddEmployee("9101", "Ann", "t1");

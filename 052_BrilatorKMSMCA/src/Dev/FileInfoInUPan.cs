@@ -106,7 +106,9 @@ namespace Brilator.KMS.MCA.Dev
         // 在下拉列表中选择某项时，会触发此事件，然后将下拉列表收起
         private void cbListViewCombo_SelectedValueChanged(object sender, EventArgs e)
         {
-            // Hiding the focused combo moves focus away, so the Leave handler stores the choice.
+            // Focus goes back to the list first, so the Leave handler stores the choice (under Mono
+            // hiding the focused combo raises no Leave).
+            listView1.Focus();
             cbListViewCombo.Visible = false;
         }
 
