@@ -27,6 +27,7 @@ namespace Brilator.KMS
             treeView.HideSelection = false;
             treeView.NodeMouseClick += new TreeNodeMouseClickEventHandler(treeView_NodeMouseClick);
             treeView.KeyDown += new KeyEventHandler(treeView_KeyDown);
+            treeView.PreviewKeyDown += new PreviewKeyDownEventHandler(dropDown_PreviewKeyDown);
             ToolStripControlHost host = new ToolStripControlHost(treeView);
             host.Margin = Padding.Empty;
             host.Padding = Padding.Empty;
@@ -83,7 +84,8 @@ namespace Brilator.KMS
         }
 
         /// <summary>
-        /// the drop-down holds the keyboard while it is open: arrows, Enter and Escape go on to the tree
+        /// the drop-down holds the keyboard while it is open: arrows, Enter and Escape go on to the tree, and
+        /// the tree keeps Enter from the drop-down's item, which the mouse over it has selected
         /// </summary>
         private void dropDown_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
