@@ -226,6 +226,7 @@ namespace Brilator.Tests.MCA
             {
                 Brilator.KMS.Utils.ExcelHelper.ExportDataSetToExcel(data, xls, "Sheet", false);
                 Focus(BranchInfo.TOP_BRCH_ID);
+                bool duplicateOffTheUiThread = false;
                 List<string> told = Answering(form =>
                 {
                     if (form is ImportEmployeeSelectColumns)
@@ -234,9 +235,13 @@ namespace Brilator.Tests.MCA
                     }
                     else if (form is ImportEmployee_SameEmployeeCode)
                     {
+                        // asked by the import's worker, but shown on the UI thread, where Mono's modal loops leave it to the mouse
+                        duplicateOffTheUiThread |= form.InvokeRequired;
                         Press(form, "button_Skip");
                     }
                 }, () => new ImportEmployee(this.manage.branchPidDic, this.manage.branchIdDic, Tree(), this.manage).ImportExcel(xls));
+
+                Assert.False(duplicateOffTheUiThread);
 
                 Assert.Equal("I1", Employee(old).EmployeeName);
                 List<EmployeeInfo> found;

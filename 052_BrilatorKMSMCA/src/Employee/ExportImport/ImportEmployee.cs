@@ -149,7 +149,9 @@ namespace Brilator.KMS.MCA.Employee.ExportImport
 
                         using (ImportEmployee_SameEmployeeCode importEmployee_SameEmployeeCode = new ImportEmployee_SameEmployeeCode(employeeManage, empList, employeeInfo))
                         {
-                            DialogResult dr = importEmployee_SameEmployeeCode.ShowDialog();
+                            // Shown on the UI thread, inside the progress window's modal loop: shown from this
+                            // thread, Mono's modal loops could leave it disabled to the mouse.
+                            DialogResult dr = (DialogResult)progressbarForm.Invoke(new Func<DialogResult>(importEmployee_SameEmployeeCode.ShowDialog));
                             if (dr == DialogResult.Cancel)
                             {
                                 // Cancel in the duplicate dialog stops the loop. The rows done so
