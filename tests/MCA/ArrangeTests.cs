@@ -191,8 +191,17 @@ namespace Brilator.Tests.MCA
                 }
                 form.Tag = "answered";
                 TreeViewComboBox branches = (TreeViewComboBox)form.Controls.Find("treeViewComboBoxBrch", true)[0];
+                // chosen in the open drop-down: its parent expanded, the branch reached, the mouse over the drop-down, Enter
+                branches.DroppedDown = true;
+                Application.DoEvents();
                 branches.TvTreeView.SelectedNode = FindNode(branches.TvTreeView.Nodes, this.branch);
-                typeof(ShiftBranch).GetMethod("tvBranch_AfterSelectedNode", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { branches.TvTreeView.SelectedNode });
+                branches.TvTreeView.SelectedNode.Parent.Expand();
+                ((ToolStripDropDown)typeof(TreeViewComboBox).GetField("dropDown", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(branches)).Items[0].Select();
+                Message enter = Message.Create(branches.TvTreeView.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
+                if (branches.TvTreeView.PreProcessControlMessage(ref enter) != PreProcessControlState.MessageProcessed)
+                {
+                    Invoke(branches.TvTreeView, "WndProc", enter);
+                }
                 foreach (Control shift in form.Controls.Find("otherShiftPanel", true)[0].Controls)
                 {
                     ((CheckBox)shift).Checked = ((ShiftInfoBase)shift.Tag).ShiftID == this.day;
