@@ -39,12 +39,15 @@ namespace Brilator.KMS.Server
                 for (DateTime day = begin.Date; day <= end.Date; day = day.AddDays(1))
                 {
                     ArrangeShift view = DayArrange(info.ListShift, day);
+                    ShiftResult result = null;
                     if (view != null && view.Shift.ShiftType == SHIFT_TYPE.INTEL)
                     {
-                        view = IntelDay(info.ListShift, day, rule, shiftRule, punches);
-                        intelDays.Add(view);
+                        intelDays.Add(IntelDay(info.ListShift, day, rule, shiftRule, punches, out result));
                     }
-                    ShiftResult result = view == null ? null : DayResult(view, day, rule, shiftRule, punches);
+                    else if (view != null)
+                    {
+                        result = DayResult(view, day, rule, shiftRule, punches);
+                    }
                     if (result != null)
                     {
                         info.DictShiftRet[day] = result;
@@ -119,12 +122,14 @@ namespace Brilator.KMS.Server
 
         /// <summary>
         /// 智能排班的当天班次: of the day's arranged shifts the one whose periods match the most punches (then the
-        /// fewest missed), the arrangement's default one when none fits better; a day view of it as a normal shift
+        /// fewest missed), the arrangement's default one when none fits better; a day view of it as a normal shift,
+        /// and the day computed with it
         /// </summary>
-        static ArrangeShift IntelDay(List<ArrangeShift> views, DateTime day, AttRuleInfo rule, ShiftRuleInfo shiftRule, List<RcdInfo> punches)
+        static ArrangeShift IntelDay(List<ArrangeShift> views, DateTime day, AttRuleInfo rule, ShiftRuleInfo shiftRule, List<RcdInfo> punches, out ShiftResult bestResult)
         {
             ArrangeShift best = null;
             int[] bestFit = null;
+            bestResult = null;
             foreach (ArrangeShift view in views)
             {
                 if (view.Shift.ShiftType != SHIFT_TYPE.INTEL || view.ShiftBeginTime.Date > day || view.ShiftEndTime < day)
@@ -138,26 +143,48 @@ namespace Brilator.KMS.Server
                 int missed = 0;
                 foreach (PeriodResultWork work in result == null ? new List<PeriodResultWork>() : result.WorkPeriods)
                 {
-                    foreach (RcdInfo punch in new RcdInfo[] { work.BeginChkStatus > 0 ? work.BeginRcd : null, work.EndChkStatus > 0 ? work.EndRcd : null })
-                    {
-                        if (punch != null && punch.RcdID != 0)
-                        {
-                            matched++;
-                        }
-                        else if (punch != null)
-                        {
-                            missed++;
-                        }
-                    }
+                    Count(work.BeginChkStatus, work.BeginRcd, ref matched, ref missed);
+                    Count(work.EndChkStatus, work.EndRcd, ref matched, ref missed);
                 }
                 int[] fit = { matched, matched > 0 ? -missed : 0, view.IsDefault ? 1 : 0 };
-                if (bestFit == null || fit[0] > bestFit[0] || fit[0] == bestFit[0] && (fit[1] > bestFit[1] || fit[1] == bestFit[1] && fit[2] > bestFit[2]))
+                if (bestFit == null || Better(fit, bestFit))
                 {
                     best = dayView;
                     bestFit = fit;
+                    bestResult = result;
                 }
             }
             return best;
+        }
+
+        /// <summary>
+        /// 需打卡的时点: matched (a punch, RcdID not 0) or missed
+        /// </summary>
+        static void Count(int chkStatus, RcdInfo punch, ref int matched, ref int missed)
+        {
+            if (chkStatus > 0 && punch.RcdID != 0)
+            {
+                matched++;
+            }
+            else if (chkStatus > 0)
+            {
+                missed++;
+            }
+        }
+
+        /// <summary>
+        /// the first figure that differs decides
+        /// </summary>
+        static bool Better(int[] fit, int[] than)
+        {
+            for (int i = 0; i < fit.Length; i++)
+            {
+                if (fit[i] != than[i])
+                {
+                    return fit[i] > than[i];
+                }
+            }
+            return false;
         }
 
         static ShiftResult DayResult(ArrangeShift view, DateTime day, AttRuleInfo rule, ShiftRuleInfo shiftRule, List<RcdInfo> punches)
