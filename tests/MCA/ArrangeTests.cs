@@ -56,12 +56,7 @@ namespace Brilator.Tests.MCA
         {
             long ann = AddEmployee("E1");
             long bob = AddEmployee("E2");
-            ShiftEmployeeManage screen = new ShiftEmployeeManage();
-            screen.Dock = DockStyle.Fill;
-            this.host.Controls.Add(screen);
-            screen.Init();
-            Application.DoEvents();
-            Choose(screen.publicBranchEmployee1, bob);
+            ShiftEmployeeManage screen = this.EmployeeShifts(bob);
             Answering(form =>
             {
                 foreach (Control shift in form.Controls.Find("panelNormalShift", true)[0].Controls)
@@ -98,11 +93,7 @@ namespace Brilator.Tests.MCA
             shifts.Dispose();
             string code = "F" + this.branch;
             long ann = Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code, EmployeeName = "Ann", BrchID = this.branch, IsCheck = true });
-            ShiftEmployeeManage screen = new ShiftEmployeeManage();
-            this.host.Controls.Add(screen);
-            screen.Init();
-            Application.DoEvents();
-            Choose(screen.publicBranchEmployee1, ann);
+            ShiftEmployeeManage screen = this.EmployeeShifts(ann);
             foreach (long shiftID in new[] { this.day, flex })
             {
                 Answering(form =>
@@ -140,12 +131,7 @@ namespace Brilator.Tests.MCA
         {
             long ann = AddEmployee("N1");
             long late = Login.remoteServer.Shift_Add(new ShiftInfo { ShiftName = "Late" + this.day, ShiftType = SHIFT_TYPE.NORMAL, Period = 1, PeriodUnit = PERIOD_UNIT.DAY });
-            ShiftEmployeeManage screen = new ShiftEmployeeManage();
-            screen.Dock = DockStyle.Fill;
-            this.host.Controls.Add(screen);
-            screen.Init();
-            Application.DoEvents();
-            Choose(screen.publicBranchEmployee1, ann);
+            ShiftEmployeeManage screen = this.EmployeeShifts(ann);
             for (int times = 0; times < 2; times++)
             {
                 // first a fixed shift, then the two intelligent ones, the second time after the question
@@ -194,11 +180,7 @@ namespace Brilator.Tests.MCA
             long late = report.NewShift("L" + this.name, false, afternoon);
             string code = "I" + this.branch;
             long bob = Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code, EmployeeName = "Bob", BrchID = this.branch, IsCheck = true });
-            ShiftEmployeeManage screen = new ShiftEmployeeManage();
-            this.host.Controls.Add(screen);
-            screen.Init();
-            Application.DoEvents();
-            Choose(screen.publicBranchEmployee1, bob);
+            ShiftEmployeeManage screen = this.EmployeeShifts(bob);
             Answering(form =>
             {
                 if (form is ArrangeFromEmployee && form.Tag == null)
@@ -425,6 +407,18 @@ namespace Brilator.Tests.MCA
         }
 
         /// <summary>The user clicks the branch in the picker's tree and selects the employees in its list.</summary>
+        /// <summary>The employee shifts screen shown, the employee chosen in its list.</summary>
+        private ShiftEmployeeManage EmployeeShifts(long employeeID)
+        {
+            ShiftEmployeeManage screen = new ShiftEmployeeManage();
+            screen.Dock = DockStyle.Fill;
+            this.host.Controls.Add(screen);
+            screen.Init();
+            Application.DoEvents();
+            Choose(screen.publicBranchEmployee1, employeeID);
+            return screen;
+        }
+
         private void Choose(PublicBranchEmployee picker, params long[] employeeIDs)
         {
             TreeList tree = picker.depatTree1.treeList1;
