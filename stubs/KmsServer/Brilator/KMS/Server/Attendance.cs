@@ -307,8 +307,8 @@ namespace Brilator.KMS.Server
 
         /// <summary>
         /// 时段与打卡: the first punch in the sign-in window and the last later one in the sign-out window (RcdID 0 =
-        /// none). Where the sign-out window reaches into the next period's sign-in window, a punch there is its
-        /// sign-out only while a later punch is left for that sign-in.
+        /// none). Where the sign-out window reaches into the next period's sign-in window, a punch that leaves a later
+        /// one for that sign-in is taken first; without one, the last punch in the window still ends the period.
         /// </summary>
         static PeriodResultWork Match(PeriodBase period, DateTime start, DateTime stop, ShiftRuleInfo shiftRule, List<RcdInfo> punches, bool worked, DateTime[] next)
         {
@@ -325,11 +325,11 @@ namespace Brilator.KMS.Server
             result.NewBeginTime = start;
             result.NewEndTime = stop;
             RcdInfo first = punches.Find(delegate(RcdInfo r) { return r.RcdTime >= inFrom && r.RcdTime <= inTo; });
+            Predicate<RcdInfo> signOut = delegate(RcdInfo r) { return r.RcdTime >= outFrom && r.RcdTime <= outTo && r != first; };
             RcdInfo last = punches.FindLast(delegate(RcdInfo r)
             {
-                return r.RcdTime >= outFrom && r.RcdTime <= outTo && r != first
-                    && (!nextIn(r) || punches.Exists(delegate(RcdInfo n) { return n.RcdTime > r.RcdTime && nextIn(n); }));
-            });
+                return signOut(r) && (!nextIn(r) || punches.Exists(delegate(RcdInfo n) { return n.RcdTime > r.RcdTime && nextIn(n); }));
+            }) ?? punches.FindLast(signOut);
             result.BeginRcd = first ?? new RcdInfo();
             result.EndRcd = last ?? new RcdInfo();
             result.NewPrdLen = period.PeriodLen > 0 ? period.PeriodLen : (int)(stop - start).TotalMinutes;
