@@ -222,8 +222,8 @@ namespace Brilator.Tests.MCA
 
         /// <summary>
         /// A shift of a morning (08:00-12:00) and an afternoon (13:00-17:00) made on the screens: a punch where the morning's
-        /// sign-out and the afternoon's sign-in windows overlap ends the morning only while a later one is left to start the
-        /// afternoon. Alice leaves at 11:30 and is back at 12:55 (30 early), Bob's 12:01 ends the morning, Carol is 20 late;
+        /// sign-out and the afternoon's sign-in windows overlap, and that leaves a later one to start the afternoon, is taken
+        /// first to end the morning. Alice leaves at 11:30 and is back at 12:55 (30 early), Bob's 12:01 ends the morning, Carol is 20 late;
         /// Dan leaves at 12:30 and does not come back: that punch still ends the morning, and the afternoon is absent.
         /// </summary>
         [Fact]
