@@ -224,7 +224,8 @@ namespace Brilator.Tests.MCA
         /// A shift of a morning (08:00-12:00) and an afternoon (13:00-17:00) made on the screens: a punch where the morning's
         /// sign-out and the afternoon's sign-in windows overlap, and that leaves a later one to start the afternoon, is taken
         /// first to end the morning. Alice leaves at 11:30 and is back at 12:55 (30 early), Bob's 12:01 ends the morning, Carol is 20 late;
-        /// Dan leaves at 12:30 and does not come back: that punch still ends the morning, and the afternoon is absent.
+        /// Dan leaves at 12:30 and does not come back: that punch still ends the morning, and the afternoon is absent;
+        /// Eve comes at 12:40 only: that punch starts the afternoon, and the morning, with no sign-in, is absent.
         /// </summary>
         [Fact]
         public void APunchBetweenTwoPeriodsGoesToThePeriodItFits()
@@ -232,12 +233,13 @@ namespace Brilator.Tests.MCA
             string name = Guid.NewGuid().ToString("N").Substring(0, 8);
             long shiftID = this.NewShift(name, false, this.NewPeriod("M" + name, 8, 12), this.NewPeriod("A" + name, 13, 17));
             this.OnShift(shiftID, Monday, new Dictionary<string, string> { { "Alice", "07:55 11:30 12:55 17:05" }, { "Bob", "07:55 12:01 12:55 17:05" },
-                { "Carol", "07:55 12:01 13:20 17:05" }, { "Dan", "07:55 12:30" } });
+                { "Carol", "07:55 12:01 13:20 17:05" }, { "Dan", "07:55 12:30" }, { "Eve", "12:40 17:05" } });
             Dictionary<string, DataRow> rows = Rows(this.Computed("PersonDailyReport")).Select("Date = #2026-03-02#").ToDictionary(row => (string)row["EmployeeName"]);
             Assert.Equal(new object[] { "", "30", "", "07:55-11:30 12:55-17:05" }, new[] { "WorkLate", "LeaveEarly", "Absent", "Card" }.Select(c => rows["Alice"][c]));
             Assert.Equal("07:55-12:01 12:55-17:05", rows["Bob"]["Card"]);
             Assert.Equal(new object[] { "20", "" }, new[] { "WorkLate", "LeaveEarly" }.Select(c => rows["Carol"][c]));
             Assert.Equal(new object[] { "240", "07:55-12:30" }, new[] { "Absent", "Card" }.Select(c => rows["Dan"][c]));
+            Assert.Equal(new object[] { "240", "12:40-17:05" }, new[] { "Absent", "Card" }.Select(c => rows["Eve"][c]));
         }
 
         /// <summary>

@@ -308,7 +308,8 @@ namespace Brilator.KMS.Server
         /// <summary>
         /// 时段与打卡: the first punch in the sign-in window and the last later one in the sign-out window (RcdID 0 =
         /// none). Where the sign-out window reaches into the next period's sign-in window, a punch that leaves a later
-        /// one for that sign-in is taken first; without one, the last punch in the window still ends the period.
+        /// one for that sign-in is taken first; without one, the last punch in the window still ends a period that has
+        /// its sign-in, and a period without one leaves that punch to the next.
         /// </summary>
         static PeriodResultWork Match(PeriodBase period, DateTime start, DateTime stop, ShiftRuleInfo shiftRule, List<RcdInfo> punches, bool worked, DateTime[] next)
         {
@@ -329,7 +330,7 @@ namespace Brilator.KMS.Server
             RcdInfo last = punches.FindLast(delegate(RcdInfo r)
             {
                 return signOut(r) && (!nextIn(r) || punches.Exists(delegate(RcdInfo n) { return n.RcdTime > r.RcdTime && nextIn(n); }));
-            }) ?? punches.FindLast(signOut);
+            }) ?? (first != null ? punches.FindLast(signOut) : null);
             result.BeginRcd = first ?? new RcdInfo();
             result.EndRcd = last ?? new RcdInfo();
             result.NewPrdLen = period.PeriodLen > 0 ? period.PeriodLen : (int)(stop - start).TotalMinutes;
