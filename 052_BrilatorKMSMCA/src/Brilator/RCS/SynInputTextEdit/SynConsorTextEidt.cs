@@ -191,9 +191,9 @@ namespace Brilator.RCS.SynInputTextEdit
                 // native code still holds a pointer to it.
                 KeyBoardHookProcedure = new HookProc(KeyBoardHookProc);
 
-                // WH_KEYBOARD_LL with thread id 0 installs a system-wide hook, so while it is
-                // installed every key handled below is swallowed for all applications, not just
-                // this box. Enter installs it and Leave removes it.
+                // WH_KEYBOARD_LL with thread id 0 installs a system-wide hook, so it sees keys
+                // for all applications; the keys handled below are swallowed only while this box
+                // holds focus. Enter installs it and Leave removes it.
                 // user32 is Windows only: elsewhere no hook is set, and the box works without it
                 try
                 {
@@ -236,6 +236,7 @@ namespace Brilator.RCS.SynInputTextEdit
                 // The handle is reset before the failure check so that a later Hook_Start can try
                 // again even when unhooking failed.
                 hHook = 0;
+                KeyBoardHookProcedure = null;
             }
 
             if (ret == false)
@@ -254,7 +255,7 @@ namespace Brilator.RCS.SynInputTextEdit
         public int KeyBoardHookProc(int nCode, int wParam, IntPtr lParam)
         {
             // A negative code must be passed straight to the next hook without reading lParam.
-            if (nCode >= 0)
+            if (nCode >= 0 && ContainsFocus)
             {
 
                 KeyBoardHookStruct myKeyBoard = (KeyBoardHookStruct)Marshal.PtrToStructure(lParam, typeof(KeyBoardHookStruct));
@@ -507,6 +508,17 @@ namespace Brilator.RCS.SynInputTextEdit
             }
         }
 
+        private static int IndexOfItemToken(string str, string token)
+        {
+            int pos = str.IndexOf(token);
+            while (pos >= 0 && pos + token.Length < str.Length
+                   && (Char.IsLetterOrDigit(str[pos + token.Length]) || str[pos + token.Length] == '_'))
+            {
+                pos = str.IndexOf(token, pos + 1);
+            }
+            return pos;
+        }
+
         /// <summary>
         /// 删除点位
         /// </summary>
@@ -518,10 +530,10 @@ namespace Brilator.RCS.SynInputTextEdit
             // Every occurrence of the item is removed. Each pass cuts "@" plus the id from the id
             // string, then the matching token from the text and from both token lists at the same
             // index.
-            while (_idOutputStr.Contains("@" + itemDel.ItemId))
+            while (IndexOfItemToken(_idOutputStr, "@" + itemDel.ItemId) >= 0)
             {
-                string forStrOfdel = _idOutputStr.Substring(0, _idOutputStr.IndexOf("@" + itemDel.ItemId));
-                string backStrOfdel = _idOutputStr.Substring(_idOutputStr.IndexOf("@" + itemDel.ItemId) + itemDel.ItemId.Length + 1);
+                string forStrOfdel = _idOutputStr.Substring(0, IndexOfItemToken(_idOutputStr, "@" + itemDel.ItemId));
+                string backStrOfdel = _idOutputStr.Substring(IndexOfItemToken(_idOutputStr, "@" + itemDel.ItemId) + itemDel.ItemId.Length + 1);
                 _idOutputStr = forStrOfdel + backStrOfdel;
 
                 int spaceNum = GainSpaceNumber(forStrOfdel, forStrOfdel.Length);
@@ -877,9 +889,9 @@ namespace Brilator.RCS.SynInputTextEdit
                     ReGainConsorSelectionStart();
                     if (!string.IsNullOrEmpty(_idOutputStr))
                     {
-                        // At the start of the text the space is taken off the end of the id
+                        // At the start of the text the space is taken off the start of the id
                         // string.
-                        _idOutputStr = _idOutputStr.Remove(_idOutputStr.Length - 1, 1);
+                        _idOutputStr = _idOutputStr.Remove(0, 1);
                     }
                 }
             }
@@ -1110,6 +1122,10 @@ namespace Brilator.RCS.SynInputTextEdit
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing && KeyBoardHookProcedure != null)
+            {
+                Hook_Clear();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
