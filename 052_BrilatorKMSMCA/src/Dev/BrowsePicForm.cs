@@ -279,6 +279,7 @@ namespace Brilator.KMS.MCA.Dev
                 cboNumImages.Enabled = false;
                 trackBarImageSize.Enabled = false;
                 imageFiles = null;
+                DisposeCellImages();
                 dataViewImages.Rows.Clear();
                 dataViewImages.Columns.Clear();
 
@@ -365,6 +366,7 @@ namespace Brilator.KMS.MCA.Dev
                     return;
                 }
 
+                DisposeCellImages();
                 this.dataViewImages.Rows.Clear();
                 this.dataViewImages.Columns.Clear();
 
@@ -424,7 +426,12 @@ namespace Brilator.KMS.MCA.Dev
                     Image bimage = HdcpParser.ResizeImage(
                         this.imageFiles[i], _imageSize, (int)(_imageSize / widthHeighfactor), false);
 
-                    dataViewImages.Rows[row].Cells[column].Value = HdcpParser.MergeImage(bimage, smallImage, ContentAlignment.BottomLeft, 5);
+                    Image merged = HdcpParser.MergeImage(bimage, smallImage, ContentAlignment.BottomLeft, 5);
+                    dataViewImages.Rows[row].Cells[column].Value = merged;
+                    if (bimage != null && !ReferenceEquals(merged, bimage))
+                    {
+                        bimage.Dispose();
+                    }
 
                     string time = Path.GetFileNameWithoutExtension(this.imageFiles[i]);
                     // The capture date is read from the name of the grandparent directory, as in
@@ -493,6 +500,28 @@ namespace Brilator.KMS.MCA.Dev
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+        /// <summary>
+        /// 释放表格中已显示的图片
+        /// </summary>
+        private void DisposeCellImages()
+        {
+            foreach (DataGridViewRow r in dataViewImages.Rows)
+            {
+                if (r.IsNewRow)
+                {
+                    continue;
+                }
+                foreach (DataGridViewCell c in r.Cells)
+                {
+                    Image img = c.Value as Image;
+                    if (img != null)
+                    {
+                        c.Value = null;
+                        img.Dispose();
+                    }
+                }
             }
         }
         /// <summary>
