@@ -117,7 +117,7 @@ namespace Brilator.KMS.MCA.Dev
             switch (e.KeyChar)
             {
                 case (char)(int)Keys.Escape:
-                    cbListViewCombo.Text = lvItemSel.Text;
+                    cbListViewCombo.Text = lvItemSel.SubItems[1].Text;
                     cbListViewCombo.Visible = false;
                     break;
                 case (char)(int)Keys.Enter:
