@@ -139,35 +139,35 @@ namespace Brilator.KMS.MCA.Employee.DialogForms
             name = name.Trim().ToLower().Replace(" ", "");
 
             // A name equal to any built-in employee field name is refused.
-            if (ResPub.EmployeeDao_EmployeeFileName_BrchID.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_EmployeeCode.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_EmployeeName.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_Gender.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_Birthday.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_Nation.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_NATIVEPLACE.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_ZhengZhi.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_MARITALSTATUS.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_Health.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_Title.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_APOSITION.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_EDUCATION.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_School.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_Graduation.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_WorkPhone.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_EnrollDate.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_Privilege.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_IDCard.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_AddrHome.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_CardCode.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_Mobile.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_IsCheck.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_OnRule.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_OffRule.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_CanOvertime.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_HaveFesta.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_Comment.ToLower() == name ||
-                ResPub.EmployeeDao_EmployeeFileName_DevType.ToLower() == name)
+            if (ResPub.EmployeeDao_EmployeeFileName_BrchID.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_EmployeeCode.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_EmployeeName.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Gender.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Birthday.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Nation.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_NATIVEPLACE.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_ZhengZhi.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_MARITALSTATUS.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Health.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Title.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_APOSITION.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_EDUCATION.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_School.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Graduation.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_WorkPhone.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_EnrollDate.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Privilege.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_IDCard.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_AddrHome.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_CardCode.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Mobile.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_IsCheck.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_OnRule.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_OffRule.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_CanOvertime.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_HaveFesta.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_Comment.ToLower().Replace(" ", "") == name ||
+                ResPub.EmployeeDao_EmployeeFileName_DevType.ToLower().Replace(" ", "") == name)
             {
                 MessageBox.Show(ResPub.EmployeeDao_AdditionDefName_Duplicate,ResPub.Hint,MessageBoxButtons.OK,MessageBoxIcon.Information);
                 flag = false;
@@ -177,7 +177,7 @@ namespace Brilator.KMS.MCA.Employee.DialogForms
 	        {
                 foreach (ListViewItem item in listView_EmployeeAdditionDef.Items)
                 {
-                    if (item.Text.ToLower() == name && index != item.Index)
+                    if (item.Text.ToLower().Replace(" ", "") == name && index != item.Index)
                     {
                         MessageBox.Show(ResPub.EmployeeDao_AdditionDefName_Duplicate, ResPub.Hint, MessageBoxButtons.OK, MessageBoxIcon.Information);
                         flag = false;
@@ -208,7 +208,7 @@ namespace Brilator.KMS.MCA.Employee.DialogForms
                         employeeAdditionDefAddList.Remove(item);
                         employeeAdditionDefAddList.Add(item);
                     }
-                    else
+                    else if (!this.employeeAdditionDefModifyList.Contains(item))
                     {
                         this.employeeAdditionDefModifyList.Add(item);
                     }
