@@ -232,8 +232,8 @@ namespace Brilator.KMS.MCA.Employee.DialogForms
         {
             Image icon = ImportEmployeeUserControl.GetSuccessIcon();
             string res = "";
-            // Takes the first marked header. If none is marked, res stays empty and the checked
-            // field is set to an empty column name but still gets the success icon.
+            // Takes the first marked header. If none is marked, res stays empty and nothing is
+            // matched.
             for (int i = 0; i < listView1.Columns.Count; i++)
             {
                 if (listView1.Columns[i].ImageIndex == 1)
@@ -241,6 +241,10 @@ namespace Brilator.KMS.MCA.Employee.DialogForms
                     res = listView1.Columns[i].Text;
                     break;
                 }
+            }
+            if (res == "")
+            {
+                return;
             }
 
             for (int i = 0; i < this.importEmployeeUserControl.vGridControl1.RecordCount; i++)
@@ -257,7 +261,7 @@ namespace Brilator.KMS.MCA.Employee.DialogForms
             }
 
             this.button_matching_Cancel.Enabled = true;
-            // Finish is enabled after any match, even one made against an empty column name.
+            // Finish is enabled after any match.
             this.button_finish.Enabled = true;
         }
 
