@@ -26,11 +26,17 @@ namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee
             branchInfo.PID = tag.BrchID;
             branchInfo.BrchName = branchName;
             short num = 0;
-            // With zero or one child the order stays 0. Otherwise it is one past the order of the
-            // child at Count - 2, e.g. order 4 there gives 5.
-            if (parentNode.Nodes.Count > 1)
+            // With no child the order stays 0. Otherwise it is one past the order of the last
+            // child, e.g. order 4 there gives 5. A last child still holding NEW_BRCH_ID is the
+            // placeholder of the branch being named, and the child before it counts.
+            int last = parentNode.Nodes.Count - 1;
+            if (last >= 0 && ((BranchInfo) parentNode.Nodes[last].Tag).BrchID == BranchInfo.NEW_BRCH_ID)
             {
-                num = Convert.ToInt16(((BranchInfo) parentNode.Nodes[parentNode.Nodes.Count - 2].Tag).BrchOrder + 1);
+                last--;
+            }
+            if (last >= 0)
+            {
+                num = Convert.ToInt16(((BranchInfo) parentNode.Nodes[last].Tag).BrchOrder + 1);
             }
             branchInfo.BrchOrder = num;
             // The server returns the real id, replacing NEW_BRCH_ID. This must come before the log
