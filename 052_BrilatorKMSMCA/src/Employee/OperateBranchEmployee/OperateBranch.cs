@@ -179,21 +179,22 @@ namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee
                 }
 
                 BranchInfo grandFatherBranch = (BranchInfo)grandFather.Tag;
+                int formerParentIndex = grandFather.Nodes.IndexOf(formerParentNode);
 
                 for (int j = 0; j < grandFather.Nodes.Count; j++)
                 {
                     BranchInfo brother = (BranchInfo)grandFather.Nodes[j].Tag;
-                    if (grandFather.Nodes[j].Id == formerParentNode.Id)
+                    if (j == formerParentIndex)
                     {
                         // The promoted branch is placed directly after its former parent. If the
-                        // parent has order 2, the promoted branch gets 3.
-                        upgradeBranch.BrchOrder = Convert.ToInt16(brother.BrchOrder + 1);
+                        // parent is at position 2, the promoted branch gets 3.
+                        upgradeBranch.BrchOrder = Convert.ToInt16(j + 1);
                         upgradeBranch.PID = grandFatherBranch.BrchID;
                         Login.remoteServer.Brch_Modify(upgradeBranch);
                     }
-                    else if (grandFather.Nodes[j].Id > formerParentNode.Id)
+                    else if (j > formerParentIndex)
                     {
-                        // Siblings whose node Id is greater than the former parent's Id are stored
+                        // Siblings positioned after the former parent are stored
                         // with order j+1, leaving room for the promoted branch.
                         brother.BrchOrder = Convert.ToInt16(j + 1);
                         Login.remoteServer.Brch_Modify(brother);

@@ -117,7 +117,7 @@ namespace DevExpress.XtraTreeList.Nodes
             List.Remove(node);
         }
 
-        internal int IndexOf(TreeListNode node)
+        public int IndexOf(TreeListNode node)
         {
             return InnerList.IndexOf(node);
         }
