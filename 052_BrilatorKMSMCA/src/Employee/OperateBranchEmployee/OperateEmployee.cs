@@ -1106,6 +1106,7 @@ namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee
                 employeeManage.OnBranchEmployeeChanged(new BranchEmployeeChange_EventArgs(Change_TYPE.Modify_Employee));
             }
 
+            shiftEmployee = null;
             employeeManage.ModifyEmployeeToListView(employeeInfo);
             listView3_VirtualItemsSelectionRangeChanged(null, null);
             this.employeeManage.employeeListView1.Focus();
@@ -1151,6 +1152,7 @@ namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee
         /// </summary>
         private void button_Cancel_Click(object sender, EventArgs e)
         {
+            shiftEmployee = null;
             EmployeeInfo employeeInfo = (EmployeeInfo)tabControl.TabPages[0].Tag;
             if (employeeInfo != null && employeeInfo.EmployeeID == -1L && ((ListView)employeeManage.employeeListView1.listView3).SelectedIndices.Count > 0)
             {
@@ -1194,10 +1196,13 @@ namespace Brilator.KMS.MCA.Employee.OperateBranchEmployee
         private void button_ShiftChange_Click(object sender, EventArgs e)
         {
             var empInfo = SetEmployeeInfo();
-            shiftEmployee = new ArrangeFromEmployee(empInfo);
-            var result = shiftEmployee.ShowDialog();
+            // Only a dialog closed with OK replaces the shifts to save; a cancelled one keeps the
+            // shifts chosen before.
+            ArrangeFromEmployee arrange = new ArrangeFromEmployee(empInfo);
+            var result = arrange.ShowDialog();
             if (result == DialogResult.OK)
             {
+                shiftEmployee = arrange;
                 List<string> names = shiftEmployee.ArrangeShiftName;
                 text_com_Box_TextChanged(null, null);
                 SetArrangeShift_ToListView(names);
