@@ -38,7 +38,7 @@ namespace Brilator.KMS.MCA
         public void ExportPeriod(List<PeriodNormal> periods)
         {
             string path = SaveFile();
-            if ("".Equals(path))
+            if (path == null || "".Equals(path))
             {
                 return;
             }
@@ -58,7 +58,7 @@ namespace Brilator.KMS.MCA
                     PropertyInfo[] propertys = typeof(PeriodNormal).GetProperties();
                     foreach (PropertyInfo p in propertys)
                     {
-                        sw.WriteLine(@"<" + p.Name + ">" + p.GetValue(period, null).ToString() + @"</" + p.Name + ">");
+                        sw.WriteLine(@"<" + p.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(Convert.ToString(p.GetValue(period, null))) + @"</" + p.Name + ">");
                     }
                     sw.WriteLine(@"</Period>");
                 }
@@ -307,7 +307,7 @@ namespace Brilator.KMS.MCA
                                 {
                                     // Property values pass through Operate_XmlSpecialChar before
                                     // being placed in element text.
-                                    sw.WriteLine(@"<" + p.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(p.GetValue(shift, null).ToString()) + @"</" + p.Name + ">");
+                                    sw.WriteLine(@"<" + p.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(Convert.ToString(p.GetValue(shift, null))) + @"</" + p.Name + ">");
                                 }
                             }
                         }
@@ -321,7 +321,7 @@ namespace Brilator.KMS.MCA
                                 }
                                 else
                                 {
-                                    sw.WriteLine(@"<" + p.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(p.GetValue(shift, null).ToString()) + @"</" + p.Name + ">");
+                                    sw.WriteLine(@"<" + p.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(Convert.ToString(p.GetValue(shift, null))) + @"</" + p.Name + ">");
                                 }
                             }
                         }
@@ -337,7 +337,7 @@ namespace Brilator.KMS.MCA
                                 }
                                 else
                                 {
-                                    sw.WriteLine(@"<" + p.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(p.GetValue(shift, null).ToString()) + @"</" + p.Name + ">");
+                                    sw.WriteLine(@"<" + p.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(Convert.ToString(p.GetValue(shift, null))) + @"</" + p.Name + ">");
                                 }
                             }
                         }
@@ -640,7 +640,7 @@ namespace Brilator.KMS.MCA
                     }
                     else
                     {
-                        sw.WriteLine(@"<" + p.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(p.GetValue(period, null).ToString()) + @"</" + p.Name + ">");
+                        sw.WriteLine(@"<" + p.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(Convert.ToString(p.GetValue(period, null))) + @"</" + p.Name + ">");
                     }
                 }
                 sw.WriteLine(@"</Period>");
@@ -667,7 +667,7 @@ namespace Brilator.KMS.MCA
                     }
                     else
                     {
-                        sw.WriteLine(@"<" + p.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(p.GetValue(period, null).ToString()) + @"</" + p.Name + ">");
+                        sw.WriteLine(@"<" + p.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(Convert.ToString(p.GetValue(period, null))) + @"</" + p.Name + ">");
                     }
                 }
                 sw.WriteLine(@"</PeriodNormal>");
