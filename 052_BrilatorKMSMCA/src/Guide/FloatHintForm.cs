@@ -282,8 +282,12 @@ namespace Brilator.KMS.MCA.Guide
             {
                 // The region clips the form to the current step's size, for example 54 x 70 for a
                 // toolbar button or a 22 px high strip for the Adjust step.
-                pp.AddRectangle(new Rectangle(0, 0, floatHintForm_Width, floatHintForm_Height));
-                this.Region = new Region(pp);
+                Rectangle hintRect = new Rectangle(0, 0, floatHintForm_Width, floatHintForm_Height);
+                pp.AddRectangle(hintRect);
+                if (this.Region == null || this.Region.GetBounds(e.Graphics) != hintRect)
+                {
+                    this.Region = new Region(pp);
+                }
             }
 
         }
