@@ -110,6 +110,17 @@ namespace Brilator.KMS.MCA
             // same table and style lists at once.
             lock (this)
             {
+                this.Styles.Clear();
+                colWidthList.Clear();
+                colHeadCells.Clear();
+                rowHeadCells.Clear();
+                infoHeadCells.Clear();
+                lateInCells.Clear();
+                earlyOutCells.Clear();
+                absentCells.Clear();
+                holidayCells.Clear();
+                borderRegions.Clear();
+                nonMergeRegions.Clear();
                 //清除数据缓存
                 if (outDT != null)
                 {
