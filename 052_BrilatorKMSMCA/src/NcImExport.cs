@@ -121,6 +121,8 @@ namespace Brilator.KMS.MCA
         {
             // false overwrites any existing file; the text is written as UTF-8.
             StreamWriter wrinter = new StreamWriter(fileName, false, Encoding.UTF8);
+            try
+            {
             uint i = 0;
             foreach (RcdExpStruct rcdInfo in rcdStructList)
             {
@@ -146,8 +148,12 @@ namespace Brilator.KMS.MCA
             }
 
             wrinter.Flush();
-            wrinter.Close();
             return 0;
+            }
+            finally
+            {
+                wrinter.Close();
+            }
         }
 
 
