@@ -196,10 +196,13 @@ namespace Brilator.KMS.MCA.Report
 
             //计算请假、外出、公出时间
             int restStatus = GetRestPrdRet(out restTime); //>0: all day rest  0: part day rest  <0: none rest
-            // This still runs when the result is whole-day. _onWorkTime then also holds the
-            // scheduled periods, and for whole-day outings GetRestPrdRet has already overwritten
-            // it with the full shift length.
-            GetAllWorkPrdTime(restStatus);
+            // This still runs for other whole-day results, and _onWorkTime then also holds the
+            // scheduled periods. It is skipped for whole-day outings, because GetRestPrdRet has
+            // already set _onWorkTime to the full shift length.
+            if (restStatus <= 0 || _listOut == null || !_listOut.Exists(p => p.IsDayAdjust))
+            {
+                GetAllWorkPrdTime(restStatus);
+            }
             // For a whole day, each category's rest time becomes either the full shift length
             // (when the first recorded period is a day adjustment) or the expected work time.
             // Example: a 480-minute shift with a day-adjusted trip sets RestTime to 480.
@@ -262,6 +265,7 @@ namespace Brilator.KMS.MCA.Report
 
             //计算打卡信息
             GetWorkPrdRet();
+            MoveInvalidResult();
 
             // Part-day outings were added to both _realWorkTime and _officialRestTime, and to
             // restTime as well. So for those, this subtracts once and adds once, and the net
@@ -714,9 +718,9 @@ namespace Brilator.KMS.MCA.Report
                         else
                         {
                             // Vacation results are grouped by vacation type, one AttRetRest per
-                            // type. If the rules have no ratio for a type, vacationRestType is
-                            // null, and this lookup would then throw for a later entry.
-                            vRet = _vacationRetInfo.Find(p => p.vacationRestType.VacaType == prd.RestType);
+                            // type. Groups are matched by the type of their first period, so a
+                            // type with no ratio in the rules (vacationRestType null) still groups.
+                            vRet = _vacationRetInfo.Find(p => p.ListPrd[0].RestType == prd.RestType);
                             if (vRet == null)
                             {
                                 vRet = new AttRetRest();
