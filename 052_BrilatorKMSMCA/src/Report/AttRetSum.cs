@@ -224,6 +224,10 @@ namespace Brilator.KMS.MCA.Report
         public string GetCardSheet()
         {
             StringBuilder sbRcdTime = new StringBuilder();
+            if (_shiftRet == null)
+            {
+                return sbRcdTime.ToString();
+            }
             foreach (var item in _shiftRet.WorkPeriods)
             {
                 PeriodResultSum rslt = item as PeriodResultSum;
