@@ -189,6 +189,7 @@ namespace Brilator.KMS.MCA.Report
                 {
                     if (this.BeginForget && this.EndForget)     //全天缺考
                     {
+						this.LackTime = this.RealWorkTime;
 						this.IsAbsent = true;
                     }
                     else if (this.BeginForget) //上班缺签到
@@ -421,6 +422,10 @@ namespace Brilator.KMS.MCA.Report
                 else if (time2 > cs.BeginDate && time2 < cs.EndDate && time1 < cs.BeginDate)
                 {
                     time -= (int)(time2 - cs.BeginDate).TotalMinutes;
+                }
+                else //被包含
+                {
+                    time -= (int)(time2 - time1).TotalMinutes;
                 }
             }
             return (time < 0 ? 0 : time);
