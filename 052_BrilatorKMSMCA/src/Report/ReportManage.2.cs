@@ -64,7 +64,7 @@ namespace Brilator.KMS.MCA.Report
 
             for (int i = 0; i < strs.Count; i++)
             {
-                if (strs[i].Length > max)
+                if (strs[i].Length * defaultWith > max)
                 {
                     // English text is narrower per character than Chinese, so its width is scaled
                     // down by 1.7. For example, a 17-character English tip gets 17 *
@@ -72,7 +72,7 @@ namespace Brilator.KMS.MCA.Report
                     // gets 17 * INT_LABELWIDTH.
                     if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower() == "en")
                     {
-                        max = (int)(strs[i].Length * defaultWith / 1.7);
+                        max = Math.Max(max, (int)(strs[i].Length * defaultWith / 1.7));
                     }
                     else
                     {
