@@ -150,8 +150,8 @@ namespace Brilator.KMS.MCA.Report.Rpt {
 		/// </summary>
 		private void advBandedGridView1_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e) {
 			if(e.Column.FieldName == "PRDTYPE") {
-				// Convert.ToInt32 turns DBNull into 0, so an empty type cell is treated as code 0.
-				switch(Convert.ToInt32(e.Value)) {
+				// A DBNull value is mapped to 0, so an empty type cell is treated as code 0.
+				switch(e.Value is DBNull ? 0 : Convert.ToInt32(e.Value)) {
 					case (int)DateTimeSegTypes.ADDSHIFT:
 						e.DisplayText = ResPub.Att_Adjust_AddShift;
 						break;
