@@ -49,6 +49,11 @@ namespace Brilator.KMS.MCA.ReportDefine.ReporterDesigner
         private string spliteValue = string.Empty;
 
         /// <summary>
+        /// 分隔符、显示周和每月始于是否已载入控件
+        /// </summary>
+        private bool settingsShown;
+
+        /// <summary>
         /// 报表缓存信息
         /// </summary>
         private ReportInfo reportInfo;
@@ -187,9 +192,11 @@ namespace Brilator.KMS.MCA.ReportDefine.ReporterDesigner
                 this.lbc_content.Items.Add(c);
             }
 
-            this.te_value.Text = this.spliteValue;
-            this.cbkIsShowWeek.Checked = this.reportInfo.IsShowWeek;
+            if (!this.settingsShown)
             {
+                this.settingsShown = true;
+                this.te_value.Text = this.spliteValue;
+                this.cbkIsShowWeek.Checked = this.reportInfo.IsShowWeek;
                 // The start day offers 1 to 28, so every month contains the chosen day; the save
                 // handler enforces the same range.
                 string[] selectItemArray = new string[28];
