@@ -411,7 +411,15 @@ namespace Brilator.KMS.MCA.ReportDefine.ReporterDesigner.DevBuider
                         }
                         else
                         {
-                             Msg = (Convert.ToDouble(Msg) + Convert.ToDouble(content)).ToString();
+                             double msgValue, contentValue;
+                             if (double.TryParse(Msg, out msgValue) && double.TryParse(content, out contentValue))
+                             {
+                                 Msg = (msgValue + contentValue).ToString();
+                             }
+                             else
+                             {
+                                 Msg = Msg + content;
+                             }
                         }
                     }
                     else if (kv.Value == "回车")
@@ -566,7 +574,7 @@ namespace Brilator.KMS.MCA.ReportDefine.ReporterDesigner.DevBuider
                 string val = string.Format("{0}:{1}", DBItemManage.GetShowName(columnName.Replace("COL_", "")), dataRow[columnName]);
                 row.Cells.Add(GetCell(val, topCellWidth, System.Drawing.Color.DimGray, System.Drawing.Color.White));
             }
-            string month = string.Format("月份{0}", endDate.AddMonths(-1).Month);
+            string month = string.Format("月份{0}", endDate.AddDays(1).AddMonths(-1).Month);
             row.Cells.Add(GetCell(month, topCellWidth, System.Drawing.Color.DimGray, System.Drawing.Color.White));
             listTableRow.Add(row);
         }
