@@ -176,8 +176,10 @@ namespace Brilator.KMS.MCA.ReportDefine.ReporterDesigner.GeneralQuery
             }
 
             {
-                // Declared outside the loop, so a non-atom struct with a parent keeps whatever ID
-                // was set before it. That is string.Empty if no root struct has come earlier.
+                // Set for each non-atom struct: "0" for a root struct, the parent item's ID under a
+                // function item, and otherwise the parent's own parent ID, as conditions are only
+                // applied at the top or inside a function item. Parents come before their children.
+                Dictionary<DBItem, string> parentIDs = new Dictionary<DBItem, string>();
                 string parentID = string.Empty;
                 foreach (DbItemStruct dbItemStruct in reportInfo.ListDbItemStruct)
                 {
@@ -187,6 +189,15 @@ namespace Brilator.KMS.MCA.ReportDefine.ReporterDesigner.GeneralQuery
                         {
                             parentID = "0";
                         }
+                        else if (dbItemStruct.parentDbItem is DBFunctionItem)
+                        {
+                            parentID = dbItemStruct.parentDbItem.ItemId;
+                        }
+                        else
+                        {
+                            parentID = parentIDs[dbItemStruct.parentDbItem];
+                        }
+                        parentIDs[dbItemStruct.dbItem] = parentID;
 
 
                         // ItemShowName is overwritten with ItemName on the shared item object. The
@@ -378,7 +389,8 @@ namespace Brilator.KMS.MCA.ReportDefine.ReporterDesigner.GeneralQuery
                 {
                     rightCount++;
                 }
-                if (dgv_commonQuery.Rows[i].Cells["showColumn"].Value == null)
+                if (dgv_commonQuery.Rows[i].Cells["showColumn"].Value == null
+                    || Convert.ToInt32(dgv_commonQuery.Rows[i].Cells["showColumn"].Value) < 0)
                 {
                     MessageBox.Show("字段不能为空！");
                     dgv_commonQuery.CurrentCell = dgv_commonQuery.Rows[i].Cells["showColumn"];
@@ -395,7 +407,8 @@ namespace Brilator.KMS.MCA.ReportDefine.ReporterDesigner.GeneralQuery
                 if (dgv_commonQuery.Rows[i].Cells["calValue"].Value == null 
                     || dgv_commonQuery.Rows[i].Cells["calValue"].Value.ToString() == "")
                 {
-                    if (dgv_commonQuery.Rows[i].Cells["valueColumn"].Value == null)
+                    if (dgv_commonQuery.Rows[i].Cells["valueColumn"].Value == null
+                        || Convert.ToInt32(dgv_commonQuery.Rows[i].Cells["valueColumn"].Value) < 0)
                     {
                         MessageBox.Show("字段的值不能为空！");
                         dgv_commonQuery.CurrentCell = dgv_commonQuery.Rows[i].Cells["calValue"];
@@ -446,7 +459,7 @@ namespace Brilator.KMS.MCA.ReportDefine.ReporterDesigner.GeneralQuery
                 else
                 {
                     // The value-from-field combo stores the ColumnInfo index. isValidate
-                    // guarantees it is non-null here, but not that it is non-negative.
+                    // guarantees it is non-null and non-negative here.
                     colInfo = this.listColumnInfo[Convert.ToInt32(dgv_commonQuery.Rows[i].Cells["valueColumn"].Value)];
                     reportWhere.CalValue = colInfo.DbItem.ItemId;
                     reportWhere.CalValueparentID = colInfo.ParentDBItemID;
