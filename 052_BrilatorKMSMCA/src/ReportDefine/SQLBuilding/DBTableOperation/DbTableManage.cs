@@ -76,7 +76,11 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLBuilding.DBTableOperation
                                 {
                                     relationId.Add(item1);
                                 }
-                                return relationId;
+                                List<string> result = new List<string>(relationId);
+                                ReSet();
+                                relationIdRemember.Clear();
+                                Clear();
+                                return result;
                             }
                         }
                         foreach (var item1 in relationIdRemember)
@@ -948,7 +952,11 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLBuilding.DBTableOperation
                                 {
                                     relationId.Add(item1);
                                 }
-                                return relationId;
+                                List<string> result = new List<string>(relationId);
+                                ReSet();
+                                relationIdRemember.Clear();
+                                Clear();
+                                return result;
                             }
                         }
                         foreach (var item1 in relationIdRemember)
@@ -960,6 +968,7 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLBuilding.DBTableOperation
                     }
 
                     //查找到一个关系路径后,转变相关变量信息
+                    flag = false;
                     NumberExist = 0;
                     rate = 0.0;
                     relationIdRemember.Clear();
