@@ -583,7 +583,7 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLSentenceAnalysis
                 }
                 else if (kVP.Value.ExpressCalcutedName.Equals("or") || kVP.Value.ExpressCalcutedName.Equals("and"))
                 {
-                    consturctStr.Append(string.Format("|{0}", kVP.Value.ExpressCalcutedName));
+                    consturctStr.Append(string.Format("|\\b{0}\\b", kVP.Value.ExpressCalcutedName));
                 }
                 else
                 {
@@ -625,9 +625,12 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLSentenceAnalysis
                          AllItemType.Express);
             }
             //逻辑运算
-            else if (IsLogicExpress(exprCal)
+            else if ((IsLogicExpress(exprCal)
+                    || exprCal.ExpressCalcutedName.Equals("and")
+                    || exprCal.ExpressCalcutedName.Equals("or"))
                 && (!exprItem[0].DataType.Equals(AllItemType.Binary) || !exprItem[1].DataType.Equals(AllItemType.Binary)))
             {
+                ExpressTypeAndOr(exprItem, exprCal);
                 Guid guidOfExpress = Guid.NewGuid();
                 retExItem = new DBExpressCalcutedItem(
                             guidOfExpress.ToString().Replace("-", ""),
