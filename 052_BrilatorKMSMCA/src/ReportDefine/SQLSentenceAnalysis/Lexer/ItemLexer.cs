@@ -51,6 +51,10 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLSentenceAnalysis.Lexer
         /// 当前字符
         /// </summary>
         char _peek = ' ';
+        /// <summary>
+        /// 是否已读到输入末尾
+        /// </summary>
+        bool _atEnd = false;
 
         /// <summary>
         /// 构造函数
@@ -184,7 +188,7 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLSentenceAnalysis.Lexer
                 {
                     val.Append(_peek);
                     ReadChar();
-                } while (!_peek.Equals('\''));
+                } while (!_peek.Equals('\'') && !_atEnd);
                 val.Append(_peek);
                 ReadChar();
                 return new ItemToken(NodeTag.ConstantStr, val.ToString());
@@ -251,6 +255,7 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLSentenceAnalysis.Lexer
             {
                 //没有必须有结束符号
                 _peek = '#';
+                _atEnd = true;
             }
         }
     }
