@@ -112,10 +112,17 @@ namespace Brilator.KMS.MCA.Shift
                 return;
             }
 
-            // Clearing removes the designer-added break, out, trip and timed items as well, so
-            // after this the drop-downs hold only the vacation entries built below.
-            dayAdjustMenuItem.DropDownItems.Clear();
-            timeAdjustMenuItem.DropDownItems.Clear();
+            // Only earlier vacation entries are removed; the designer-added items stay.
+            for (int k = dayAdjustMenuItem.DropDownItems.Count - 1; k >= 0; k--)
+            {
+                if (dayAdjustMenuItem.DropDownItems[k].Tag is VacationShiftRatioInfo)
+                    dayAdjustMenuItem.DropDownItems.RemoveAt(k);
+            }
+            for (int k = timeAdjustMenuItem.DropDownItems.Count - 1; k >= 0; k--)
+            {
+                if (timeAdjustMenuItem.DropDownItems[k].Tag is int)
+                    timeAdjustMenuItem.DropDownItems.RemoveAt(k);
+            }
 
             for (int i = 0; i < MainForm.AttRules_Current.listVacationShiftRatio.Count; i++)
             {
@@ -224,10 +231,11 @@ namespace Brilator.KMS.MCA.Shift
                 return false;
             }
 
-            // Four fixed columns plus one per started day. For example, 1st 00:00 to 3rd 23:59:59
-            // is about 2.99999 days, which rounds up to 3 and gives 7 columns. An end of exactly
-            // 3rd 00:00 gives only 2 day columns, and equal begin and end gives none.
-            totalCols = (int)Math.Ceiling((timeEnd - timeBegin).TotalDays) + 4;
+            // Four fixed columns plus one per day up to and including the end's day. For example,
+            // 1st 00:00 to 3rd 23:59:59 is about 2.99999 days, which truncates to 2 and gives 7
+            // columns. An end of exactly 3rd 00:00 also gives 3 day columns, and equal begin and
+            // end gives one.
+            totalCols = (int)(timeEnd - timeBegin).TotalDays + 5;
             gridArrange.Redim(totalRows, totalCols);
 
             // The four fixed columns are why every date-to-column mapping adds 4.
