@@ -12,7 +12,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
     public partial class FrmAtt_OverTimeAudit : Hangul_Form
     {
         private List<EmployeeShortInfo> employeeList = null;
-        private List<PeriodBase> overtimeList = null;
+        private List<PeriodBase> overtimeList = new List<PeriodBase>();
 
         public FrmAtt_OverTimeAudit()
         {
@@ -61,6 +61,9 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
                 // Every entry in overtimeList is cast to PeriodWork. Any other PeriodBase subtype
                 // throws InvalidCastException here.
                 empID = ((PeriodWork)prd).EmployeeID;
+                branch = "";
+                empCode = "";
+                empName = "";
 
                 // The loop does not stop at a match, so if employeeList holds duplicates the last
                 // match wins.
