@@ -188,8 +188,8 @@ namespace Brilator.KMS.MCA
         /// <param name="adm"></param>
         public static ListViewItem ei2AdmListView(Domain.DevAdminInfo adm)
         {
-            // Columns are code, name, type and device type; the device type lookup has no fallback
-            // and throws KeyNotFoundException for an unknown DevType.
+            // Columns are code, name, type and device type; an unknown DevType shows a generic
+            // label.
             ListViewItem lvi=new ListViewItem(adm.DevAdminCode);
             lvi.SubItems.Add(adm.DevAdminName);
             string sDevAdminType="";
@@ -209,7 +209,14 @@ namespace Brilator.KMS.MCA
               sDevAdminType = temp;
           }
           lvi.SubItems.Add(sDevAdminType);
-            lvi.SubItems.Add(FaceID.DevTypeReflection.DevTypeStrDict[adm.DevType].LocalizedDisplayStr);
+            if (FaceID.DevTypeReflection.DevTypeStrDict.ContainsKey(adm.DevType))
+            {
+                lvi.SubItems.Add(FaceID.DevTypeReflection.DevTypeStrDict[adm.DevType].LocalizedDisplayStr);
+            }
+            else
+            {
+                lvi.SubItems.Add(ResPub.DevTip_UnknownType);
+            }
             lvi.Tag = adm;
             return lvi;
         }
@@ -473,9 +480,10 @@ namespace Brilator.KMS.MCA
             //当出勤的开始时间比今天晚时，将设开始时间改为上个月
             if (attBeginTime > DateTime.Today)
             {
-                // AddMonths caps at the last day of the earlier month, e.g. 31 May becomes 30
-                // April.
-                attBeginTime = attBeginTime.AddMonths(-1);
+                // The rule's start day is capped to the earlier month's own length, e.g. 31 gives
+                // 31 March or 28 February.
+                DateTime prevMonth = new DateTime(year, month, 1).AddMonths(-1);
+                attBeginTime = new DateTime(prevMonth.Year, prevMonth.Month, Math.Min(attRules.listBasicInfo[0].BeginOfMonth, DateTime.DaysInMonth(prevMonth.Year, prevMonth.Month)));
             }
         }
         #endregion
