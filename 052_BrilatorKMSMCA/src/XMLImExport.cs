@@ -233,6 +233,7 @@ namespace Brilator.KMS.MCA
                 {
                     if (progress.Cancel)
                     {
+                        writer.Close();
                         return -1;
                     }
                     // Progress is reported after i is raised, so the text runs from 1/n to n/n.
