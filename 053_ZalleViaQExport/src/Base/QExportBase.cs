@@ -340,7 +340,13 @@ namespace ZalleVia.QExport.Base {
                         // reader lives in the static QExportCommon.DataReader, so Next, Skip and
                         // FillExportRow all read that shared slot while the lock is held.
                         Monitor.Enter(this);
-                        QExportCommon.DataReader = _command.ExecuteReader();
+                        try {
+                            QExportCommon.DataReader = _command.ExecuteReader();
+                        }
+                        catch {
+                            Monitor.Exit(this);
+                            throw;
+                        }
                     }
                     try {
                         First();
