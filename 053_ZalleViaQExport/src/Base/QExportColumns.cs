@@ -736,12 +736,20 @@ namespace ZalleVia.QExport.Base
                 // block, which closes the reader and releases the lock; any early throw before the
                 // try would leave the monitor held, so the try must follow straight after.
                 Monitor.Enter(this);
-                if (_ownerCommand.Connection.State == ConnectionState.Closed) _ownerCommand.Connection.Open();
-                // SchemaOnly returns column metadata without rows; the schema table read from it
-                // feeds every per-column step below, and the reader itself is closed in the
-                // finally block.
-                QExportCommon.DataReader = _ownerCommand.ExecuteReader(CommandBehavior.SchemaOnly);
-                SchemaTable = QExportCommon.DataReader.GetSchemaTable();
+                try
+                {
+                    if (_ownerCommand.Connection.State == ConnectionState.Closed) _ownerCommand.Connection.Open();
+                    // SchemaOnly returns column metadata without rows; the schema table read from it
+                    // feeds every per-column step below, and the reader itself is closed in the
+                    // finally block.
+                    QExportCommon.DataReader = _ownerCommand.ExecuteReader(CommandBehavior.SchemaOnly);
+                    SchemaTable = QExportCommon.DataReader.GetSchemaTable();
+                }
+                catch
+                {
+                    Monitor.Exit(this);
+                    throw;
+                }
             }
             try
             {
@@ -832,7 +840,15 @@ namespace ZalleVia.QExport.Base
                 Monitor.Enter(this);
                 // Unlike Fill, this runs the full query to read data rows; the lock and reader are
                 // released in the finally block.
-                QExportCommon.DataReader = _ownerCommand.ExecuteReader();
+                try
+                {
+                    QExportCommon.DataReader = _ownerCommand.ExecuteReader();
+                }
+                catch
+                {
+                    Monitor.Exit(this);
+                    throw;
+                }
             }
 
             try
