@@ -136,9 +136,9 @@ namespace ZalleVia.QExport.Clipboard {
 		protected override string GetDataRow(bool NeedFormat) {
 			// Removes exactly one trailing character. This matches the separator only when the
 			// separator is one character long; with a longer separator part of it stays, and in
-			// fixed mode one trailing space is removed.
+			// fixed mode one trailing space is removed when Spacing is above zero.
 			StringBuilder s = new StringBuilder(base.GetDataRow(NeedFormat));
-			if(s.Length > 0) {
+			if(s.Length > 0 && (_exportType == QClipboardExportType.etSeparated || _spacing > 0)) {
 				s.Remove(s.Length - 1, 1);
 			}
 			return s.ToString();
@@ -156,7 +156,7 @@ namespace ZalleVia.QExport.Clipboard {
 		/// </summary>
 		protected override string GetCaptionRow() {
 			StringBuilder s = new StringBuilder(base.GetCaptionRow());
-			if(s.Length > 0) {
+			if(s.Length > 0 && (_exportType == QClipboardExportType.etSeparated || _spacing > 0)) {
 				s.Remove(s.Length - 1, 1);
 			}
 			return s.ToString();
