@@ -61,12 +61,14 @@ namespace ZalleVia.QExport.CollectionEditors
             {
                 if (editValue is XlsStripStyles)
                 {
-                    // Each existing style also passes through SetSourceProps, so its Name and
-                    // source fields are overwritten from the owner whenever the editor loads the
-                    // items.
+                    // Each existing style also passes through SetSourceProps, so its source
+                    // fields are overwritten from the owner whenever the editor loads the
+                    // items; its Name is kept.
                     foreach (XlsStripStyle style in (editValue as XlsStripStyles))
                     {
+                        string name = style.Name;
                         SetSourceProps(Context, style);
+                        style.Name = name;
                     }
                 }
             }
