@@ -220,8 +220,11 @@ namespace ZalleVia.QExport.Common
 						break;
 					case QExportColType.ectDateTime:
 						// NoCurrentDateDefault makes a time-only string get the date 0001-01-01
-						// rather than today.
-						dtmValue = DateTime.Parse(DataStr, CultureInfo.CurrentCulture, DateTimeStyles.AllowLeadingWhite | DateTimeStyles.AllowTrailingWhite | DateTimeStyles.AllowInnerWhite | DateTimeStyles.NoCurrentDateDefault);
+						// rather than today. Text made with the export culture is read with it; a
+						// ListView's text, typed by the thread culture, falls back to that.
+						DateTimeStyles dtmStyles = DateTimeStyles.AllowLeadingWhite | DateTimeStyles.AllowTrailingWhite | DateTimeStyles.AllowInnerWhite | DateTimeStyles.NoCurrentDateDefault;
+						if(!DateTime.TryParse(DataStr, ProviderTo, dtmStyles, out dtmValue))
+							dtmValue = DateTime.Parse(DataStr, CultureInfo.CurrentCulture, dtmStyles);
 						res = NormalFunc(dtmValue.ToString(Format, ProviderTo));
 						break;
 					case QExportColType.ectTime:
@@ -388,9 +391,10 @@ namespace ZalleVia.QExport.Common
 				case QExportSource.esListView:
 					if(ListView == null)
 						throw new ArgumentNullException("\r\nvar:ListView, mtd:QExportFirst, cls:QExportCommon");
-					// This throws when the ListView has no items. ListView reads use RecordCounter
+					// Nothing is selected when the ListView has no items. ListView reads use RecordCounter
 					// plus SkipRecCount as the index, not the selection.
-					ListView.Items[0].Selected = true;
+					if(ListView.Items.Count > 0)
+						ListView.Items[0].Selected = true;
 					break;
 			}
 		}
@@ -1246,7 +1250,7 @@ namespace ZalleVia.QExport.Common
 			// The first matching index wins, so if a colour appears twice in the palette the lower
 			// index is returned.
 			for(int i = ZalleVia.Xls.Common.XlsCommon.XLS_STANDARD_PALETTE.GetLowerBound(0); i <= ZalleVia.Xls.Common.XlsCommon.XLS_STANDARD_PALETTE.GetUpperBound(0); i++)
-				if((UInt32)ZalleVia.Xls.Common.XlsCommon.XLS_STANDARD_PALETTE[i] == Color.ToArgb())
+				if(((UInt32)ZalleVia.Xls.Common.XlsCommon.XLS_STANDARD_PALETTE[i] & 0xFFFFFF) == (UInt32)ColorToRGBColor(Color))
 					return (XlsColor)i;
 			return XlsColor.clBlack; //XlsColor.clBlack = 0
 		}
