@@ -44,11 +44,11 @@ namespace ZalleVia.QExport.HTML
 			result.LinkColor = LinkColor;
 			result.VLinkColor = VLinkColor;
 			result.ALinkColor = ALinkColor;
-			// The font and attribute list are assigned by reference, so the clone and this
-			// instance hold the same objects.
-			result.TextFont = TextFont;
+			// The font and attribute list are copied, so the clone and this
+			// instance hold separate objects.
+			result.TextFont = (Font)TextFont.Clone();
 			result.TextFontColor = TextFontColor;
-			result.AdvancedAttributes = AdvancedAttributes;
+			result.AdvancedAttributes = (StringListCollection)AdvancedAttributes.Clone();
 			result.DefaultOptions = DefaultOptions;
 			return result;
 				
