@@ -343,7 +343,7 @@ namespace ZalleVia.QExport.PDF
 
   private void WriteEof()
   {
-   WriteStr2PDF("%EOF");
+   WriteStr2PDF("%%EOF");
   }
 
   public void BeginDoc()
