@@ -52,6 +52,7 @@ namespace ZalleVia.QExport {
 					CurrencyFormat = CurrencyFormat,
 					BooleanTrue = BooleanTrue,
 					BooleanFalse = BooleanFalse,
+					CultureName = CultureName,
 					NullString = NullString					
 				};
 				
