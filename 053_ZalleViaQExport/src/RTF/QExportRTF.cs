@@ -430,13 +430,13 @@ namespace ZalleVia.QExport.RTF
 
     internal override string NormalString(string S)
     {
-      // Doubles each backslash so it is not read as a control word: "a\b" becomes "a\\b". No other
-      // character is changed.
+      // Doubles each backslash so it is not read as a control word: "a\b" becomes "a\\b". Braces
+      // get a leading backslash. No other character is changed.
       StringBuilder Result = new StringBuilder(S.Length);
       foreach (char SChar in S)
       {
-        if (SChar == '\\')
-          Result.Append(@"\\");
+        if ((SChar == '\\') || (SChar == '{') || (SChar == '}'))
+          Result.Append('\\').Append(SChar);
         else
           Result.Append(SChar);
       }
