@@ -38,21 +38,22 @@ namespace ZalleVia.QExport.TypeConverters
 
 		public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
 		{
-			// Parsing uses the current thread culture; the culture argument is not consulted. A
+			// Parsing uses the cell's CultureName; the culture argument is not consulted. A
 			// CellType outside the four cases falls through to the base converter.
 			if ((value is string) && (context != null) && (context.Instance != null) && (context.Instance is XlsCell))
 			{
 				try
 				{
 					XlsCell cell= context.Instance as XlsCell;
+					CultureInfo ci = new CultureInfo(cell.CultureName);
 					switch (cell.CellType)
 					{
 						case XlsCellType.ctBoolean:
-							return Convert.ToBoolean(value);
+							return Convert.ToBoolean(value, ci);
 						case XlsCellType.ctDateTime:
-							return Convert.ToDateTime(value);
+							return Convert.ToDateTime(value, ci);
 						case XlsCellType.ctNumeric:
-							return Convert.ToDouble(value);
+							return Convert.ToDouble(value, ci);
 						case XlsCellType.ctString:
 							return Convert.ToString(value);
 					}
