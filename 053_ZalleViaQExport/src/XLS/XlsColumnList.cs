@@ -93,11 +93,11 @@ namespace ZalleVia.QExport.XLS
             {
                 return;
             }
-            // The byte casts fit 0-based values up to 254.
+            // The column byte casts fit 0-based values up to 254.
             DataRange.Col1 = (byte)(this[index].Col1 + 1);
-            DataRange.Row1 = (byte)(this[index].Row1 + 1);
+            DataRange.Row1 = this[index].Row1 + 1;
             DataRange.Col2 = (byte)(this[index].Col2 + 1);
-            DataRange.Row2 = (byte)(this[index].Row2 + 1);
+            DataRange.Row2 = this[index].Row2 + 1;
         }
 
         public XlsColumn this[int Index]
