@@ -171,6 +171,9 @@ namespace ZalleVia.QExport.XLS {
             if ( SourceFont is Font ) {
 					_size		= ( SourceFont as Font ).Size;
                     _underLine	= XlsFontUnderline.fulNone;
+                    _bold		= false;
+                    _italic		= false;
+                    _strikeout	= false;
                 if ( ( ( SourceFont as Font ).Style & FontStyle.Bold ) == FontStyle.Bold )
                         _bold = true;
                 if ( ( ( SourceFont as Font ).Style & FontStyle.Italic ) == FontStyle.Italic )
