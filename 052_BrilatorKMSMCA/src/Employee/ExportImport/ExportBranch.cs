@@ -43,7 +43,7 @@ namespace Brilator.KMS.MCA.Employee.ExportImport
                     // null property value throws on ToString.
                     foreach (PropertyInfo prop in typeof(BranchInfo).GetProperties())
                     {
-                        sw.WriteLine("<" + prop.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(prop.GetValue(branch, null).ToString()) + "</" + prop.Name + ">");
+                        sw.WriteLine("<" + prop.Name + ">" + PublicStaticMethod.Operate_XmlSpecialChar(Convert.ToString(prop.GetValue(branch, null))) + "</" + prop.Name + ">");
                     }
                     sw.WriteLine("</BranchInfo>");
                 }
