@@ -179,7 +179,7 @@ namespace Brilator.KMS.MCA.Report
                                 // date are counted separately and can add more than one day
                                 // together.
                                 Temp = ReportUtils.GetTimeByUnit(retRest.RestTime, ReportUnit.Minute, DayTime);
-                                if (retRest.vacationRestType.VacaType == 0)
+                                if (retRest.vacationRestType != null && retRest.vacationRestType.VacaType == 0)
                                 {
                                     // A leave longer than the shift's half-day threshold counts as
                                     // a full day, and so does a day-adjusted one. Any shorter
@@ -193,7 +193,7 @@ namespace Brilator.KMS.MCA.Report
                                     else
                                         row.SJDAYS += (double)0.5;
                                 }
-                                else if (retRest.vacationRestType.VacaType == 1)
+                                else if (retRest.vacationRestType != null && retRest.vacationRestType.VacaType == 1)
                                 {
                                     if (retRest.ListPrd[0].IsDayAdjust ||
                                         Temp > (!attInfo.DictShiftRet.ContainsKey(CurDate) ? MainForm.AttRules_Current.listBasicInfo[0].AbsentHalfDay :
