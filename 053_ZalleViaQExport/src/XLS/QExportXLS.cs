@@ -2146,7 +2146,15 @@ namespace ZalleVia.QExport.XLS{
 								// and released in the finally below. Returning early on abort
 								// still releases it.
 								Monitor.Enter(this);
-								QExportCommon.DataReader			= Sheets[i].Command.ExecuteReader();
+								try
+								{
+									QExportCommon.DataReader		= Sheets[i].Command.ExecuteReader();
+								}
+								catch
+								{
+									Monitor.Exit(this);
+									throw;
+								}
 							}
 							try
 							{
