@@ -39,8 +39,8 @@ namespace ZalleVia.QExport.HTML
 		#region ICloneable Members
 
 		/// <summary>
-		/// Every setting is copied through its property; the advanced attribute list is the one
-		/// exception, as it is passed by reference.
+		/// Every setting is copied through its property; the advanced attribute list is copied too,
+		/// so the clone's list is its own.
 		/// </summary>
 		public object Clone()
 		{
@@ -49,9 +49,7 @@ namespace ZalleVia.QExport.HTML
 			result.Border				= this.Border;
 			result.CellPadding			= this.CellPadding;
 			result.CellSpacing			= this.CellSpacing;
-			// The collection is shared, not copied, so editing the clone's attribute list also
-			// changes this instance's list.
-			result.AdvancedAttributes	= this.AdvancedAttributes;
+			result.AdvancedAttributes	= (StringListCollection)this.AdvancedAttributes.Clone();
 			result.HeadersRowBgColor	= this.HeadersRowBgColor;
 			result.HeadersRowFontColor	= this.HeadersRowFontColor;
 			result.TableBgColor			= this.TableBgColor;
