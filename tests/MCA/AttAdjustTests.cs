@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using Brilator.KMS;
 using Brilator.KMS.Domain;
+using Brilator.KMS.MCA;
 using Brilator.KMS.MCA.Employee.UserControls;
 using Brilator.KMS.MCA.Login_Out;
 using Brilator.KMS.MCA.Shift;
@@ -56,9 +57,12 @@ namespace Brilator.Tests.MCA
             Assert.Equal(new List<long> { ann, bob }, Grid().EmployeeIDs);
             Assert.Equal(Color.SkyBlue, DayColor(1, 2));
 
-            // a whole-day absence for Bob's third day from the grid's menu
+            // a whole-day absence for Bob's third day from the grid's day menu: its own items, then one for each kind of leave
             Select(2, 2);
-            List<string> told = Answering(null, () => Invoke(Grid(), "dayBreakMenuItem_Click", null, EventArgs.Empty));
+            ToolStripItemCollection dayMenu = Menu("dayAdjustMenuItem");
+            Assert.Equal(new[] { "dayBreakMenuItem", "dayOutMenuItem", "dayTripMenuItem" }, new[] { dayMenu[0].Name, dayMenu[1].Name, dayMenu[2].Name });
+            Assert.Equal(3 + MainForm.AttRules_Current.listVacationShiftRatio.Count, dayMenu.Count);
+            List<string> told = Answering(null, () => dayMenu["dayBreakMenuItem"].PerformClick());
             Assert.Equal(new[] { string.Format(ResPub.NewAtt_Added, 1) }, told);
             Assert.Equal(PRD_TYPE.PT_BREAK, Assert.Single(Adjusts(bob)).PrdType);
             Search(ann, bob);
@@ -220,8 +224,10 @@ namespace Brilator.Tests.MCA
             Assert.Equal("09:00-18:00 [08:55 - 18:02]", Result(1).SubItems[4].Text);
             Assert.Equal("09:00-18:00 [08:50 - --]", Result(2).SubItems[4].Text);
 
-            // the sign-out of the third day was missed: added from the grid's timed menu
+            // the sign-out of the third day was missed: added from the grid's timed menu (its five items, then the leaves)
             Select(1, 2);
+            ToolStripItemCollection timeMenu = Menu("timeAdjustMenuItem");
+            Assert.Equal(5 + MainForm.AttRules_Current.listVacationShiftRatio.Count, timeMenu.Count);
             Answering(form =>
             {
                 NewAtt newAtt = form as NewAtt;
@@ -233,7 +239,7 @@ namespace Brilator.Tests.MCA
                     newAtt.dateTimeEnd.Value = this.begin.AddDays(2).AddHours(18).AddMinutes(5);
                     newAtt.BeginInvoke((Action)(() => Press(newAtt, "btnOK")));
                 }
-            }, () => Invoke(Grid(), "timeAddMenuItem_Click", null, EventArgs.Empty));
+            }, () => timeMenu["timeAddMenuItem"].PerformClick());
             Assert.Equal(Color.Lime, DayColor(1, 2));
 
             this.screen.btn_calculateRlt_ItemClick(null, null);
@@ -320,6 +326,12 @@ namespace Brilator.Tests.MCA
         private ArrangeAndAdjustInfoGrid Grid()
         {
             return this.screen.adjustGrid;
+        }
+
+        /// <summary>The drop-down of the grid's menu item of that name (read from the grid).</summary>
+        private ToolStripItemCollection Menu(string name)
+        {
+            return ((ToolStripMenuItem)typeof(ArrangeAndAdjustInfoGrid).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Grid())).DropDownItems;
         }
 
         /// <summary>The user selects that row's shown day in the grid (row 1 = the first employee).</summary>

@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using Brilator.KMS;
 using Brilator.KMS.Domain;
 using Brilator.KMS.MCA;
@@ -90,6 +92,39 @@ namespace Brilator.Tests.MCA
                 Assert.Equal(new[] { string.Format(ResPub.RcdExp_Message, 2, 0, 0, 2) }, told);
             }
             Assert.Equal(new[] { Day.AddHours(8), Day.AddHours(17) }, Stored(code));
+        }
+
+        /// <summary>
+        /// Cancelled from its progress form while the second record is shown: the export stops (-1) and its file is
+        /// closed, holding the two records written (the XML document ended).
+        /// </summary>
+        [Theory]
+        [InlineData(ImExObjType.NC, "cancelled.nc")]
+        [InlineData(ImExObjType.XML, "cancelled.xml")]
+        public void ACancelledExportClosesItsFile(ImExObjType kind, string name)
+        {
+            string file = Path.Combine(this.folder, name);
+            int successCount = 0;
+            using (ProgressbarForm progress = ProgressbarForm.GetProgressbarForm(null, ""))
+            {
+                foreach (Label label in progress.Controls.OfType<Label>())
+                {
+                    label.TextChanged += (sender, e) => { if (label.Text == "2/3") progress.Controls.OfType<Button>().Single().PerformClick(); };
+                }
+                Assert.Equal(-1, ImExManager.GetImExObj(kind).ExportListToObj(new List<RcdExpStruct> { Punch("C1", Day.AddHours(8)), Punch("C1", Day.AddHours(12)),
+                    Punch("C1", Day.AddHours(17)) }, file, ref successCount, progress));
+            }
+            new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
+            if (kind == ImExObjType.NC)
+            {
+                Assert.Equal(new[] { "C1\t2024-03-04\t08:00:00", "C1\t2024-03-04\t12:00:00" }, File.ReadAllLines(file));
+            }
+            else
+            {
+                XmlDocument document = new XmlDocument();
+                document.Load(file);
+                Assert.Equal(2, document.GetElementsByTagName("ROW").Count);
+            }
         }
 
         [Fact]

@@ -12,6 +12,7 @@ using Brilator.KMS.Domain;
 using Brilator.KMS.Remoting;
 using Brilator.KMS.Types.Arrange;
 using Brilator.KMS.MCA;
+using Brilator.KMS.MCA.Arrange.Adjust;
 using Brilator.KMS.MCA.Employee.DialogForms;
 using Brilator.KMS.Utils;
 using Brilator.KMS.MCA.Login_Out;
@@ -72,6 +73,27 @@ namespace Brilator.Tests.MCA
             // the holiday: no shift that day, so nothing is counted
             Assert.Equal(-1, new AttRetNormal(info, Monday.AddDays(4)).CalculateDayRet());
             Assert.Equal(240, Day(info, 5).Overtime);
+
+            // Bob: on Monday two leaves of a kind the rules have no ratio for, counted as one entry; on Tuesday an
+            // overtime from 07:00 whose end punch (09:20) also starts the shift, so he is not late; on Wednesday a
+            // break 17:00-18:00 that covers his leaving at 17:30
+            long bob = this.Week("Bob", 24 + 7);
+            new AttAdjustBusiness().addAdjustToDB(new List<PeriodBase>
+            {
+                new PeriodRest { EmployeeID = bob, PrdType = PRD_TYPE.PT_VACATION, RestType = 99, PeriodName = "Other", ShiftDate = Monday, PeriodBegin = Monday.AddHours(10),
+                    PeriodEnd = Monday.AddHours(11), IsCheck = ADJUSTSOURCE.APPLICATION, PrdStatus = OVERTIMESTATUS.CONFIRMED },
+                new PeriodRest { EmployeeID = bob, PrdType = PRD_TYPE.PT_VACATION, RestType = 99, PeriodName = "Other", ShiftDate = Monday, PeriodBegin = Monday.AddHours(14),
+                    PeriodEnd = Monday.AddHours(15), IsCheck = ADJUSTSOURCE.APPLICATION, PrdStatus = OVERTIMESTATUS.CONFIRMED },
+                new PeriodWork { EmployeeID = bob, PrdType = PRD_TYPE.PT_OVERTIME, PeriodName = "OT", OverSetType = OVER_SETTYPE.EMPLOYEE, PrdStatus = OVERTIMESTATUS.VALID,
+                    IsCheck = ADJUSTSOURCE.APPLICATION, PeriodBeginChk = true, PeriodEndChk = true, PeriodBegin = Monday.AddDays(1).AddHours(7), PeriodEnd = Monday.AddDays(1).AddHours(9).AddMinutes(20) }
+            });
+            Adjust(bob, 2, Monday.AddDays(2).AddHours(17), Monday.AddDays(2).AddHours(18));
+            ((IArrangeDao)Login.remoteServer).AttendInfo_GetByEmpIDList(new List<long> { bob }, Monday, Monday.AddDays(6), out infos);
+            info = Assert.Single(infos);
+            AttRetRest leaves = Assert.Single(Day(info, 0).VacationRetInfo);
+            Assert.Equal(new[] { 2, 120 }, new[] { leaves.Count, leaves.RestTime });
+            Assert.Equal(0, Day(info, 1).LateInfo.LackTime);
+            Assert.Equal(0, Day(info, 2).LeaveInfo.LackTime);
         }
 
         /// <summary>
@@ -290,9 +312,9 @@ namespace Brilator.Tests.MCA
 
         /// <summary>
         /// An employee of a new branch on a day shift 09:00-18:00 (rest at weekends and holidays) from Monday, with that
-        /// week's punches, Saturday's overtime and Friday a holiday.
+        /// week's punches (and more, in hours from Monday), Saturday's overtime and Friday a holiday.
         /// </summary>
-        internal long Week(string employeeName)
+        internal long Week(string employeeName, params double[] more)
         {
             string name = Guid.NewGuid().ToString("N").Substring(0, 8);
             this.branchName = "R" + name;
@@ -305,7 +327,7 @@ namespace Brilator.Tests.MCA
             long id = Login.remoteServer.Employee_Add(new EmployeeInfo { EmployeeCode = code, EmployeeName = employeeName, BrchID = branch, IsCheck = true });
             Login.remoteServer.Arr_Add(new ArrangeInfo { EmployeeID = id, ShiftID = shiftID, ShiftType = SHIFT_TYPE.NORMAL, ShiftBeginTime = Monday, ShiftEndTime = AttRuleInfo.MAXDAY });
             List<RcdInfo> rcds = new List<RcdInfo>();
-            foreach (double hours in new double[] { 8.9, 18.1, 24 + 9 + 20 / 60.0, 24 + 18.02, 48 + 9, 48 + 17.5, 5 * 24 + 9.97, 5 * 24 + 14.03 })
+            foreach (double hours in new double[] { 8.9, 18.1, 24 + 9 + 20 / 60.0, 24 + 18.02, 48 + 9, 48 + 17.5, 5 * 24 + 9.97, 5 * 24 + 14.03 }.Concat(more))
             {
                 rcds.Add(new RcdInfo { EmployeeCode = code, RcdTime = Monday.AddMinutes(Math.Round(hours * 60)), DevID = 1 });
             }
@@ -374,7 +396,13 @@ namespace Brilator.Tests.MCA
         /// <summary>A leave of the rules' kind number kind, added through the adjustment dialog (NewAtt) and its OK.</summary>
         internal static void Leave(long employeeID, int kind, DateTime begin, DateTime end)
         {
-            using (Brilator.KMS.MCA.Shift.NewAtt newAtt = new Brilator.KMS.MCA.Shift.NewAtt(new List<long> { employeeID }, begin, end, 5 + kind))
+            Adjust(employeeID, 5 + kind, begin, end);
+        }
+
+        /// <summary>An adjustment of the dialog's type (2: a break, from 5: the rules' leave kinds) added through NewAtt and its OK.</summary>
+        internal static void Adjust(long employeeID, int type, DateTime begin, DateTime end)
+        {
+            using (Brilator.KMS.MCA.Shift.NewAtt newAtt = new Brilator.KMS.MCA.Shift.NewAtt(new List<long> { employeeID }, begin, end, type))
             {
                 newAtt.Show();
                 Assert.Equal(new[] { string.Format(ResPub.NewAtt_Added, 1) }, EmployeeManageTests.Answering(null, () => EmployeeManageTests.Press(newAtt, "btnOK")));
