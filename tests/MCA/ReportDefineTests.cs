@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Brilator.KMS.Common.DicInfo;
 using Brilator.KMS.Common.Item;
@@ -136,6 +137,23 @@ namespace Brilator.Tests.MCA
             }
             squares.Sort();
             Assert.Equal(new List<double> { 9, 16 }, squares);
+
+            // the employee's columns unticked (the save is refused, as the condition is on one of them), the conditions
+            // dialog refuses the row whose column is gone and the stored condition stays
+            CheckedListBox items = this.Field<CheckedListBox>(this.designer, "clbItems");
+            for (int i = 0; i < items.Items.Count; i++)
+            {
+                items.SetItemChecked(i, items.GetItemChecked(i) && !items.Items[i].ToString().StartsWith("kqz_employee."));
+            }
+            EmployeeManageTests.Answering(null, () => this.Field<Button>(this.designer, "btnSave").PerformClick());
+            using (CommonQuery query = new CommonQuery(report))
+            {
+                query.Show();
+                Assert.Equal(new List<string> { "字段不能为空！" }, EmployeeManageTests.Answering(null, () => this.Field<Button>(query, "btn_ok").PerformClick()));
+            }
+            Dictionary<string, ReportInfo> stored;
+            ((Brilator.KMS.Remoting.IReportDefineDao)Login.remoteServer).GetReportInfo(out stored);
+            Assert.Single(stored[report.ReportID].ListReportInfoWhere);
         }
 
         [Fact]
@@ -147,6 +165,8 @@ namespace Brilator.Tests.MCA
             {
                 advance.Show();
                 ListBox columns = this.Field<ListBox>(advance, "lbc_columns");
+                // a separator typed before the columns are sorted is kept
+                this.Field<Control>(advance, "te_value").Text = "/";
                 foreach (string[] pick in new string[][] { new[] { "employeename", "设为基本列ToolStripMenuItem" },
                     new[] { "rcdtime", "设为行转列ToolStripMenuItem" }, new[] { "devid", "设为行转列内容ToolStripMenuItem" } })
                 {
@@ -165,6 +185,9 @@ namespace Brilator.Tests.MCA
             // the designer marks the report as turning rows to columns when its dialog closes
             report.IsHol = report.HtoLColumns.Count > 0;
             Assert.True(report.IsHol);
+            Dictionary<string, ReportInfo> stored;
+            ((Brilator.KMS.Remoting.IReportDefineDao)Login.remoteServer).GetReportInfo(out stored);
+            Assert.Equal("/", stored[report.ReportID].ContentColumns[0].SplitValue);
             DataTable rows = (DataTable)this.designer.RunReport().DataSource;
             Assert.Equal(1, rows.Rows.Count);
             Assert.Equal(3, rows.Columns.Count);
@@ -214,6 +237,19 @@ namespace Brilator.Tests.MCA
             DBItem dev = Column("kqz_rcd", "devid");
             int before = DicBaseInfo.DicAllDbItem.Count;
             Exception refused = Assert.ThrowsAny<Exception>(() => ReportDesigner.AddFormula("Bad", " @" + dev.ItemId + "  *  +  @" + dev.ItemId + " "));
+            Assert.Equal(before, DicBaseInfo.DicAllDbItem.Count);
+
+            // a quote left open is refused too, rather than read on past the end for ever
+            Exception unclosed = null;
+            Thread lexing = new Thread(() => unclosed = Record.Exception(() => ReportDesigner.AddFormula("Open", " 'abc "))) { IsBackground = true };
+            lexing.Start();
+            bool ended = lexing.Join(5000);
+            if (!ended)
+            {
+                lexing.Abort();
+            }
+            Assert.True(ended);
+            Assert.NotNull(unclosed);
             Assert.Equal(before, DicBaseInfo.DicAllDbItem.Count);
         }
     }

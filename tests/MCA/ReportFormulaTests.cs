@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Runtime.Remoting.Messaging;
 using System.Text.RegularExpressions;
 using System.Runtime.Remoting.Proxies;
@@ -11,6 +12,7 @@ using Brilator.KMS.MCA.Login_Out;
 using Brilator.KMS.MCA.ReportDefine.InfoOperation;
 using Brilator.KMS.MCA.ReportDefine.ReporterDesigner;
 using Brilator.KMS.MCA.ReportDefine.SQLBuilding;
+using Brilator.KMS.MCA.ReportDefine.SQLBuilding.DBTableOperation;
 using Brilator.KMS.Remoting;
 using Xunit;
 
@@ -90,6 +92,7 @@ namespace Brilator.Tests.MCA
         [InlineData("@a + @b * @c ", "(a + (b * c))")]
         [InlineData("( @a + @b ) * @c ", "((a + b) * c)")]
         [InlineData("@a - @b - @c ", "((a - b) - c)")]
+        [InlineData("@s = @t and @a > @b ", "((s = t) and (a > b))")]
         public void OperatorsGroupAsTheirPrecedenceAndBracketsSay(string formula, string expected)
         {
             Assert.Contains(expected, Sql(formula));
@@ -105,6 +108,20 @@ namespace Brilator.Tests.MCA
         public void ACaseItemWritesItsBranchesInOrderWithTheElseLastAlsoWhenReopened()
         {
             Assert.Contains("CASE  WHEN (a > b) THEN c  WHEN (a = b) THEN b  ELSE a END", Sql("CASE WHEN @a > @b THEN @c WHEN @a = @b THEN @b ELSE @a END ", true));
+        }
+
+        /// <summary>
+        /// The tables of a report are joined by the relations the search finds for them, also when the same search
+        /// has just found another pair's
+        /// </summary>
+        [Fact]
+        public void EachSearchForHowTablesJoinFindsItsOwnRelations()
+        {
+            DbTableManage tables = new DbTableManage();
+            List<string> punchesOfEmployees = tables.SqlTableRelationBuild(new List<string> { "kqz_rcd", "kqz_employee" });
+            List<string> punchesOfDevices = tables.SqlTableRelationBuild(new List<string> { "kqz_rcd", "kqz_dev" });
+            Assert.Equal(new List<string> { "kqz_rcd_kqz_employee" }, punchesOfEmployees);
+            Assert.Equal(new List<string> { "kqz_rcd_kqz_dev" }, punchesOfDevices);
         }
 
         [Fact]
