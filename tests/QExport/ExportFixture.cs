@@ -22,13 +22,13 @@ namespace Brilator.Tests.QExport
             return table;
         }
 
-        public static string Run(QExportText export, string extension)
+        public static string Run(QExportText export, string extension, DataTable table = null)
         {
             string dir = Path.Combine(Path.GetTempPath(), "qexport-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             export.FileName = Path.Combine(dir, "staff" + extension);
             export.ExportSource = QExportSource.esDataTable;
-            export.DataTable = Table();
+            export.DataTable = table ?? Table();
             export.Execute();
             return export.FileName;
         }

@@ -57,10 +57,13 @@ namespace Brilator.Tests.QExport
         [Fact]
         public void RtfIsOneBalancedGroupWithARowPerRecord()
         {
-            string rtf = File.ReadAllText(ExportFixture.Run(new QExportRTF(), ".rtf"), Encoding.Default);
+            DataTable table = ExportFixture.Table();
+            table.Rows.Add(4, "a{b}", true);
+            string rtf = File.ReadAllText(ExportFixture.Run(new QExportRTF(), ".rtf", table), Encoding.Default);
             Assert.StartsWith("{\\rtf1", rtf);
             Assert.Equal(rtf.Count(c => c == '{'), rtf.Count(c => c == '}'));
-            Assert.Equal(4, rtf.Split(new[] { "\\row" }, StringSplitOptions.None).Length - 1);
+            Assert.Contains(" a\\{b\\}}\\cell", rtf);
+            Assert.Equal(5, rtf.Split(new[] { "\\row" }, StringSplitOptions.None).Length - 1);
             Assert.Contains(" Name}\\cell", rtf);
             Assert.Contains("C:\\\\x_y", rtf);
             // every colour that a cell names is in the colour table
@@ -149,18 +152,26 @@ namespace Brilator.Tests.QExport
         [Fact]
         public void ClipboardReceivesSeparatedText()
         {
-            string text = null;
+            string text = null, fixedText = null;
             var thread = new Thread(() =>
             {
                 var export = new QExportClipboard { ExportSource = QExportSource.esDataTable, DataTable = ExportFixture.Table(), Separator = ";" };
                 export.Execute();
                 text = Clipboard.GetText();
+                // fixed columns with no spacing: each value padded to its column's width
+                export.ExportType = QClipboardExportType.etFixed;
+                export.Spacing = 0;
+                export.Execute();
+                fixedText = Clipboard.GetText();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             thread.Join();
             string[] lines = text.Replace("\r\n", "\n").TrimEnd('\n').Split('\n');
             Assert.Equal(new[] { "Id;Name;Active", "1;Ann;True", "2;" + ExportFixture.Special + ";False", "3;Chen;True" }, lines);
+            // the last column, centred, ends every line whole: "Active", not "Activ"
+            Assert.Equal(new[] { "Id" + "Name".PadRight(22) + "Active", " 1" + "Ann".PadRight(22) + " True ", " 2" + ExportFixture.Special + "False ",
+                " 3" + "Chen".PadRight(22) + " True " }, fixedText.Replace("\r\n", "\n").TrimEnd('\n').Split('\n'));
         }
     }
 }

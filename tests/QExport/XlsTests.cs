@@ -80,6 +80,8 @@ namespace Brilator.Tests.QExport
             staff.Title = "Staff";
             staff.ExportSource = QExportSource.esDataTable;
             staff.DataTable = ExportFixture.Table();
+            for (int id = 4; id <= 300; id++)
+                staff.DataTable.Rows.Add(id, "N" + id, true);
             XlsChart chart = staff.Charts.Add(new XlsChart());
             chart.Title = "Ids";
             chart.CategoryLabelsColumn = "Name";
@@ -106,12 +108,12 @@ namespace Brilator.Tests.QExport
             Assert.Equal("First", sheet.GetRow(2).GetCell(0).CellComment.String.String);
 
             ISheet second = book.GetSheetAt(1);
-            Assert.Equal(3, second.LastRowNum);
+            Assert.Equal(300, second.LastRowNum);
             Assert.Equal("Chen", second.GetRow(3).GetCell(1).StringCellValue);
             Assert.Equal(0, second.NumMergedRegions);
-            // The chart: its title and one series on the ids, named by the names.
+            // The chart: its title and one series on all 300 ids, named by the names.
             HSSFChart[] charts = HSSFChart.GetSheetCharts((HSSFSheet)second);
-            Assert.Equal(new object[] { 1, "Ids", 1, "Id", "A2:A4", "B2:B4" }, new object[] { charts.Length, charts[0].ChartTitle,
+            Assert.Equal(new object[] { 1, "Ids", 1, "Id", "A2:A301", "B2:B301" }, new object[] { charts.Length, charts[0].ChartTitle,
                 charts[0].Series.Length, charts[0].Series[0].SeriesTitle, ((CellRangeAddress)charts[0].Series[0].GetValuesCellRange()).FormatAsString(),
                 ((CellRangeAddress)charts[0].Series[0].GetCategoryLabelsCellRange()).FormatAsString() });
         }
