@@ -72,6 +72,24 @@ namespace Brilator.Tests.MCA
             }, () => Click("barButtonItem_DeleteBranch"));
             Assert.Null(Branch(workshop));
             Assert.Null(Employee(bob));
+
+            // Children added one after another follow the last in order, also one named through the ribbon.
+            TreeListNode orders = operate.Add(Node(BranchInfo.TOP_BRCH_ID), "Orders", Tree());
+            Array.ForEach(new[] { "OrderA", "OrderB", "OrderC" }, name => operate.Add(orders, name, Tree()));
+            Focus(((BranchInfo)orders.Tag).BrchID);
+            Click("barButtonItem_AddBranch");
+            Application.DoEvents();
+            Tree().SelectedNode.BeginEdit();
+            // the user types the name in the node's edit box
+            foreach (Control box in Tree().Controls)
+            {
+                if (box is TextBox)
+                {
+                    box.Text = "OrderD";
+                }
+            }
+            Tree().SelectedNode.EndEdit(false);
+            Assert.Equal(new[] { 0, 1, 2, 3 }, Array.ConvertAll(new[] { "OrderA", "OrderB", "OrderC", "OrderD" }, name => (int)Branch(name).BrchOrder));
         }
 
         [Fact]
@@ -308,18 +326,35 @@ namespace Brilator.Tests.MCA
             Answering(null, () => Select(ann));
             Answering(null, () => Click("barButtonItem_ModifyEmployee"));
             this.manage.tabControl1.SelectTab("addition");
-            Answering(form =>
+            bool opened = false;
+            int rows = 0;
+            List<string> told = Answering(form =>
             {
-                if (form is EmployeeAddition)
+                if (form is EmployeeAddition && !opened)
                 {
-                    Control name = form.Controls.Find("hint_TextBox__DefName", true)[0];
-                    // entering the box clears its gray hint
-                    name.ForeColor = System.Drawing.SystemColors.WindowText;
-                    name.Text = "Shirt size";
-                    Press(form, "button_Add");
-                    Press(form, "button_OK");
+                    opened = true;
+                    Action<string> add = text =>
+                    {
+                        Control name = form.Controls.Find("hint_TextBox__DefName", true)[0];
+                        // entering the box clears its gray hint
+                        name.ForeColor = System.Drawing.SystemColors.WindowText;
+                        name.Text = text;
+                        Press(form, "button_Add");
+                    };
+                    add("Shirt size");
+                    // The same name spaced otherwise, and a built-in field's name, are refused; pressed after the
+                    // tick, so that the message boxes they open are answered by the next ones.
+                    form.BeginInvoke(new MethodInvoker(delegate
+                    {
+                        add("shirt  size");
+                        add(ResPub.EmployeeDao_EmployeeFileName_WorkPhone);
+                        rows = ((ListView)form.Controls.Find("listView_EmployeeAdditionDef", true)[0]).Items.Count;
+                        Press(form, "button_OK");
+                    }));
                 }
             }, () => this.manage.additionDefButton.PerformClick());
+            Assert.Equal(new[] { ResPub.EmployeeDao_AdditionDefName_Duplicate, ResPub.EmployeeDao_AdditionDefName_Duplicate }, told);
+            Assert.Equal(1, rows);
             Assert.Equal("Shirt size", this.manage.additionDefLabel1.Text);
             this.manage.additionDefTextBox1.Text = "L";
             Answering(null, () => this.manage.button_Save.PerformClick());
@@ -356,26 +391,31 @@ namespace Brilator.Tests.MCA
         {
             long day = Login.remoteServer.Shift_Add(new ShiftInfo { ShiftName = "Day", ShiftType = SHIFT_TYPE.NORMAL, Period = 1, PeriodUnit = PERIOD_UNIT.DAY });
             long ann = AddEmployee("H1", BranchInfo.TOP_BRCH_ID);
+            long bob = AddEmployee("H2", BranchInfo.TOP_BRCH_ID);
             Focus(BranchInfo.TOP_BRCH_ID);
             Answering(null, () => Select(ann));
             Answering(null, () => Click("barButtonItem_ModifyEmployee"));
-            this.manage.tabControl1.SelectTab("shift");
-            Answering(form =>
-            {
-                if (form is ArrangeFromEmployee)
-                {
-                    foreach (Control shift in form.Controls.Find("panelNormalShift", true)[0].Controls)
-                    {
-                        ((RadioButton)shift).Checked = ((ShiftInfoBase)shift.Tag).ShiftID == day;
-                    }
-                    Press(form, "btnSave");
-                }
-            }, () => this.manage.button_ShiftChange.PerformClick());
+            ChooseShift(day, "btnSave");
             Assert.Equal("Day", this.manage.listView1.Items[0].Text);
+            // a second choice given up keeps the first
+            ChooseShift(day, "btnCancel");
             Answering(null, () => this.manage.button_Save.PerformClick());
             List<ArrangeInfo> arranged;
             Login.remoteServer.Arr_GetByID(ann, StaticMetods.AttBeginTime, StaticMetods.AttBeginTime.AddDays(1), out arranged);
             Assert.Equal(day, Assert.Single(arranged).ShiftID);
+
+            // Bob's shift chosen in an editor then cancelled is not saved with the next employee saved.
+            Answering(null, () => Select(bob));
+            Answering(null, () => Click("barButtonItem_ModifyEmployee"));
+            ChooseShift(day, "btnSave");
+            Answering(null, () => this.manage.button_Cancel.PerformClick());
+            Answering(null, () => Select(ann));
+            Answering(null, () => Click("barButtonItem_ModifyEmployee"));
+            this.manage.txtEmployeeName.Text = "Ann Lee";
+            Answering(null, () => this.manage.button_Save.PerformClick());
+            Assert.Equal("Ann Lee", Employee(ann).EmployeeName);
+            Login.remoteServer.Arr_GetByID(bob, StaticMetods.AttBeginTime, StaticMetods.AttBeginTime.AddDays(1), out arranged);
+            Assert.Empty(arranged);
         }
 
         [Fact]
@@ -430,7 +470,26 @@ namespace Brilator.Tests.MCA
         private void Select(long employeeID)
         {
             ListView list = this.manage.employeeListView1.listView3;
+            // a click selects this employee alone
+            list.SelectedIndices.Clear();
             list.Items[this.manage.employeeListView1.employeeList.FindIndex(e => e.EmployeeID == employeeID)].Selected = true;
+        }
+
+        /// <summary>The shift dialog of the employee editor, answered with the shift and the button.</summary>
+        private void ChooseShift(long shiftID, string button)
+        {
+            this.manage.tabControl1.SelectTab("shift");
+            Answering(form =>
+            {
+                if (form is ArrangeFromEmployee)
+                {
+                    foreach (Control shift in form.Controls.Find("panelNormalShift", true)[0].Controls)
+                    {
+                        ((RadioButton)shift).Checked = ((ShiftInfoBase)shift.Tag).ShiftID == shiftID;
+                    }
+                    Press(form, button);
+                }
+            }, () => this.manage.button_ShiftChange.PerformClick());
         }
 
         private void Click(string ribbonButton)
