@@ -12,10 +12,9 @@ namespace Brilator.Tests.FaceID
         [Fact]
         public void EveryShippedModelIsListedUnderItsTypeNameWithItsOwnDisplayName()
         {
-            // every DEV_ class in the model folders, read from the sources
-            string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
-            string[] models = Directory.GetDirectories(root, "0*_BrilatorFaceID")
-                .SelectMany(d => Directory.GetFiles(Path.Combine(d, "src"), "*.cs"))
+            // every DEV_ class in the models' folder, read from the sources
+            string folder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "Brilator.FaceID", "Brilator", "FaceID"));
+            string[] models = Directory.GetFiles(folder, "DEV_*.cs")
                 .Select(f => Regex.Match(File.ReadAllText(f), @"class\s+(DEV_\w+)").Groups[1].Value)
                 .ToArray();
             Assert.Equal(49, models.Length);
