@@ -428,10 +428,7 @@ namespace Brilator.KMS.MCA.Dev
 
                     Image merged = HdcpParser.MergeImage(bimage, smallImage, ContentAlignment.BottomLeft, 5);
                     dataViewImages.Rows[row].Cells[column].Value = merged;
-                    if (bimage != null && !ReferenceEquals(merged, bimage))
-                    {
-                        bimage.Dispose();
-                    }
+                    bimage.Dispose();
 
                     string time = Path.GetFileNameWithoutExtension(this.imageFiles[i]);
                     // The capture date is read from the name of the grandparent directory, as in

@@ -530,10 +530,11 @@ namespace Brilator.RCS.SynInputTextEdit
             // Every occurrence of the item is removed. Each pass cuts "@" plus the id from the id
             // string, then the matching token from the text and from both token lists at the same
             // index.
-            while (IndexOfItemToken(_idOutputStr, "@" + itemDel.ItemId) >= 0)
+            int tokenStart;
+            while ((tokenStart = IndexOfItemToken(_idOutputStr, "@" + itemDel.ItemId)) >= 0)
             {
-                string forStrOfdel = _idOutputStr.Substring(0, IndexOfItemToken(_idOutputStr, "@" + itemDel.ItemId));
-                string backStrOfdel = _idOutputStr.Substring(IndexOfItemToken(_idOutputStr, "@" + itemDel.ItemId) + itemDel.ItemId.Length + 1);
+                string forStrOfdel = _idOutputStr.Substring(0, tokenStart);
+                string backStrOfdel = _idOutputStr.Substring(tokenStart + itemDel.ItemId.Length + 1);
                 _idOutputStr = forStrOfdel + backStrOfdel;
 
                 int spaceNum = GainSpaceNumber(forStrOfdel, forStrOfdel.Length);

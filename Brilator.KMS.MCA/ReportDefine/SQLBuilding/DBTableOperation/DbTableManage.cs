@@ -71,16 +71,7 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLBuilding.DBTableOperation
                             }
                             if (ret)
                             {
-                                relationId.Clear();
-                                foreach (var item1 in relationIdRemember)
-                                {
-                                    relationId.Add(item1);
-                                }
-                                List<string> result = new List<string>(relationId);
-                                ReSet();
-                                relationIdRemember.Clear();
-                                Clear();
-                                return result;
+                                return TakeFoundPath();
                             }
                         }
                         foreach (var item1 in relationIdRemember)
@@ -292,6 +283,19 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLBuilding.DBTableOperation
             NumberExist = 0;
             rate = 0.0;
             relationIdMin.Clear();
+        }
+
+        /// <summary>
+        /// 取出找到的关系路径: a copy of the fully matching path, the search state then cleared, so the
+        /// caller does not hold the shared list that the next search changes
+        /// </summary>
+        private List<string> TakeFoundPath()
+        {
+            List<string> found = new List<string>(relationIdRemember);
+            ReSet();
+            relationIdRemember.Clear();
+            Clear();
+            return found;
         }
 
         /// <summary>
@@ -947,16 +951,7 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLBuilding.DBTableOperation
                             }
                             if (ret)
                             {
-                                relationId.Clear();
-                                foreach (var item1 in relationIdRemember)
-                                {
-                                    relationId.Add(item1);
-                                }
-                                List<string> result = new List<string>(relationId);
-                                ReSet();
-                                relationIdRemember.Clear();
-                                Clear();
-                                return result;
+                                return TakeFoundPath();
                             }
                         }
                         foreach (var item1 in relationIdRemember)
