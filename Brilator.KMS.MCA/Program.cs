@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using Brilator.KMS.MCA.Login_Out;
@@ -23,7 +24,11 @@ namespace Brilator.KMS.MCA
             {
                 return;
             }
-            channel = new TcpChannel(9011);
+            // The callback channel listens on this machine only
+            IDictionary properties = new Hashtable();
+            properties["port"] = 9011;
+            properties["bindTo"] = "127.0.0.1";
+            channel = new TcpChannel(properties, null, null);
             ChannelServices.RegisterChannel(channel, false);
             
             Application.EnableVisualStyles();

@@ -184,9 +184,11 @@ namespace Brilator.KMS.MCA
             empList = new List<EmployeeInfo>();
             Text = ResPub.Dev_UpEmp2U;
 
-            // Row 0 holds the branch and employee picker with the photo and info boxes. Setting
-            // its height to 0 hides that row in export-to-file mode.
-            tableLayoutPanel1.RowStyles[0].Height = 0;
+            // The photo and info boxes serve only an upload to a device, so export-to-file mode
+            // hides them and keeps the branch and employee picker.
+            label1.Visible = false;
+            cbPhoto.Visible = false;
+            cbInfo.Visible = false;
             btnOK.Text = ResPub.NextStep;
             isU = true;                            
 

@@ -609,6 +609,7 @@ namespace Brilator.KMS.MCA.Guide
        /// </summary>
        private Point Set_Report_Position(Point hintFormPosition)
        {
+           floatHintForm_Height = 70;
            if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower() == "en")
            {
                floatHintForm_Width = 49;
@@ -625,6 +626,7 @@ namespace Brilator.KMS.MCA.Guide
            }
            else
            {
+               floatHintForm_Width = 54;
                if (reportType == ReportType.VacationReport)
                {
                    hintFormPosition = new Point(mainForm._rptMng.ribbonControl.Location.X + 256, mainForm._rptMng.ribbonControl.Location.Y + 5);
@@ -644,6 +646,7 @@ namespace Brilator.KMS.MCA.Guide
        /// </summary>
        private Point Set_FindCalculate_Position(Point hintFormPosition)
        {
+           floatHintForm_Height = 70;
            if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower() == "en")
            {
                floatHintForm_Width = 50;
@@ -658,6 +661,7 @@ namespace Brilator.KMS.MCA.Guide
            }
            else
            {
+               floatHintForm_Width = 54;
                if (reportType == ReportType.VacationReport)
                {
                    hintFormPosition = new Point(mainForm._rptMng.ribbonControl.Location.X + 196, mainForm._rptMng.ribbonControl.Location.Y + 5);

@@ -209,6 +209,37 @@ namespace Brilator.Tests.MCA
             Assert.Equal(SHIFT_TYPE.NORMAL, matched.ShiftType);
             Assert.Equal(Color.SkyBlue, DayColor(1, 1));
             Assert.Equal(Color.PeachPuff, DayColor(1, 2));
+
+            // the third day of Ann and of Bob, whose only intelligent shift is the late one: clicking Bob's day lists his shift
+            long bob = AddEmployee("I2");
+            Login.remoteServer.Arr_Add(new List<ArrangeInfo>
+            {
+                new ArrangeInfo { EmployeeID = bob, ShiftID = this.late, ShiftType = SHIFT_TYPE.INTEL, ShiftBeginTime = this.begin, ShiftEndTime = AttRuleInfo.MAXDAY, IsDefault = true }
+            });
+            Search(ann, bob);
+            Invoke(Grid(), "setAttInforByRange", new SourceGrid.Range(1, 4 + 2, 2, 4 + 2));
+            Invoke(Grid(), "updateListDetail");
+            int[] listed = null;
+            Answering(form =>
+            {
+                if (form is Att_IntelligentShiftMatch && form.Tag == null)
+                {
+                    form.Tag = "answered";
+                    ListView days = (ListView)form.Controls.Find("lv_att", true)[0];
+                    ListView shifts = (ListView)form.Controls.Find("lv_shift", true)[0];
+                    days.Items[days.Items.Count - 1].Selected = true;
+                    typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(days, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                    listed = new[] { days.Items.Count, shifts.Items.Count };
+                    form.BeginInvoke((Action)(() =>
+                    {
+                        Press(form, "sbtn_match");
+                        form.Close();
+                    }));
+                }
+            }, () => this.screen.btnIntelligentShiftMatch_ItemClick(null, null));
+            Assert.Equal(new[] { 2, 1 }, listed);
+            Login.remoteServer.Arr_GetByID(bob, this.begin.AddDays(2), this.begin.AddDays(3).AddSeconds(-1), out arranged);
+            Assert.Equal(this.late, Assert.Single(arranged).ShiftID);
         }
 
         [Fact]

@@ -234,9 +234,11 @@ namespace Brilator.Tests.MCA
             DataTable sheet = new DataTable();
             sheet.Columns.Add("0");
             sheet.Columns.Add("1");
-            sheet.Rows.Add("EmployeeCode", "EmployeeName");
-            sheet.Rows.Add("I1", "New name");
-            sheet.Rows.Add("I2", "Eve");
+            sheet.Columns.Add("2");
+            // a column with no header before a matched one
+            sheet.Rows.Add("EmployeeCode", "", "EmployeeName");
+            sheet.Rows.Add("I1", "x", "New name");
+            sheet.Rows.Add("I2", "y", "Eve");
             DataSet data = new DataSet();
             data.Tables.Add(sheet);
             string xls = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
@@ -264,7 +266,7 @@ namespace Brilator.Tests.MCA
                 Assert.Equal("I1", Employee(old).EmployeeName);
                 List<EmployeeInfo> found;
                 Login.remoteServer.Employee_GetByEmployCode("I2", out found, false);
-                Assert.Equal(BranchInfo.TOP_BRCH_ID, Assert.Single(found).BrchID);
+                Assert.Equal(new object[] { BranchInfo.TOP_BRCH_ID, "Eve" }, new object[] { Assert.Single(found).BrchID, found[0].EmployeeName });
                 Assert.Equal(new[] { ResPub.EmployeeDao_ImportEmployeeSuccess1 + 1 + ResPub.EmployeeDao_ImportEmployeeSuccess2 }, told);
             }
             finally

@@ -28,13 +28,17 @@ namespace Brilator.Tests.MCA
             typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(FloatHintForm._FloatHintForm, new object[] { EventArgs.Empty });
         }
 
+        private static int HintSize(string field)
+        {
+            return (int)typeof(FloatHintForm).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(FloatHintForm._FloatHintForm);
+        }
+
         [Fact]
         public void FirstRunGuideMovesOnByHintClicksAndTheScreensSuccesses()
         {
             // the screens the guide opens read the server
             string told;
             LoginTests.LogIn("admin", out told);
-            MainForm.onlineUser = new AdminInfo { AdminID = 1, AdminName = "admin" };
             Login.userNativeInfo = new UserNativeInfo(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml"));
             using (MainForm form = new MainForm())
             {
@@ -109,6 +113,21 @@ namespace Brilator.Tests.MCA
                     tree.ReSetAddTreeViewDic();
                     Assert.Equal(name, tree.treeList1.FindNodeByID(tree.AddTreeViewDic[((BranchInfo)branch.Tag).BrchID]).GetValue("branch"));
                 }
+
+                // Arranged, the download flow follows: connect, download and find; the adjustment's hint is a low strip,
+                // and after it the report centre's compute and report hints are full height again.
+                EmployeeManageTests.Answering(open => open.Close(), ClickHint);
+                MainForm.Set_Arrange_Success();
+                for (int step = 0; step < 3; step++)
+                {
+                    EmployeeManageTests.Answering(open => open.Close(), ClickHint);
+                }
+                Assert.Equal(22, HintSize("floatHintForm_Height"));
+                bool english = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.ToLower() == "en";
+                EmployeeManageTests.Answering(open => open.Close(), ClickHint);
+                Assert.Equal(new[] { 70, english ? 50 : 54 }, new[] { HintSize("floatHintForm_Height"), HintSize("floatHintForm_Width") });
+                EmployeeManageTests.Answering(open => open.Close(), ClickHint);
+                Assert.Equal(new[] { 70, english ? 49 : 54 }, new[] { HintSize("floatHintForm_Height"), HintSize("floatHintForm_Width") });
                 form.Close();
                 Application.DoEvents();
             }

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.Threading;
 using System.Windows.Forms;
 using Brilator.KMS.Common.DicInfo;
@@ -11,6 +13,7 @@ using Brilator.KMS.Common.ReportDefine;
 using Brilator.KMS.Domain;
 using Brilator.KMS.MCA.Login_Out;
 using Brilator.KMS.MCA.ReportDefine.ExpImp;
+using Brilator.KMS.MCA.ReportDefine.InfoOperation;
 using Brilator.KMS.MCA.ReportDefine.ReporterDesigner;
 using Brilator.KMS.MCA.ReportDefine.ReporterDesigner.GeneralQuery;
 using Brilator.KMS.MCA.ReportDefine.ReporterDesigner.DevBuider;
@@ -127,6 +130,18 @@ namespace Brilator.Tests.MCA
         {
             ReportInfo report = this.Define();
             Assert.Single(report.ListReportInfoWhere);
+            // the server keeps the SQL built with the condition
+            Dictionary<string, ReportInfo> stored;
+            ((Brilator.KMS.Remoting.IReportDefineDao)Login.remoteServer).GetReportInfo(out stored);
+            Assert.Contains("'" + this.code + "'", stored[report.ReportID].ReportSql);
+            // joins saved anew after the old ones are deleted are the ones the client's cache holds
+            List<Brilator.RCS.DBCommon.ReportTableJoin> joins = new List<Brilator.RCS.DBCommon.ReportTableJoin>(report.ListTableJoin)
+            {
+                new Brilator.RCS.DBCommon.ReportTableJoin { ReportId = report.ReportID, TableRelationId = "r" + this.code, ShowStyle = 1 }
+            };
+            ReportOperator.DeleteTableJoinByReportID(report.ReportID);
+            ReportOperator.SaveTableJoin(joins);
+            Assert.Same(joins, DicBaseInfo.DicReportInfo[report.ReportID].ListTableJoin);
             DataTable rows = (DataTable)this.designer.RunReport().DataSource;
             Assert.Equal(2, rows.Rows.Count);
             List<double> squares = new List<double>();
@@ -151,7 +166,6 @@ namespace Brilator.Tests.MCA
                 query.Show();
                 Assert.Equal(new List<string> { "字段不能为空！" }, EmployeeManageTests.Answering(null, () => this.Field<Button>(query, "btn_ok").PerformClick()));
             }
-            Dictionary<string, ReportInfo> stored;
             ((Brilator.KMS.Remoting.IReportDefineDao)Login.remoteServer).GetReportInfo(out stored);
             Assert.Single(stored[report.ReportID].ListReportInfoWhere);
         }
@@ -225,6 +239,45 @@ namespace Brilator.Tests.MCA
                 ((Brilator.KMS.Remoting.IReportDefineDao)Login.remoteServer).GetReportInfo(out stored);
                 Assert.Equal(5, stored[report.ReportID].ListID.Count);
                 Assert.Single(stored[report.ReportID].ListReportInfoWhere);
+
+                // an import over it whose save fails leaves the report as it was
+                Brilator.KMS.Remoting.IRemoteServer server = Login.remoteServer;
+                Login.remoteServer = (Brilator.KMS.Remoting.IRemoteServer)new SaveFails(server).GetTransparentProxy();
+                try
+                {
+                    Assert.ThrowsAny<Exception>(() => ImportReport.ImportFromXmlFile(file, out imported));
+                }
+                finally
+                {
+                    Login.remoteServer = server;
+                }
+                ((Brilator.KMS.Remoting.IReportDefineDao)Login.remoteServer).GetReportInfo(out stored);
+                Assert.Equal(5, stored[report.ReportID].ListID.Count);
+            }
+        }
+
+        /// <summary>The server as the client reaches it, except that its first SaveReport fails.</summary>
+        private sealed class SaveFails : RealProxy
+        {
+            private readonly object server;
+            private bool failed;
+
+            public SaveFails(object server) : base(typeof(Brilator.KMS.Remoting.IRemoteServer))
+            {
+                this.server = server;
+            }
+
+            public override IMessage Invoke(IMessage msg)
+            {
+                IMethodCallMessage call = (IMethodCallMessage)msg;
+                if (call.MethodName == "SaveReport" && !this.failed)
+                {
+                    this.failed = true;
+                    return new ReturnMessage(new InvalidOperationException("save failed"), call);
+                }
+                object[] args = call.Args;
+                object result = call.MethodBase.Invoke(this.server, args);
+                return new ReturnMessage(result, args, args.Length, call.LogicalCallContext, call);
             }
         }
 

@@ -147,6 +147,15 @@ namespace Brilator.Tests.QExport
             Assert.Equal(headerSize + 3 * recordSize, dbf.Length);
             string record = Encoding.GetEncoding(1252).GetString(dbf, headerSize + recordSize, recordSize);
             Assert.Equal(" " + "2".PadLeft(20) + ExportFixture.Special + "F", record);
+
+            // A value longer than the length set for its field is cut to that length.
+            var narrow = new QExportDBF();
+            narrow.ColumnsLength.Add("Name=3");
+            dbf = File.ReadAllBytes(ExportFixture.Run(narrow, ".dbf"));
+            headerSize = BitConverter.ToUInt16(dbf, 8);
+            recordSize = BitConverter.ToUInt16(dbf, 10);
+            Assert.Equal(headerSize + 3 * recordSize, dbf.Length);
+            Assert.Equal(" " + "2".PadLeft(20) + "Bo F", Encoding.ASCII.GetString(dbf, headerSize + recordSize, recordSize));
         }
 
         [Fact]

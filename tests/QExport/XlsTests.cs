@@ -117,5 +117,44 @@ namespace Brilator.Tests.QExport
                 charts[0].Series.Length, charts[0].Series[0].SeriesTitle, ((CellRangeAddress)charts[0].Series[0].GetValuesCellRange()).FormatAsString(),
                 ((CellRangeAddress)charts[0].Series[0].GetCategoryLabelsCellRange()).FormatAsString() });
         }
+
+        /// <summary>
+        /// A sheet exported twice keeps its subtotal rows, and a border the caption or data event gives one cell stays
+        /// on that cell.
+        /// </summary>
+        [Fact]
+        public void ASheetExportedAgainKeepsItsSubtotalsAndOneCellsBorderStaysOnThatCell()
+        {
+            var export = new QExportXLS { FileName = Path.Combine(Path.GetTempPath(), "qexport-" + Guid.NewGuid().ToString("N") + ".xls") };
+            XlsSheet groups = export.Sheets.Add(new XlsSheet());
+            groups.Title = "Groups";
+            groups.ExportSource = QExportSource.esDataTable;
+            groups.DataTable = ExportFixture.Table();
+            groups.DataTable.Rows.Add(4, "Dee", false);
+            groups.SubAggControlColumn = "Active";
+            groups.FieldFormats.Add(new XlsFieldFormat { FieldName = "Id", Aggregate = XlsAggregate.aggSum });
+            export.GetCaptionParams += (sender, e) =>
+            {
+                if (e.Col == 0)
+                    e.Format.Borders.Left.Style = XlsBorderStyle.bstThin;
+            };
+            int bordered = 0;
+            export.GetDataParams += (sender, e) =>
+            {
+                if (e.Col == 1 && bordered++ == 0)
+                    e.Format.Borders.Left.Style = XlsBorderStyle.bstThin;
+            };
+            export.Execute();
+            int rows = ReadBack(export.FileName).GetSheetAt(0).LastRowNum;
+            export.FileName = Path.ChangeExtension(export.FileName, ".again.xls");
+            bordered = 0;
+            export.Execute();
+            ISheet sheet = ReadBack(export.FileName).GetSheetAt(0);
+
+            Assert.Equal(rows, sheet.LastRowNum);
+            Assert.Equal(new[] { "Ann", "Chen" }, new[] { sheet.GetRow(1).GetCell(1).StringCellValue, sheet.GetRow(5).GetCell(1).StringCellValue });
+            Assert.Equal(new[] { BorderStyle.Thin, BorderStyle.None, BorderStyle.Thin, BorderStyle.None }, new[] { sheet.GetRow(0).GetCell(0).CellStyle.BorderLeft,
+                sheet.GetRow(0).GetCell(1).CellStyle.BorderLeft, sheet.GetRow(1).GetCell(1).CellStyle.BorderLeft, sheet.GetRow(5).GetCell(1).CellStyle.BorderLeft });
+        }
     }
 }

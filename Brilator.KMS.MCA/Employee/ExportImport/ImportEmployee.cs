@@ -287,14 +287,22 @@ namespace Brilator.KMS.MCA.Employee.ExportImport
 
         /// <summary>
         /// Reads the first sheet. Row 0 supplies the header names, cleaned by removing spaces and
-        /// lower-casing (for example "Staff Code" becomes "staffcode"). Blank header cells are left
-        /// out of the list.
+        /// lower-casing (for example "Staff Code" becomes "staffcode"). Columns with a blank header
+        /// cell are left out of the table and of the list.
         /// </summary>
         private List<string> GetExcelFileAndColumns(string file, out DataTable importEmployee)
         {
             List<string> chinese_FileColumnName = new List<string>();
             DataSet importEmployeeSet = ExcelHelper.ImportDataSetFromExcel(file, 0);
             importEmployee = importEmployeeSet.Tables[0];
+            // A column with a blank header is dropped, so each name's index in the list stays its cell's index.
+            for (int i = importEmployee.Columns.Count - 1; i >= 0; i--)
+            {
+                if (importEmployee.Rows[0][i].ToString().Trim() == "")
+                {
+                    importEmployee.Columns.RemoveAt(i);
+                }
+            }
 
             foreach (object o in importEmployee.Rows[0].ItemArray)
             {

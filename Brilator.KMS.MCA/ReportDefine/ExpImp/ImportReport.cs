@@ -68,10 +68,23 @@ namespace Brilator.KMS.MCA.ReportDefine.ExpImp
                 ReadReportContent(xmlFile, reportInfo);
 
                 // Deleting the report first makes the import replace any report with the same ID.
-                // If SaveReport then fails, the old report is already gone.
+                // If SaveReport then fails, the old report is saved back.
+                Dictionary<string, ReportInfo> reports;
+                Login.remoteServer.GetReportInfo(out reports);
                 Login.remoteServer.DeleteReport(reportInfo.ReportID);
-
-                Login.remoteServer.SaveReport(reportInfo);
+                try
+                {
+                    Login.remoteServer.SaveReport(reportInfo);
+                }
+                catch
+                {
+                    if (reports.ContainsKey(reportInfo.ReportID))
+                    {
+                        Login.remoteServer.DeleteReport(reportInfo.ReportID);
+                        Login.remoteServer.SaveReport(reports[reportInfo.ReportID]);
+                    }
+                    throw;
+                }
 
                 return true;
             }

@@ -76,6 +76,11 @@ namespace Brilator.KMS.MCA.ReportDefine.InfoOperation
 		public static void SaveTableJoin(List<ReportTableJoin> listReportTableJoin)
 		{
 			((IReportDefineDao)Login.remoteServer).SaveTableJoin(listReportTableJoin);
+			// As in SaveCondition, the cache takes the list under the first entry's ReportId.
+			if (listReportTableJoin.Count > 0)
+			{
+				DicBaseInfo.DicReportInfo[listReportTableJoin[0].ReportId].ListTableJoin = listReportTableJoin;
+			}
 		}
 
 		/// <summary>

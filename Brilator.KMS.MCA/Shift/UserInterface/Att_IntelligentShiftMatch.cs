@@ -85,8 +85,7 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
         /// </summary>
         private void InitIntelShiftMatch()
         {
-            // Only the first shift rule is read. This flag decides whether clicking a row in
-            // lv_att reloads the shift list for that row.
+            // Only the first shift rule is read.
             IsBrchArr = MainForm.AttRules_Current.listShiftRuleInfo[0].ArrBrch;
 
             InitIntelShiftInfoList();
@@ -382,51 +381,46 @@ namespace Brilator.KMS.MCA.Shift.UserInterface
         }
 
         /// <summary>
-        /// The shift list follows the clicked row only when IsBrchArr is true. Otherwise lv_shift
-        /// keeps the shifts loaded for the first row.
+        /// The shift list follows the clicked row, so a match takes a shift of that row's day.
         /// </summary>
         private void lv_att_MouseUp(object sender, MouseEventArgs e)
         {
-            //是否部门换班
-            if (IsBrchArr)
+            //清空
+            lv_shift.Items.Clear();
+            Int64 employeeID;
+            DateTime curDay;
+
+            // A click on empty space clears the selection. The first row is then chosen again
+            // so that lv_shift always matches a selected day.
+            if (lv_att.SelectedItems.Count == 0)
             {
-                //清空
-                lv_shift.Items.Clear();
-                Int64 employeeID;
-                DateTime curDay;
-
-                // A click on empty space clears the selection. The first row is then chosen again
-                // so that lv_shift always matches a selected day.
-                if (lv_att.SelectedItems.Count == 0)
+                if (lv_att.Items.Count > 0)
                 {
-                    if (lv_att.Items.Count > 0)
-                    {
-                        lv_att.Items[0].Selected = true;
-                        lv_att.Items[0].Focused = true;
+                    lv_att.Items[0].Selected = true;
+                    lv_att.Items[0].Focused = true;
 
-                        //员工id
-                        employeeID = Convert.ToInt64(lv_att.Items[0].SubItems[6].Text);
-                        //日期
-                        curDay = Convert.ToDateTime(lv_att.Items[0].SubItems[3].Text);
-
-                        AddNormalShiftInfo(employeeID, curDay.Date, curDay.Date.AddDays(1).AddSeconds(-1));
-                    }
-
-                }
-                else
-                {
                     //员工id
-                    employeeID = Convert.ToInt64(lv_att.SelectedItems[0].SubItems[6].Text);
+                    employeeID = Convert.ToInt64(lv_att.Items[0].SubItems[6].Text);
                     //日期
-                    curDay = Convert.ToDateTime(lv_att.SelectedItems[0].SubItems[3].Text);
+                    curDay = Convert.ToDateTime(lv_att.Items[0].SubItems[3].Text);
 
                     AddNormalShiftInfo(employeeID, curDay.Date, curDay.Date.AddDays(1).AddSeconds(-1));
                 }
 
-                if (lv_shift.Items.Count > 0)
-                {
-                    lv_shift.Items[0].Selected = true;
-                }
+            }
+            else
+            {
+                //员工id
+                employeeID = Convert.ToInt64(lv_att.SelectedItems[0].SubItems[6].Text);
+                //日期
+                curDay = Convert.ToDateTime(lv_att.SelectedItems[0].SubItems[3].Text);
+
+                AddNormalShiftInfo(employeeID, curDay.Date, curDay.Date.AddDays(1).AddSeconds(-1));
+            }
+
+            if (lv_shift.Items.Count > 0)
+            {
+                lv_shift.Items[0].Selected = true;
             }
 
         }

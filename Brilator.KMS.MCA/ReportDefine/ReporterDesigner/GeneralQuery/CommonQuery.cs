@@ -498,6 +498,8 @@ namespace Brilator.KMS.MCA.ReportDefine.ReporterDesigner.GeneralQuery
             }
 
             this.reportInfo.ListReportInfoWhere = listWhere;
+            // The SQL is rebuilt from the new conditions before the report is stored.
+            new SQLBuild().GetReportSql(this.reportInfo);
 
             Remoting.IReportDefineDao reportDefineDao = (Remoting.IReportDefineDao)Brilator.KMS.MCA.Login_Out.Login.remoteServer;
 

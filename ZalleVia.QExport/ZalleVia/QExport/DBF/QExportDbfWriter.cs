@@ -170,20 +170,8 @@ namespace ZalleVia.QExport.DBF
 						break;
 					case (byte)0x43:
 						data = (this.Owner as QExportText).CurrEncoding.GetBytes(Data);
-						// Encoded character data is cut to 254 bytes.
-						if (data.Length > 254)
-						{
-							buff = AllocateDataBuffer(254);
-							Array.Copy(data, buff, 254);
-						}
-						else
-						{
-							if (data.Length > buff.Length)
-							{
-								buff = AllocateDataBuffer(data.Length);							
-							};
-							Array.Copy(data, buff, data.Length);
-						};
+						// Encoded character data is cut to the field's length (at most 254 bytes).
+						Array.Copy(data, buff, Math.Min(data.Length, buff.Length));
 						break;
 					case (byte)0x4E:
 						data = ascii.GetBytes(Data);

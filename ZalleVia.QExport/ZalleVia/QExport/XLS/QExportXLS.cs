@@ -1722,13 +1722,14 @@ namespace ZalleVia.QExport.XLS{
 					Pos						+= val.Length;
 					val						= Encoding.ASCII.GetBytes(sVal);
 					Array.Copy(val, 0, _buffer, Pos, val.Length);
+					Pos						+= val.Length;
 					// unknown
 					Array.Copy(XlsCommon.UNKNOWN_SEQUENCE1, 0, _buffer, Pos, XlsCommon.UNKNOWN_SEQUENCE1.Length);
 					Pos						+= XlsCommon.UNKNOWN_SEQUENCE1.Length;
 					// Path
 					sVal					= Hyperlink.Target;
-					L						= sVal.Length;
-					// Six extra bytes are counted ahead of the path characters in the outer
+					L						= sVal.Length*2;
+					// Six extra bytes are counted ahead of the path bytes in the outer
 					// length.
 					L1						= L + 6;
 					val						= BitConverter.GetBytes(L1);
@@ -1740,7 +1741,6 @@ namespace ZalleVia.QExport.XLS{
 					Array.Copy(XlsCommon.UNKNOWN_SEQUENCE2, 0, _buffer, Pos, 2);
 					Pos						+= 2;
 					val						= ENC.GetBytes(sVal);
-					// Only L bytes of the UTF-16 path are copied, which is half of its characters.
 					Array.Copy(val, 0, _buffer, Pos, L);
 					break;
 			}

@@ -6,7 +6,7 @@ namespace ZalleVia.QExport.XLS
 	/// The six borders of a cell format.
 	/// </summary>
 	[TypeConverter(typeof(ExpandableObjectConverter))]
-	public class XlsBorders
+	public class XlsBorders : System.ICloneable
 	{
 		private XlsBorder _left = new XlsBorder();
 		private XlsBorder _right = new XlsBorder();
@@ -22,6 +22,18 @@ namespace ZalleVia.QExport.XLS
 			return _left.IsEqual(Borders.Left) && _right.IsEqual(Borders.Right) &&
 				_top.IsEqual(Borders.Top) && _bottom.IsEqual(Borders.Bottom) &&
 				_diagUp.IsEqual(Borders.DiagUp) && _diagDown.IsEqual(Borders.DiagDown);
+		}
+
+		public object Clone()
+		{
+			XlsBorders result = new XlsBorders();
+			result._left = (XlsBorder)_left.Clone();
+			result._right = (XlsBorder)_right.Clone();
+			result._top = (XlsBorder)_top.Clone();
+			result._bottom = (XlsBorder)_bottom.Clone();
+			result._diagUp = (XlsBorder)_diagUp.Clone();
+			result._diagDown = (XlsBorder)_diagDown.Clone();
+			return result;
 		}
 
 		public void SetDefault()

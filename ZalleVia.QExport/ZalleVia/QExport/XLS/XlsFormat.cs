@@ -36,15 +36,15 @@ namespace ZalleVia.QExport.XLS
 
 		#region Public methods
 		/// <summary>
-		/// Font is copied into the new font object through Assign, but Borders, Fill and Alignment
-		/// are passed by reference, so the clone shares those objects with this format.
+		/// Font is copied into the new font object through Assign, and Borders, Fill and Alignment
+		/// are cloned, so the clone shares no object with this format.
 		/// </summary>
 		public object Clone()
 		{
 			XlsFormat result   = new XlsFormat();
-			result.Alignment   = this.Alignment;
-			result.Borders     = this.Borders; 
-			result.Fill        = this.Fill;   
+			result.Alignment   = this.Alignment.Clone() as XlsAlignment;
+			result.Borders     = this.Borders.Clone() as XlsBorders; 
+			result.Fill        = this.Fill.Clone() as XlsFill;   
 			result.Font        = this.Font;     
 			result.Wrap        =	this.Wrap;     
 			result.Rotation    =	this.Rotation;
@@ -52,13 +52,14 @@ namespace ZalleVia.QExport.XLS
 		}
 
 		/// <summary>
-		/// Alignment is not taken from the XFormat, so it keeps its current value.
+		/// Font, borders and fill are copied, so a change to this format leaves the XFormat as it
+		/// is. Alignment is not taken from the XFormat, so it keeps its current value.
 		/// </summary>
 		internal void LoadFromXlsXFormat(XlsXFormat XFormat)
 		{
-			this._font     = XFormat.Font;
-			this._borders  = XFormat.Borders; 
-			this._fill     = XFormat.Fill;  
+			this.Font      = XFormat.Font;
+			this._borders  = XFormat.Borders.Clone() as XlsBorders; 
+			this._fill     = XFormat.Fill.Clone() as XlsFill;  
 			this._wrap     =	XFormat.Wrap; 
 			this._rotation =	XFormat.Rotation;
 		}

@@ -1042,6 +1042,7 @@ namespace ZalleVia.QExport.XLS
             _exportRow.Index.Clear();
             _exportRow.Culture = _culture;
             _subAggregates.Clear();
+            _previousColumnValue = string.Empty;
 
             for (int i = 0; i < _columns.Count; i++)
             {
