@@ -149,8 +149,9 @@ namespace Brilator.KMS.MCA.ReportDefine.SQLBuilding
             foreach (var itm in itms)
             {
                 DBItemManage.GetDbItem(itm).GetDbItemStruct(null, vlevel, 0, ref ListDbItemStruct);
-                // Each displayed item gets its own level, so the same table used by two items
-                // receives two different aliases.
+                // Each displayed item gets its own horizontal level; its columns stay at vertical
+                // level 0, and only the items inside a function go one vertical level down, so a
+                // table the displayed columns share has one alias.
                 vlevel++;
             }
             for (int i = 0; i < ListDbItemStruct.Count; i++)
